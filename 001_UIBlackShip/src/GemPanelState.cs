@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using haxe.lang;
+
+[System.Serializable]
+public class GemPanelState : StateBase {
+
+	public GemPanelState() {}
+
+	public override void init() {
+		ControlBase _local2 = null;
+		stateArr = new Hashtable();
+		_local2=new C_GameMenu();
+		 stateArr.Add("C_GameMenu",_local2);
+		_local2=new C_Baoshi();
+		 stateArr.Add("C_Baoshi",_local2);
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using haxe.lang;
+
+[System.Serializable]
+public class LuckyTurnTableState : StateBase {
+
+	public LuckyTurnTableState() {}
+
+	public override void init() {
+		ControlBase _local2 = null;
+		stateArr = new Hashtable();
+		_local2=new C_GameMenu();
+		 stateArr.Add("C_GameMenu",_local2);
+		_local2=new C_ActivityCommon();
+		 stateArr.Add("C_ActivityCommon",_local2);
+		_local2=new C_LuckyTurnTable();
+		 stateArr.Add("C_LuckyTurnTable",_local2);
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using haxe.lang;
+
+[System.Serializable]
+public class SelectCampState : StateBase {
+
+	public SelectCampState() {}
+
+	public override void init() {
+		ControlBase _local2 = null;
+		stateArr = new Hashtable();
+		_local2=new C_GameMenu();
+		 stateArr.Add("C_GameMenu",_local2);
+		_local2=new C_Mission();
+		 stateArr.Add("C_Mission",_local2);
+		_local2=new C_SelectCamp();
+		 stateArr.Add("C_SelectCamp",_local2);
+	}
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Plain view; all its behaviour comes from ViewBase.
+/// </summary>
+public class View : ViewBase {
+
+    public override void Awake()   
+    {  
+        base.Awake();  
+    } 
+	
+	
+}
