@@ -913,8 +913,8 @@ public partial class AnimaitonMain : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The same fixed timings are returned for every name. Only move_time (0.1 s) is read in this
-	/// class.
+	/// The same fixed timings are returned for every name. play_animation reads move_time (0.1 s)
+	/// and play_unAttack_animation the targets' clip timings.
 	/// </summary>
 	private DynamicObject get_people_att_by_name(string _v)
 	{
@@ -938,6 +938,30 @@ public partial class AnimaitonMain : MonoBehaviour
 		// Returns 0-13 at random whatever name is passed; the int overload of Random.Range
 		// excludes its maximum.
 		return UnityEngine.Random.Range(0, 14);
+	}
+	
+	/// <summary>
+	/// Each target in AimLocation plays its AimAnimationName clip (the lists are index-aligned),
+	/// after that clip's begin time from get_people_att_by_name.
+	/// </summary>
+	private IEnumerator play_unAttack_animation(DynamicObject _v)
+	{
+		object AimLocation = Reflect.field(_v, "AimLocation");
+		object AimAnimationName = Reflect.field(_v, "AimAnimationName");
+		int _location_len = HxArray.getLength((Array)AimLocation);
+		for (int _i = 0; _i < _location_len; _i++)
+		{
+			int _l_AimLocation = Convert.ToInt32(HxArray.getChildByIndex((Array)AimLocation, _i));
+			string _l_AimAnimationName = (string)HxArray.getChildByIndex((Array)AimAnimationName, _i);
+			if (this.People[_l_AimLocation] == null)
+			{
+				continue;
+			}
+			DynamicObject _p = this.get_people_att_by_name(this.People[_l_AimLocation].name);
+			Animation ani2 = (Animation)((Component)(((Component)this.People[_l_AimLocation]).GetComponent("V_PeopleDoll") as V_PeopleDoll).Model3D).GetComponent(typeof(Animation));
+			this.StartCoroutine(this.play_aim_animaiton(ani2, _l_AimAnimationName, Convert.ToSingle(Reflect.field(_p, _l_AimAnimationName + "_begin_time")), Convert.ToSingle(Reflect.field(_p, _l_AimAnimationName + "_time")), _l_AimLocation));
+		}
+		yield break;
 	}
 	
 	private IEnumerator play_aim_animaiton(Animation ani2, string _l_AimAnimationName, float _l_begin_start_animation_time, float _l_total_animation_time, int __l_AimLocation)

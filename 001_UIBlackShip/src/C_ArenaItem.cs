@@ -13,7 +13,7 @@ public class C_ArenaItem : ControlBase
     /// The view is parented before its localPosition is set, so _pos is relative to _viewParent.
     /// The row data is handed to Init last.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _viewParent, UnityEngine.Transform _modelParent, UnityEngine.Vector3 _pos, DynamicObject _data)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _viewParent, UnityEngine.Transform _modelParent, UnityEngine.Vector3 _pos, DynamicObject _data)
     {
         this.name = "M_ArenaItem";
         this.viewer = this.BuildView("V_ArenaItem", 5);

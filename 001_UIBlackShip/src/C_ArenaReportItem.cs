@@ -13,7 +13,7 @@ public class C_ArenaReportItem : ControlBase
     /// Parameter order here is model parent first, then view parent, which is the reverse of
     /// C_ArenaItem. Position is applied after parenting.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _modelParent, UnityEngine.Transform _viewParent, UnityEngine.Vector3 _pos, DynamicObject _data)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _modelParent, UnityEngine.Transform _viewParent, UnityEngine.Vector3 _pos, DynamicObject _data)
     {
         this.name = "M_ArenaReportItem";
         this.viewer = this.BuildView("V_ArenaReportItem", 5);

@@ -13,7 +13,7 @@ public class C_BagGoodItem : ControlBase
     /// Reuses a view object passed in by the caller instead of building one. Only the model is
     /// created and parented under _parentObj.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, UnityEngine.GameObject _viewer, UnityEngine.Transform _parentObj)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, UnityEngine.GameObject _viewer, UnityEngine.Transform _parentObj)
     {
         name = "M_BagGoodItem";
         viewer = _viewer;

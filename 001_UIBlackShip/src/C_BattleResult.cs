@@ -12,7 +12,7 @@ public class C_BattleResult : ControlBase
     /// Only type 1 loads the win view, and every other value shows the lose view. Both views share
     /// one model.
     /// </summary>
-    public override void  Build(int type)
+    public virtual void  Build(int type)
     {
         this.name = "M_BattleResult";
         if (type == 1)

@@ -13,7 +13,7 @@ public class C_BlackShipCaptureItem : ControlBase
     /// Parent the view first so localPosition uses _viewParent's space. The model goes under
     /// _modelParent, and the data is passed on at Init.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _viewParent, UnityEngine.Transform _modelParent, UnityEngine.Vector3 _pos, DynamicObject _data)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _viewParent, UnityEngine.Transform _modelParent, UnityEngine.Vector3 _pos, DynamicObject _data)
     {
         this.name = "M_BlackShipCaptureItem";
         this.viewer = this.BuildView("V_BlackShipCaptureItem", 5);

@@ -14,7 +14,7 @@ public class C_BlackShipMyCapture : ControlBase
     /// The view is parented but keeps the prefab's own local position. The model is cached for
     /// Destroy.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _viewParent, UnityEngine.Transform _modelParent, DynamicObject _data)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _viewParent, UnityEngine.Transform _modelParent, DynamicObject _data)
     {
         this.name = "M_BlackShipMyCapture";
         this.viewer = this.BuildView("V_BlackShipMyCapture", 5);

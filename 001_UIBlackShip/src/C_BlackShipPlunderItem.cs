@@ -14,7 +14,7 @@ public class C_BlackShipPlunderItem : ControlBase
     /// Parents and position arrive untyped. Anything that is not already a Transform is coerced
     /// through the Boo runtime before the cast.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, System.Object _modelParent, System.Object _viewParent, System.Object _viewPos, DynamicObject _data)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, System.Object _modelParent, System.Object _viewParent, System.Object _viewPos, DynamicObject _data)
     {
         this.name = "M_BlackShipPlunderItem";
         this.viewer = this.BuildView("V_BlackShipPlunderItem", 5);

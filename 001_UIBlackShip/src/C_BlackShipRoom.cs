@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UIBlackShip;
 
 [Serializable]
 public class C_BlackShipRoom : ControlBase
@@ -12,7 +13,7 @@ public class C_BlackShipRoom : ControlBase
     /// The view is supplied by the caller, so only the model is built. LocationId must be set
     /// before Init reads it.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, V_BlackShipRoom viewer, UnityEngine.Transform parentModel, int id)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, V_BlackShipRoom viewer, UnityEngine.Transform parentModel, int id)
     {
         this.name = "M_BlackShipRoom";
         this.modeler = this.BuildModel("M_BlackShipRoom");

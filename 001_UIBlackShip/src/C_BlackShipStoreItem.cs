@@ -2,6 +2,7 @@ using System;
 using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityEngine;
+using UIBlackShip;
 
 [Serializable]
 public class C_BlackShipStoreItem : ControlBase
@@ -13,7 +14,7 @@ public class C_BlackShipStoreItem : ControlBase
     /// <summary>
     /// Uses the overloaded BuildView below so the view is parented and placed in one step.
     /// </summary>
-    public override void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _parentModel, UnityEngine.Transform _parentView, UnityEngine.Vector3 _pos, object _data)
+    public virtual void  Build(NotificationCenter _perDefinedMsger, UnityEngine.Transform _parentModel, UnityEngine.Transform _parentView, UnityEngine.Vector3 _pos, object _data)
     {
         this.name = "M_BlackShipStoreItem";
         this.viewer = this.BuildView("V_BlackShipStoreItem", _parentView, _pos);
@@ -37,7 +38,7 @@ public class C_BlackShipStoreItem : ControlBase
     /// Instantiates the view, parents it, and sets its position. The z value is then forced to 0
     /// and the scale reset to 1, undoing whatever reparenting changed.
     /// </summary>
-    public override UnityEngine.GameObject BuildView(string _ViewName, UnityEngine.Transform _parentView, UnityEngine.Vector3 _pos)
+    public virtual UnityEngine.GameObject BuildView(string _ViewName, UnityEngine.Transform _parentView, UnityEngine.Vector3 _pos)
     {
         SceneConfig sceneConfig = SceneConfig.instance();
         UnityEngine.GameObject ChildView = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(sceneConfig.LoadView(_ViewName));

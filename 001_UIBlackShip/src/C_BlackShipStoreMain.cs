@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UIBlackShip;
 
 [Serializable]
 public class C_BlackShipStoreMain : ControlBase

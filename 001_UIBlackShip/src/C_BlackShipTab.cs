@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UIBlackShip;
 
 /// <summary>
 /// Controller for the black ship tab screen. It builds the view and model, wires the model to the

@@ -10,7 +10,7 @@ public class C_BlackShipTraining : ControlBase {
 	public C_BlackShipTraining():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger,V_BlackShipTraining viewer,Transform parentModel  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger,V_BlackShipTraining viewer,Transform parentModel  ) { 
 		name = "M_BlackShipTraining";
 		modeler = BuildModel("M_BlackShipTraining");
 		// Parenting the model here means it is torn down along with the caller's model tree.

@@ -11,7 +11,7 @@ public class C_BossBattleRankListItem : ControlBase {
 	public C_BossBattleRankListItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger,GameObject _viewer,Transform _parentObj  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger,GameObject _viewer,Transform _parentObj  ) { 
 		name = "M_BossBattleRankListItem";
 		viewer = _viewer;
 		modeler = BuildModel("M_BossBattleRankListItem");

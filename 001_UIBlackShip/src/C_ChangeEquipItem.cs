@@ -11,7 +11,7 @@ public class C_ChangeEquipItem : ControlBase {
 	public C_ChangeEquipItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
 		name = "M_ChangeEquipItem";
 		viewer = _viewer;
 		modeler = BuildModel("M_ChangeEquipItem");

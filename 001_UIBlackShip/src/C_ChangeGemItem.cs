@@ -11,7 +11,7 @@ public class C_ChangeGemItem : ControlBase {
 	public C_ChangeGemItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
 		name = "M_ChangeGemItem";
 		viewer = _viewer;
 		modeler = BuildModel("M_ChangeGemItem");

@@ -11,7 +11,7 @@ public class C_ChangeTattooItem : ControlBase {
 	public C_ChangeTattooItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
 		name = "M_ChangeTattooItem";
 		viewer = _viewer;
 		modeler = BuildModel("M_ChangeTattooItem");

@@ -9,7 +9,7 @@ public class C_ChatItem : ControlBase {
 	public C_ChatItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger,GameObject _gameObj,Transform _ModelParent  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger,GameObject _gameObj,Transform _ModelParent  ) { 
 		name = "M_ChatItem";
 		viewer = _gameObj;
 		modeler = BuildModel("M_ChatItem");

@@ -10,7 +10,7 @@ public class C_Cheats : ControlBase {
 	public C_Cheats():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger ,Transform _modelParent ,Transform _viewParent  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,Transform _modelParent ,Transform _viewParent  ) { 
 		name = "M_Cheats";
 		viewer = BuildView("V_Cheats",5);
 		// The view is reparented right after it is built, before the model is created.

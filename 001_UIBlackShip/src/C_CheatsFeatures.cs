@@ -10,7 +10,7 @@ public class C_CheatsFeatures : ControlBase {
 	public C_CheatsFeatures():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger ,Transform _modelParent ,Transform _viewParent  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,Transform _modelParent ,Transform _viewParent  ) { 
 		name = "M_CheatsFeatures";
 		viewer = BuildView("V_CheatsFeatures",5);
 		viewer.transform.parent = _viewParent;

@@ -14,7 +14,7 @@ public class C_CheatsItem : ControlBase {
 	/// The view parent comes before the model parent in this signature, unlike the other cheats
 	/// controllers.
 	/// </summary>
-	public override void Build ( NotificationCenter _perDefinedMsger ,Transform _viewParent ,Transform _modelParent ,int _id ,Vector3 _pos ,string _data  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,Transform _viewParent ,Transform _modelParent ,int _id ,Vector3 _pos ,string _data  ) { 
 		name = "M_CheatsItem";
 		viewer = BuildView("V_CheatsItem",5);
 		viewer.transform.parent = _viewParent;

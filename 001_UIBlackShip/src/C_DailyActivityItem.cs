@@ -11,7 +11,7 @@ public class C_DailyActivityItem : ControlBase {
 	public C_DailyActivityItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
 		name = "M_DailyActivityItem";
 		viewer = _viewer;
 		modeler = BuildModel("M_DailyActivityItem");

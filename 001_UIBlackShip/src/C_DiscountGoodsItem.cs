@@ -11,7 +11,7 @@ public class C_DiscountGoodsItem : ControlBase {
 	public C_DiscountGoodsItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger ,GameObject _viewer ,Transform _parentObj  ) { 
 		name = "M_DiscountGoodsItem";
 		viewer = _viewer;
 		modeler = BuildModel("M_DiscountGoodsItem");

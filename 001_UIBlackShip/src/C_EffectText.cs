@@ -10,7 +10,7 @@ public class C_EffectText : ControlBase {
 	public C_EffectText():base() {
 	}
 
-	public override void Build ( string str , Vector3 pos, Transform _viewParent ) { 
+	public virtual void Build ( string str , Vector3 pos, Transform _viewParent ) { 
 		name = "M_EffectText";
 		viewer = BuildView("V_EffectText",_viewParent);
 		viewer.transform.localPosition = pos;
@@ -28,9 +28,9 @@ public class C_EffectText : ControlBase {
 	/// Instantiates the view under the given parent. It zeroes local z and resets the scale to 1,
 	/// so the parent's transform does not distort the text.
 	/// </summary>
-	public override GameObject BuildView ( string _ViewName ,Transform _viewParent  ) { 
+	public virtual GameObject BuildView ( string _ViewName ,Transform _viewParent  ) { 
 		SceneConfig config = SceneConfig.instance();
-		GameObject gameObj = (GameObject)Instantiate( config.LoadView(_ViewName) );
+		GameObject gameObj = (GameObject)UnityEngine.Object.Instantiate( config.LoadView(_ViewName) );
 		gameObj.transform.parent = _viewParent;
 		gameObj.transform.localPosition = new Vector3( gameObj.transform.localPosition.x, gameObj.transform.localPosition.y, 0 );
 		gameObj.transform.localScale = new Vector3( 1, 1, 1 );

@@ -10,7 +10,7 @@ public class C_EmailItem : ControlBase {
 	public C_EmailItem():base() {
 	}
 
-	public override void Build ( NotificationCenter _perDefinedMsger,GameObject _gameObj,Transform _ModelParent  ) { 
+	public virtual void Build ( NotificationCenter _perDefinedMsger,GameObject _gameObj,Transform _ModelParent  ) { 
 		name = "M_EmailItem";
 		viewer = _gameObj;
 		modeler = BuildModel("M_EmailItem");

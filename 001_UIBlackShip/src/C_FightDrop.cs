@@ -10,7 +10,7 @@ public class C_FightDrop : ControlBase {
 	public C_FightDrop():base() {
 	}
 
-	public override void Build ( string _hp, Vector3 _pos, Transform _viewParent ,Color _color,int _layer) { 
+	public virtual void Build ( string _hp, Vector3 _pos, Transform _viewParent ,Color _color,int _layer) { 
 		name = "M_FightDrop";
 		viewer = BuildView("V_FightDrop",_viewParent);
 		viewer.transform.localPosition = _pos;
@@ -32,9 +32,9 @@ public class C_FightDrop : ControlBase {
 	/// Same as the effect text view. Local z is set to 0 and the scale to 1 after parenting, so the
 	/// number sits flat in its parent.
 	/// </summary>
-	public override GameObject BuildView ( string _ViewName ,Transform _viewParent  ) { 
+	public virtual GameObject BuildView ( string _ViewName ,Transform _viewParent  ) { 
 		SceneConfig config = SceneConfig.instance();
-		GameObject gameObj = (GameObject)Instantiate( config.LoadView(_ViewName) );
+		GameObject gameObj = (GameObject)UnityEngine.Object.Instantiate( config.LoadView(_ViewName) );
 		gameObj.transform.parent = _viewParent;
 		gameObj.transform.localPosition = new Vector3( gameObj.transform.localPosition.x, gameObj.transform.localPosition.y, 0 );
 		gameObj.transform.localScale = new Vector3( 1, 1, 1 );

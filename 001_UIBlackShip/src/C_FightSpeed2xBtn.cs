@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 
@@ -15,7 +14,7 @@ public class C_FightSpeed2xBtn : ControlBase
     /// <summary>
     /// isClicked is passed through to the model's Init, so the button can open already pressed.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger = null,bool isClicked = false)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null,bool isClicked = false)
     {
         name = "M_FightSpeed2xBtn";
         this.viewer = this.BuildView("V_FightSpeed2xBtn", FingerphysicColliderMask.button);

@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 
@@ -21,7 +20,7 @@ public class C_FriendItem : ControlBase
     /// <summary>
     /// _gameObj must carry a V_FriendItem component, and _ModelParent may be null.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _gameObj = null, Transform _ModelParent = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _gameObj = null, Transform _ModelParent = null)
     {
 
         this.name = "M_FriendItem";

@@ -1,11 +1,5 @@
-using SimpleJson;
 using UnityEngine;
 using System;
-using PureMVC.Patterns;
-using PureMVC.Interfaces;
-using PureMVC.Core;
-using PureMVC.Events;
-using PureMVC.Utility;
 
 
 /// <summary>
@@ -24,7 +18,7 @@ public class C_FruitInheritItem : ControlBase
     /// _viewer must hold a V_FruitInheritItem, and _parentObj decides where the model sits in the
     /// hierarchy.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         name = "M_FruitInheritItem";
         this.viewer = _viewer;

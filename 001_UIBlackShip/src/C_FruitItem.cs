@@ -1,11 +1,5 @@
-using SimpleJson;
 using UnityEngine;
 using System;
-using PureMVC.Core;
-using PureMVC.Events;
-using PureMVC.Interfaces;
-using PureMVC.Patterns;
-using PureMVC.Utility;
 
 [Serializable]
 /// <summary>
@@ -22,7 +16,7 @@ public class C_FruitItem : ControlBase
     /// <summary>
     /// _viewer must hold a V_FruitItem component.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         name = "M_FruitItem";
         this.viewer = _viewer;

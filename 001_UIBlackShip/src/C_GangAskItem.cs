@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 
@@ -17,7 +16,7 @@ public class C_GangAskItem : ControlBase
     /// <summary>
     /// _viewer must hold a V_GangAskItem, and _parentObj parents only the model.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         this.name = "M_GangAskItem";
         this.viewer = _viewer;

@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 /// <summary>
@@ -13,7 +12,7 @@ public class C_GangEnemyItem : ControlBase
     public C_GangEnemyItem() : base() { }
 
     M_GangEnemyItem _model;
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         this.name = "M_GangEnemyItem";
         this.viewer = _viewer;

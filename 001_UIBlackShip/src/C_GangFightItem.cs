@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 
@@ -12,7 +11,7 @@ public class C_GangFightItem : ControlBase
     public C_GangFightItem() : base() { }
 
     M_GangFightItem _model;
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         this.name = "M_GangFightItem";
         this.viewer = _viewer;

@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 /// <summary>
@@ -13,7 +12,7 @@ public class C_GangFightRewardItem : ControlBase
     public C_GangFightRewardItem() : base() { }
 
     M_GangFightRewardItem _model;
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         this.name = "M_GangFightRewardItem";
         this.viewer = _viewer;

@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 
@@ -14,7 +13,7 @@ public class C_HeroIconItem : ControlBase
     public C_HeroIconItem() : base() { }
 
     M_HeroIconItem _model;
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         this.name = "M_HeroIconItem";
         this.viewer = _viewer;

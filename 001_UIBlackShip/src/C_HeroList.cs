@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 
@@ -18,7 +17,7 @@ public class C_HeroList : ControlBase
     /// <summary>
     /// _viewer must hold a V_HeroList component.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null, GameObject _viewer = null, Transform _parentObj = null)
     {
         // The name set here differs from the model prefab name loaded below.
         this.name = "M_lianmeng_Tollgate_stage";

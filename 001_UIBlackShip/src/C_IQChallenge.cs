@@ -1,11 +1,5 @@
-using SimpleJson;
 using UnityEngine;
 using System;
-using PureMVC.Patterns;
-using PureMVC.Interfaces;
-using PureMVC.Core;
-using PureMVC.Events;
-using PureMVC.Utility;
 
 
 

@@ -1,4 +1,3 @@
-using SimpleJson;
 using UnityEngine;
 using System;
 
@@ -16,7 +15,7 @@ public class C_ItemDes : ControlBase
     /// <summary>
     /// _data is handed to the model's Init once the view and hub are assigned.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger = null,object _data=null)
+    public virtual void Build(NotificationCenter _perDefinedMsger = null,object _data=null)
     {
         this.name = "M_ItemDes";
         this.viewer = this.BuildView("V_ItemDes", FingerphysicColliderMask.button);

@@ -7,7 +7,7 @@ public class C_LimitActivityItem : ControlBase {
 	/// Reuses a view supplied by the caller instead of loading one, and parents the model under the
 	/// given transform.
 	/// </summary>
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
 	{
 		name = "M_LimitActivityItem";
 		viewer = _viewer;

@@ -6,7 +6,7 @@ public class C_MemberInfo : ControlBase {
 	/// <summary>
 	/// Uses a view supplied by the caller and parents the model under the given transform.
 	/// </summary>
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
 	{
 		name = "M_MemberInfo";
 		viewer = _viewer;

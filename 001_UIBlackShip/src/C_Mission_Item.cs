@@ -5,7 +5,7 @@ public class C_Mission_Item : ControlBase {
 	/// <summary>
 	/// Uses the caller's view object; the model is created directly under the given parent.
 	/// </summary>
-	public override void Build(NotificationCenter _perDefinedMsger,GameObject _gameObj,Transform _ModelParent)
+	public virtual void Build(NotificationCenter _perDefinedMsger,GameObject _gameObj,Transform _ModelParent)
 	{
 		name = "M_Mission_Item";
         viewer = _gameObj;
@@ -21,7 +21,7 @@ public class C_Mission_Item : ControlBase {
 	/// Creates an empty object named after this controller and attaches the component named by the
 	/// string.
 	/// </summary>
-	public override GameObject BuildModel(string _ModelName, Transform _ModelParent)
+	public virtual GameObject BuildModel(string _ModelName, Transform _ModelParent)
 	{
 		GameObject model = new GameObject(name);
 		model.AddComponent(_ModelName);

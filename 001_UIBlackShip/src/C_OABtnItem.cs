@@ -6,7 +6,7 @@ public class  C_OABtnItem : ControlBase{
     /// The view is placed under the given parent at its origin, and Init runs only after the model
     /// has both its view and its messenger.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent, DynamicObject _data)
+    public virtual void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent, DynamicObject _data)
     {
         name = "M_OABtnItem";
 		viewer = BuildView("V_OABtnItem", 5);

@@ -4,7 +4,7 @@ public class C_OAItemDes : ControlBase{
     /// <summary>
     /// Init receives the data only after the view and messenger are assigned.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger, DynamicObject _data)
+    public virtual void Build(NotificationCenter _perDefinedMsger, DynamicObject _data)
     {
         name = "M_OAItemDes";
 		viewer = BuildView("V_OAItemDes", 5);

@@ -6,7 +6,7 @@ public class C_OAListItem : ControlBase{
     /// The view is placed under the given parent at the given local position; Init runs last, after
     /// the model has its view and messenger.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent, Vector3 _pos, DynamicObject _data)
+    public virtual void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent, Vector3 _pos, DynamicObject _data)
     {
         name = "M_OAListItem";
 		viewer = BuildView("V_OAListItem", 5);

@@ -6,7 +6,7 @@ public class  C_OnlineRewardItem : ControlBase{
     /// The view is placed under the given parent at the given local position; Init runs after the
     /// model's view and messenger are set.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent, Vector3 _pos, DynamicObject _data)
+    public virtual void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent, Vector3 _pos, DynamicObject _data)
     {
        
         name = "M_OnlineRewardItem";

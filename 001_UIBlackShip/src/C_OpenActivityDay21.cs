@@ -5,7 +5,7 @@ public class  C_OpenActivityDay21 : ControlBase{
     /// The view and model are placed under the caller's parents; Init runs last, after both links
     /// are set.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent)
+    public virtual void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent)
     {
         name = "M_OpenActivityDay21";
 		viewer = BuildView("V_OpenActivityDay21", 5);

@@ -5,7 +5,7 @@ public class  C_OpenActivityDayOne : ControlBase{
     /// The view and model are placed under the caller's parents; Init runs last, after both links
     /// are set.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent)
+    public virtual void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent)
     {
         name = "M_OpenActivityDayOne";
 		viewer = BuildView("V_OpenActivityDayOne", 5);

@@ -5,7 +5,7 @@ public class  C_OpenActivityDaySpecial : ControlBase{
     /// The view and model are placed under the caller's parents; Init runs only after the view and
     /// messenger are assigned.
     /// </summary>
-    public override void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent)
+    public virtual void Build(NotificationCenter _perDefinedMsger,Transform _modelParent,Transform _viewParent)
     {
         name = "M_OpenActivityDaySpecial";
 		viewer = BuildView("V_OpenActivityDaySpecial", 5);

@@ -2,7 +2,7 @@ public class C_PVPAnim : ControlBase {
 	/// <summary>
 	/// Init gets the player id and icon map only after the model has its view and messenger.
 	/// </summary>
-	public override void Build(NotificationCenter _perDefinedMsger,object _playerId,object IconMap)
+	public virtual void Build(NotificationCenter _perDefinedMsger,object _playerId,object IconMap)
 	{
 		name = "M_PVPAnim";
 		viewer = BuildView("V_PVPAnim", 5);

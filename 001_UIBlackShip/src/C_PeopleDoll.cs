@@ -7,13 +7,13 @@ public class C_PeopleDoll : ControlBase {
 	/// <summary>
 	/// With no model parent given, the model goes under the scene layout's "Model" transform.
 	/// </summary>
-	public override void Build(NotificationCenter _perDefinedMsger,string _AniName,Transform _parent)
+	public virtual void Build(NotificationCenter _perDefinedMsger,string _AniName,Transform _parent)
 	{
 		SceneConfig config = SceneConfig.instance();
 		Build(_perDefinedMsger,_AniName,_parent,config.Layout["Model"]);
 	}
 
-	public override void Build(NotificationCenter _perDefinedMsger,string _AniName,Transform _parent,Transform _m_parent)
+	public virtual void Build(NotificationCenter _perDefinedMsger,string _AniName,Transform _parent,Transform _m_parent)
 	{
 		// The name comes from the animation name, while the attached component is always
 		// M_PeopleDoll.
@@ -31,13 +31,13 @@ public class C_PeopleDoll : ControlBase {
 	/// <summary>
 	/// Loads the prefab that matches the animation name and parents it under the given transform.
 	/// </summary>
-	public override GameObject BuildView(string _AniName,Transform _parent){
+	public virtual GameObject BuildView(string _AniName,Transform _parent){
 		Transform tran = (Transform)GameObject.Instantiate(Goals.get_prefab_by_aniname(_AniName));
 		tran.parent = _parent;
 		return tran.gameObject;
 	}
 
-	public override GameObject BuildModel(string _ModelName,Transform _parent)
+	public virtual GameObject BuildModel(string _ModelName,Transform _parent)
 	{
 		GameObject model = new GameObject(name);
 		model.AddComponent(_ModelName);

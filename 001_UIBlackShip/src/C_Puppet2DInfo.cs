@@ -14,7 +14,7 @@ public class C_Puppet2DInfo : ControlBase
 		
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, Transform _modelParent, Transform _viewParent)
+	public virtual void Build(NotificationCenter _perDefinedMsger, Transform _modelParent, Transform _viewParent)
 	{
 		name = "M_Puppet2DInfo";
 		
@@ -36,7 +36,7 @@ public class C_Puppet2DInfo : ControlBase
 		Modeler.Init();
 	}
 	
-	public override GameObject BuildView(string _ViewName, Transform _viewParent)
+	public virtual GameObject BuildView(string _ViewName, Transform _viewParent)
 	{
 		SceneConfig config = SceneConfig.instance();
 		GameObject o;

@@ -13,7 +13,7 @@ public class C_RankingItem : ControlBase
 	{
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
 	{
 		name = "M_RankingItem";
 		viewer = _viewer;

@@ -10,7 +10,7 @@ public class C_Recharge : ControlBase
 	{
 	}
 	
-	public override void Build(string _viewName)
+	public virtual void Build(string _viewName)
 	{
 		name = "M_Recharge";
 		viewer = BuildView(_viewName, SceneConfig.DEPTH_MENU_LAYER);

@@ -10,7 +10,7 @@ public class C_RechargeItem : ControlBase
 	{
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
 	{
 		name = "M_RechargeItem";
 		viewer = _gameObj;

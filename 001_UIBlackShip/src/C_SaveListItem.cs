@@ -10,7 +10,7 @@ public class C_SaveListItem : ControlBase
 	{
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger,
+	public virtual void Build(NotificationCenter _perDefinedMsger,
 		Transform _viewParent, Transform _modelParent, Vector3 _pos, haxe.lang.DynamicObject _data)
 	{
 		name = "M_SaveListItem";

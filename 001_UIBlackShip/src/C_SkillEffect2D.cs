@@ -11,7 +11,7 @@ public class C_SkillEffect2D : ControlBase
 
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, string _viewName, Transform _viewParent, Vector3 _pos, float _time,
+	public virtual void Build(NotificationCenter _perDefinedMsger, string _viewName, Transform _viewParent, Vector3 _pos, float _time,
 	int _direction, int _layer)
 	{
 		name = "M_SkillEffect2D";
@@ -35,7 +35,7 @@ public class C_SkillEffect2D : ControlBase
 		m.Init(_time);
 	}
 	
-	public override GameObject BuildView(string _ViewName, Transform _viewParent, int _direction)
+	public virtual GameObject BuildView(string _ViewName, Transform _viewParent, int _direction)
 	{
 		GameObject o;
 	    o = (GameObject)UnityEngine.Object.Instantiate(LoadEffect(_ViewName));

@@ -12,7 +12,7 @@ public class C_TattooItem : ControlBase
 	{
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
 	{
 		name = "M_TattooItem";
 		viewer = _viewer;

@@ -11,7 +11,7 @@ public class C_TollgatePointItem : ControlBase
 	{
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
 	{
 		name = "M_TollgatePointItem";
 		viewer = _gameObj;
@@ -26,7 +26,7 @@ public class C_TollgatePointItem : ControlBase
 	/// <summary>
 	/// The model object takes the controller's name, so name must be set before this call.
 	/// </summary>
-	public override GameObject BuildModel(string _ModelName, Transform _ModelParent)
+	public virtual GameObject BuildModel(string _ModelName, Transform _ModelParent)
 	{
 		GameObject o = new GameObject(name);
 		// The component is added by type name, so the string must match an existing component

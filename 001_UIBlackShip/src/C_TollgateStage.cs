@@ -10,7 +10,7 @@ public class C_TollgateStage : ControlBase
 	{
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
 	{
 		name = "M_TollgateStage";
 		viewer = _gameObj;
@@ -25,7 +25,7 @@ public class C_TollgateStage : ControlBase
 	/// <summary>
 	/// Uses the controller's current name for the new object; Build sets it first.
 	/// </summary>
-	public override GameObject BuildModel(string _ModelName, Transform _ModelParent)
+	public virtual GameObject BuildModel(string _ModelName, Transform _ModelParent)
 	{
 		GameObject o = new GameObject(name);
 		o.AddComponent(_ModelName);

@@ -12,7 +12,7 @@ public class C_ToyHeroItem : ControlBase
 	{
 	}
 	
-	public override void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
+	public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _gameObj, Transform _ModelParent)
 	{
 		name = "M_ToyHeroItem";
 		viewer = _gameObj;

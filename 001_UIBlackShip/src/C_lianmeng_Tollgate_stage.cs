@@ -12,7 +12,7 @@ public class C_lianmeng_Tollgate_stage : ControlBase
     {
     }
 
-    public override void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
+    public virtual void Build(NotificationCenter _perDefinedMsger, GameObject _viewer, Transform _parentObj)
     {
         name = "M_lianmeng_Tollgate_stage";
         viewer = _viewer;

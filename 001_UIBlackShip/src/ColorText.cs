@@ -259,6 +259,28 @@ public partial class ColorText{
         }
     }
     /// <summary>
+    /// Reads the character at _p: "[rrggbb]" closes the current piece and starts one in that colour
+    /// (the loop's _p++ steps past the ']'); "\n" starts a line; a space opening a wrapped line is
+    /// skipped; the first text opens the first piece.
+    /// </summary>
+    private Tag is_tag_format(char _c){
+        bool wrapped = IsNewLineing;
+        IsNewLineing = false;
+        if(_c=='\n'){
+            new_line();
+            return Tag.CreateNewLine;
+        }
+        if(_c=='[' && System.Text.RegularExpressions.Regex.IsMatch(myString.Substring(_p),"^\\[[0-9a-fA-F]{6}\\]")){
+            create_color_text();
+            NowColor = myString.Substring(_p+1,6);
+            _p += 7;
+            return Tag.Create;
+        }
+        if(wrapped && _c==' ') return Tag.Skip;
+        if(_current_text_mesh==null) create_text();
+        return Tag.None;
+    }
+    /// <summary>
     /// Finished lines plus the current line's height.
     /// </summary>
     public virtual double get_total_height()

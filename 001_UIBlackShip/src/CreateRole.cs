@@ -432,18 +432,18 @@ public class CreateRole : MonoBehaviour
         Reflect.setField(request, "EventParam", sql);
         DynamicObject response = Sql_SH_Read_Write.Sql_SH_read(request);
         object rowsValue = Reflect.field(response, "EventParam");
-        HaxeArray<DynamicObject> rowsObj;
+        Array<DynamicObject> rowsObj;
         object value;
         object valueObj;
-        if (!(rowsValue is HaxeArray<DynamicObject>))
+        if (!(rowsValue is Array<DynamicObject>))
         {
-            rowsObj = (HaxeArray<DynamicObject>)RuntimeServices.Coerce(rowsValue, typeof(HaxeArray<DynamicObject>));
+            rowsObj = (Array<DynamicObject>)RuntimeServices.Coerce(rowsValue, typeof(Array<DynamicObject>));
         }
         else
         {
-            rowsObj = (HaxeArray<DynamicObject>)rowsValue;
+            rowsObj = (Array<DynamicObject>)rowsValue;
         }
-        HaxeArray<DynamicObject> rows = rowsObj;
+        Array<DynamicObject> rows = rowsObj;
         DynamicObject row = rows[0];
         value = Reflect.field(row, "value");
         if (!(value is string))

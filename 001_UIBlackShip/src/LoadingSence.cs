@@ -3,7 +3,6 @@ using UnityEngine;
 
 using Boo.Lang.Runtime;
 using System.Collections;
-using Math = System.Math;
 using Random = UnityEngine.Random;
 
 using UnityScript.Lang;

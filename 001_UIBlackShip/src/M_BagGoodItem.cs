@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using GameDataHelper;
 using Hashtable = System.Collections.Hashtable;
 using Random = UnityEngine.Random;
 

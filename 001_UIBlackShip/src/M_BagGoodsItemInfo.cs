@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using GameDataHelper;
-using DataCenter;
 using Hashtable = System.Collections.Hashtable;
 
 /// <summary>

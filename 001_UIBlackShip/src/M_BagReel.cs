@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using DataCenter;
-using GameDataHelper;
 using Hashtable = System.Collections.Hashtable;
 
 /// <summary>

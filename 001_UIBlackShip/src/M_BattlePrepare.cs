@@ -419,9 +419,9 @@ public class M_BattlePrepare : MonoBehaviour
 	/// id, with its slot index. For example, heroes in slots 0 and 4 give two entries, with site 0
 	/// and site 4. Empty slots are left out.
 	/// </summary>
-	private HaxeArray<DynamicObject> getLineupPos()
+	private Array<DynamicObject> getLineupPos()
 	{
-		HaxeArray<DynamicObject> _temp = new HaxeArray<DynamicObject>();
+		Array<DynamicObject> _temp = new Array<DynamicObject>();
 		DynamicObject param = null;
 		int i = default(int);
 		{

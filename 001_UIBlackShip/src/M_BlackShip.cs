@@ -2,6 +2,7 @@ using System;
 using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityEngine;
+using UIBlackShip;
 
 [Serializable]
 public class M_BlackShip : MonoBehaviour
@@ -44,7 +45,7 @@ public class M_BlackShip : MonoBehaviour
     /// Each child controller is checked for null because dialogs exist only while open and rooms
     /// only after Init.
     /// </summary>
-    public override void Destroy()
+    public virtual void Destroy()
     {
         if (null != C_GoldenTips) C_GoldenTips.Destroy();
         if (null != C_CaptainRoom) C_CaptainRoom.Destroy();
@@ -169,7 +170,7 @@ public class M_BlackShip : MonoBehaviour
         }
     }
 
-    public override void Init()
+    public virtual void Init()
     {
         M_BlackShip _self_ = this;
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxBlackShopShowClose");
@@ -196,7 +197,7 @@ public class M_BlackShip : MonoBehaviour
         DataRequest();
     }
 
-    public override void DataRequest()
+    public virtual void DataRequest()
     {
         DynamicObject box = new DynamicObject();
         Reflect.setField(box, "EventFrom", "UIBlackShopIndustry");
@@ -431,7 +432,7 @@ public class M_BlackShip : MonoBehaviour
     /// "UIGoldSales"/"SureManage" from gold sales, or "UIBlackShopTip"/"GoldRefresh" from the shop
     /// tip. The confirm reply is routed with that pair.
     /// </summary>
-    public override void GoldTipsConfirm(Notification e)
+    public virtual void GoldTipsConfirm(Notification e)
     {
         // The boolean from the dialog is forwarded unchanged as EventParam.
         isPopTips = RuntimeServices.UnboxBoolean(e.data);
@@ -447,7 +448,7 @@ public class M_BlackShip : MonoBehaviour
         C_GoldenTips = null;
     }
 
-    public override void GoldTipsCancel(Notification e)
+    public virtual void GoldTipsCancel(Notification e)
     {
         C_GoldenTips.Destroy();
         C_GoldenTips = null;

@@ -48,7 +48,7 @@ public class M_BlackShipMyCapture : MonoBehaviour
     bool cage1 = RuntimeServices.UnboxBoolean(Reflect.field((object) _data, "Cage1"));
     bool cage2 = RuntimeServices.UnboxBoolean(Reflect.field((object) _data, "Cage2"));
     this.count = RuntimeServices.UnboxInt32(Reflect.field((object) _data, "Count"));
-    int length = HxArray.getLength((System.Array) RuntimeServices.Coerce(servants, typeof (System.Array)));
+    int length = HxArray.getLength((Array) RuntimeServices.Coerce(servants, typeof (Array)));
     int state = 0;
     // KING and CIVY both get the keeper layout; any other identity skips this block, and only
     // SLAVE goes on to the countdown below.
@@ -86,7 +86,7 @@ public class M_BlackShipMyCapture : MonoBehaviour
       // its details.
       for (int index = 0; index < length; ++index)
       {
-        object servant = HxArray.getChildByIndex((System.Array) RuntimeServices.Coerce(servants, typeof (System.Array)), index);
+        object servant = HxArray.getChildByIndex((Array) RuntimeServices.Coerce(servants, typeof (Array)), index);
         object cageId = Reflect.field(servant, "cageId");
         object gender = Reflect.field(servant, "gender");
         object geste = Reflect.field(servant, "geste");

@@ -47,12 +47,12 @@ public class M_BlackShipPlunder : MonoBehaviour
       return;
     object newsList = Reflect.field(data, "EventParam");
     string news = string.Empty;
-    int length = HxArray.getLength((System.Array) RuntimeServices.Coerce(newsList, typeof (System.Array)));
+    int length = HxArray.getLength((Array) RuntimeServices.Coerce(newsList, typeof (Array)));
     // Goes through the log from last entry to first, so the last entry in the array is shown on
     // the top line.
     for (int index = length - 1; index > -1; --index)
     {
-      object entry = HxArray.getChildByIndex((System.Array) RuntimeServices.Coerce(newsList, typeof (System.Array)), index);
+      object entry = HxArray.getChildByIndex((Array) RuntimeServices.Coerce(newsList, typeof (Array)), index);
       object content = Reflect.field(entry, "content");
       object name = Reflect.field(entry, "name");
       object time = Reflect.field(entry, "time");
@@ -112,10 +112,10 @@ public class M_BlackShipPlunder : MonoBehaviour
       }
     }
     this.itemArr.Clear();
-    int length = HxArray.getLength((System.Array) RuntimeServices.Coerce(ships, typeof (System.Array)));
+    int length = HxArray.getLength((Array) RuntimeServices.Coerce(ships, typeof (Array)));
     for (int index = 0; index < length; ++index)
     {
-      object ship = HxArray.getChildByIndex((System.Array) RuntimeServices.Coerce(ships, typeof (System.Array)), index);
+      object ship = HxArray.getChildByIndex((Array) RuntimeServices.Coerce(ships, typeof (Array)), index);
       // Each ship is tagged with its list index; the plunder reply returns this index to
       // refreshRobNum as num.
       Reflect.setField(ship, "num", (object) index);

@@ -9,12 +9,12 @@ public class M_BuyHero : UnityEngine.MonoBehaviour
     {
     }
 
-    public override void Start()
+    public virtual void Start()
     {
         AddEvent();
     }
 
-    public override void Awake()
+    public virtual void Awake()
     {
         // The guide observers are registered in Awake, before AddEvent runs in Start, so guide
         // requests sent during setup still reach this controller.
@@ -45,7 +45,7 @@ public class M_BuyHero : UnityEngine.MonoBehaviour
         }
     }
 
-    public override void AddEvent()
+    public virtual void AddEvent()
     {
         Viewer.HideClickEvent.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "HideClick")));
         Viewer.BuyClickEvent.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "BuyClickEvent")));
@@ -119,7 +119,7 @@ public class M_BuyHero : UnityEngine.MonoBehaviour
         }
     }
 
-    public override void on_click(MVCPassObject _v)
+    public virtual void on_click(MVCPassObject _v)
     {
         M_BuyHero m_BuyHero = this;
         if ("HideClick" == _v.name)

@@ -5,19 +5,19 @@ public class M_BuyStamina : UnityEngine.MonoBehaviour
     {
     }
 
-    public override void Start()
+    public virtual void Start()
     {
         AddEvent();
     }
 
-    public override void AddEvent()
+    public virtual void AddEvent()
     {
         Viewer.HideClickEvent.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "HideClick")));
         Viewer.ConfirmClickEvent.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "ConfirmClick")));
         Viewer.CancelClickEvent.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "CancelClick")));
     }
 
-    public override void SetInfo(object _param, int _type)
+    public virtual void SetInfo(object _param, int _type)
     {
         type = _type;
         // Only type 1 means stamina. Every other value, 0 included, is treated as endurance.
@@ -38,7 +38,7 @@ public class M_BuyStamina : UnityEngine.MonoBehaviour
         Viewer.BuyTimes.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Reflect.@field(_param, "TimesLeft"));
     }
 
-    public override void on_click(MVCPassObject _v)
+    public virtual void on_click(MVCPassObject _v)
     {
         M_BuyStamina m_BuyStamina = this;
         if ("HideClick" == _v.name)

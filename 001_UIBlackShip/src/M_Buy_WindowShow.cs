@@ -7,13 +7,13 @@ public class M_Buy_WindowShow : UnityEngine.MonoBehaviour
         curPage = 1;
     }
 
-    public override void Start()
+    public virtual void Start()
     {
         Viewer.certainbtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "certainbtn")));
         Viewer.cancelbtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "cancelbtn")));
     }
 
-    public override void on_click(MVCPassObject _v)
+    public virtual void on_click(MVCPassObject _v)
     {
         if ("certainbtn" == _v.name)
         {
@@ -46,7 +46,7 @@ public class M_Buy_WindowShow : UnityEngine.MonoBehaviour
         }
     }
 
-    public override void Init(object _param, int num_gold, int CurPage)
+    public virtual void Init(object _param, int num_gold, int CurPage)
     {
         M_Buy_WindowShow m_Buy_WindowShow = this;
         object value = Reflect.@field(_param, "SampleId");

@@ -10,7 +10,7 @@ public class M_CampWar : UnityEngine.MonoBehaviour
         battleDisp = true;
     }
 
-    public override void AddEvent()
+    public virtual void AddEvent()
     {
         Viewer.HideClickEvent.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "HideClick")));
         Viewer.AttackBounsClickEvent.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "AttackBounsClick")));
@@ -36,12 +36,12 @@ public class M_CampWar : UnityEngine.MonoBehaviour
         NotificationCenter.DefaultCenter().PostNotification(this, "CreatePerfabDone", "c_campWar");
     }
 
-    public override void Start()
+    public virtual void Start()
     {
         AddEvent();
     }
 
-    public override void Destroy()
+    public virtual void Destroy()
     {
         if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(null, c_playerList))
         {
@@ -82,7 +82,7 @@ public class M_CampWar : UnityEngine.MonoBehaviour
         ((ControlBase)c_playerList).SetViewerActive(false);
     }
 
-    public override void on_click(MVCPassObject _v)
+    public virtual void on_click(MVCPassObject _v)
     {
         M_CampWar m_CampWar = this;
         if ("HideClick" == _v.name)
@@ -172,14 +172,14 @@ public class M_CampWar : UnityEngine.MonoBehaviour
         }
     }
 
-    public override void LineupCreateDone(Notification e)
+    public virtual void LineupCreateDone(Notification e)
     {
         M_CampWar m_CampWar = this;
         // This only asks for the lineup to be shown once the lineup reports that it is built.
         m_CampWar.sendMessage(null, "Menu", "UIMenuLineUp", "Show");
     }
 
-    public override void CloseLineup(Notification e)
+    public virtual void CloseLineup(Notification e)
     {
         if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(null, lineup))
         {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
-using BooJs;
-using ProtoBuf;
 using UnityEngine;
 using haxe.lang;
-using com.Dalvilio.MVC.Buffer;
 
 
 [Serializable]

@@ -1,9 +1,6 @@
 using System;
-using BooJs;
-using ProtoBuf;
 using UnityEngine;
 using haxe.lang;
-using com.Dalvilio.MVC.Buffer;
 [Serializable]
 public class M_ChatItem : MonoBehaviour{
 

@@ -1,6 +1,4 @@
 using System;
-using BooJs;
-using ProtoBuf;
 using haxe.lang;
 
 using UnityEngine;

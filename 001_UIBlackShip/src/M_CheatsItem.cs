@@ -1,4 +1,3 @@
-using LorlaRia;
 using System;
 using haxe.lang;
 using UnityEngine;

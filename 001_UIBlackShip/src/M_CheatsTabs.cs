@@ -1,7 +1,5 @@
-using LorlaRia;
 using System;
 using haxe.lang;
-using Boo.Lang;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using LorlaRia;
 using System;
 using System.Collections;
 using haxe.lang;
@@ -48,7 +47,7 @@ public class M_CheerList : MonoBehaviour
     public virtual void SetInfo(object info)
     {
         object a = Reflect.field(info, "MemberInfo");
-        object[] arrayA = a as object[];
+        Array arrayA = a as Array;
         int b = HxArray.getLength(arrayA);
         Transform c = null;
         C_MemberInfo d = null;
@@ -60,7 +59,7 @@ public class M_CheerList : MonoBehaviour
         for (; i < b; ++i)
         {
             object b2;
-            object[] arrayB = a as object[];
+            Array arrayB = a as Array;
             b2 = HxArray.getChildByIndex(arrayB, i);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Reflect.field(b2, "Id"), SHUserInfo.UserId))
             {
@@ -72,7 +71,7 @@ public class M_CheerList : MonoBehaviour
                 // Rows are placed 48 units apart starting at y = 110. For example, row 2 sits at y
                 // = 14.
                 d.SetPosition(new Vector3(-3, (int)(110 - f * 48), 0));
-                object[] arrayC = a as object[];
+                Array arrayC = a as Array;
                 d.SetInfo(HxArray.getChildByIndex(arrayC, i));
             }
             else
@@ -84,7 +83,7 @@ public class M_CheerList : MonoBehaviour
                 c.localPosition = new Vector3(-3, (int)(110 - f * 48), 0);
                 d = new C_MemberInfo();
                 d.Build(Msger, c.gameObject, transform);
-                object[] arrayD = a as object[];
+                Array arrayD = a as Array;
                 d.SetInfo(HxArray.getChildByIndex(arrayD, i));
                 itemList.Add(d);
             }

@@ -1,8 +1,6 @@
-using LorlaRia;
 using System;
 using System.Collections;
 using haxe.lang;
-using Boo.Lang;
 using UnityEngine;
 
 /// <summary>
@@ -105,7 +103,7 @@ public class M_DailyActivities : MonoBehaviour
                 // If _param is not an object[], this cast gives null, so the item data is read
                 // through a different cast than the length.
                 object[] arrayA = _param as object[];
-                d.SetInfo(HxArray.getChildByIndex(arrayA, e));
+                d.SetInfo(HxArray.getChildByIndex(new Array<object>(arrayA), e));
             }
             else
             {
@@ -116,7 +114,7 @@ public class M_DailyActivities : MonoBehaviour
                 d = new C_DailyActivityItem();
                 d.Build(Msger, c.gameObject, transform);
                 object[] arrayB = _param as object[];
-                d.SetInfo(HxArray.getChildByIndex(arrayB, e));
+                d.SetInfo(HxArray.getChildByIndex(new Array<object>(arrayB), e));
                 activityList.Add(d);
             }
         }

@@ -198,14 +198,14 @@ public class M_Email : MonoBehaviour {
 		// Old rows are destroyed before the new ones are built, so reopening a tab never stacks
 		// duplicate rows.
 		this.cleanList();
-		int _len = HxArray.getLength(_list as System.Array);
+		int _len = HxArray.getLength(_list as Array);
 		HaxeObject child = null;
 		C_EmailItem it = null;
 		M_EmailItem ei = null;
 		Transform tranItem = null;
 		for(int i = 0; i < _len; i++)
 		{
-			child = HxArray.getChildByIndex(_list as System.Array, i) as HaxeObject;
+			child = HxArray.getChildByIndex(_list as Array, i) as HaxeObject;
 			tranItem = Instantiate(this.Viewer.EmailItem) as Transform;
 			tranItem.parent = this.Viewer.EmailList;
 			// Rows are stacked downward from y = 266 in 110-unit steps: the first row sits at 266,

@@ -97,7 +97,7 @@ public class M_EmailDetail : MonoBehaviour {
 		this.setRewardItems(Reflect.field(_data, "GoodS"));
 	}
 	void  setRewardItems (object _list) {
-		int _len = HxArray.getLength(_list as System.Array);
+		int _len = HxArray.getLength(_list as Array);
 		HaxeObject child = null;
 		HaxeObject item = null;
 
@@ -106,7 +106,7 @@ public class M_EmailDetail : MonoBehaviour {
 		itemParam = new List<HaxeObject>();
 		for(int i = 0; i < _len; i++)
 		{
-			child = HxArray.getChildByIndex(_list as System.Array, i) as HaxeObject;
+			child = HxArray.getChildByIndex(_list as Array, i) as HaxeObject;
 			tranItem = Instantiate(this.Viewer.RewardItem) as Transform;
 			tranItem.parent = this.Viewer.RewardList;
 			// Reward icons sit in one row from x = -205 in 102.5-unit steps, all at y = -165: the

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using Reflect=haxe.lang.Reflect;
 using StringBuilder=System.Text.StringBuilder;
 [Serializable]
 public class M_GemItem : MonoBehaviour

@@ -253,9 +253,9 @@ public class M_GemWash : UnityEngine.MonoBehaviour
 		Viewer.UseGoldLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("自动使用[ff0000]", Reflect.field(_param, "Gold")), "钻石[ffffff]购买锁定符");
 		int SelectFuIndex = RuntimeServices.UnboxInt32(Reflect.field(_param, "SelectFuIndex"));
 		object b = fu;
-		if (!(b is System.Array))
-			b = RuntimeServices.Coerce(b, typeof(System.Array));
-		int length = HxArray.getLength((System.Array)b);
+		if (!(b is Array))
+			b = RuntimeServices.Coerce(b, typeof(Array));
+		int length = HxArray.getLength((Array)b);
 		object itemInfo = null;
 		int value = 0;
 		// Starts at 1, so rune slot 0 is not redrawn here. Slot i takes the data entry i-1, so
@@ -263,9 +263,9 @@ public class M_GemWash : UnityEngine.MonoBehaviour
 		for (int i = 1; i < 6; i++)
 		{
 			object d = fu;
-			if (!(d is System.Array))
-				d = RuntimeServices.Coerce(d, typeof(System.Array));
-			itemInfo = HxArray.getChildByIndex((System.Array)d, i - 1);
+			if (!(d is Array))
+				d = RuntimeServices.Coerce(d, typeof(Array));
+			itemInfo = HxArray.getChildByIndex((Array)d, i - 1);
 			Viewer.RuneIcons[i].spriteName = RuntimeServices.op_Addition(string.Empty, Reflect.field(itemInfo, "Map"));
 			value = RuntimeServices.UnboxInt32(Reflect.field(itemInfo, "Amount"));
 			// A count of zero or less shows the empty overlay and a blank label. Otherwise it
@@ -306,9 +306,9 @@ public class M_GemWash : UnityEngine.MonoBehaviour
 		while (j < 6)
 		{
 			object f = listNumData;
-			if (!(f is System.Array))
-				f = RuntimeServices.Coerce(f, typeof(System.Array));
-			listNum = RuntimeServices.UnboxInt32(HxArray.getChildByIndex((System.Array)f, j));
+			if (!(f is Array))
+				f = RuntimeServices.Coerce(f, typeof(Array));
+			listNum = RuntimeServices.UnboxInt32(HxArray.getChildByIndex((Array)f, j));
 			// Pads one-digit values to two characters, e.g. 7 becomes "07" and 12 stays "12".
 			if (listNum < 10)
 				Viewer.AnimationNums[j].text = RuntimeServices.op_Addition("0", listNum);

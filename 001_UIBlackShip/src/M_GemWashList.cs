@@ -61,9 +61,9 @@ public class M_GemWashList : UnityEngine.MonoBehaviour
 	public virtual void SetInfo(object _param)
 	{
 		object items = _param;
-		if (!(items is System.Array))
-			items = RuntimeServices.Coerce(items, typeof(System.Array));
-		int length = HxArray.getLength((System.Array)items);
+		if (!(items is Array))
+			items = RuntimeServices.Coerce(items, typeof(Array));
+		int length = HxArray.getLength((Array)items);
 		// The empty marker is only ever turned on here. A non-empty refresh does not hide it
 		// again.
 		if (length == 0)
@@ -85,7 +85,7 @@ public class M_GemWashList : UnityEngine.MonoBehaviour
 			item.localScale = new UnityEngine.Vector3(1, 1, 1);
 			item.localPosition = new UnityEngine.Vector3(-250 + num * 120, 270 - num2 * 120, 0);
 			gemWashItem = (GemWashItem)item.GetComponent(typeof(GemWashItem));
-			gemWashItem.SetIcon(HxArray.getChildByIndex((System.Array)items, i));
+			gemWashItem.SetIcon(HxArray.getChildByIndex((Array)items, i));
 		}
 	}
 

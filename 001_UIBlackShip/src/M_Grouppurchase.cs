@@ -145,9 +145,9 @@ public class M_Grouppurchase : UnityEngine.MonoBehaviour
 	{
 		Viewer.RankPanel.active = true;
 		object ranks = param;
-		if (!(ranks is System.Array))
-			ranks = RuntimeServices.Coerce(ranks, typeof(System.Array));
-		int length = HxArray.getLength((System.Array)ranks);
+		if (!(ranks is Array))
+			ranks = RuntimeServices.Coerce(ranks, typeof(Array));
+		int length = HxArray.getLength((Array)ranks);
 		UnityEngine.Transform transform = null;
 		int num = itemList.Count;
 		Rank_List rank_List = null;
@@ -158,7 +158,7 @@ public class M_Grouppurchase : UnityEngine.MonoBehaviour
 			{
 				rank_List = (itemList[num2] as Rank_List);
 				rank_List.SetPosition(new UnityEngine.Vector3(0, 90 - num2 * 47, 0));
-				rank_List.SetInfo(HxArray.getChildByIndex((System.Array)ranks, num2), num2);
+				rank_List.SetInfo(HxArray.getChildByIndex((Array)ranks, num2), num2);
 				continue;
 			}
 			transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(Viewer.rank_item);
@@ -167,7 +167,7 @@ public class M_Grouppurchase : UnityEngine.MonoBehaviour
 			transform.localScale = new UnityEngine.Vector3(1, 1, 1);
 			transform.localPosition = new UnityEngine.Vector3(0, 90 - num2 * 47, 0);
 			rank_List.SetMsger(Msger);
-			rank_List.SetInfo(HxArray.getChildByIndex((System.Array)ranks, num2), num2);
+			rank_List.SetInfo(HxArray.getChildByIndex((Array)ranks, num2), num2);
 			itemList.Add(rank_List);
 		}
 		for (int i = length; i < num; i++)
@@ -186,9 +186,9 @@ public class M_Grouppurchase : UnityEngine.MonoBehaviour
 		object a = Reflect.field(param, "HeroList");
 		int b = RuntimeServices.UnboxInt32(Reflect.field(param, "CurPage"));
 		object b2 = a;
-		if (!(a is System.Array))
-			b2 = RuntimeServices.Coerce(b2, typeof(System.Array));
-		int length = HxArray.getLength((System.Array)b2);
+		if (!(a is Array))
+			b2 = RuntimeServices.Coerce(b2, typeof(Array));
+		int length = HxArray.getLength((Array)b2);
 		int count = list.Count;
 		C_HeroList heroList = null;
 		UnityEngine.Transform transform = null;
@@ -199,7 +199,7 @@ public class M_Grouppurchase : UnityEngine.MonoBehaviour
 			{
 				heroList = (list[num] as C_HeroList);
 				heroList.SetPosition(new UnityEngine.Vector3((int)(203 * num + 264), -48, 0));
-				heroList.SetInfo(HxArray.getChildByIndex((System.Array)b2, num), b, num);
+				heroList.SetInfo(HxArray.getChildByIndex((Array)b2, num), b, num);
 				continue;
 			}
 			transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(Viewer.HeroItem);
@@ -208,7 +208,7 @@ public class M_Grouppurchase : UnityEngine.MonoBehaviour
 			transform.localPosition = new UnityEngine.Vector3(203 * num + 264, -48, 0);
 			heroList = new C_HeroList();
 			heroList.Build(Msger, transform.gameObject, this.transform);
-			heroList.SetInfo(HxArray.getChildByIndex((System.Array)b2, num), b, num);
+			heroList.SetInfo(HxArray.getChildByIndex((Array)b2, num), b, num);
 			list.Add(heroList);
 		}
 		for (int i = length; i < count; i++)

@@ -3,7 +3,6 @@ using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityEngine;
 using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 /// <summary>
 /// Timed quiz popup with one question and four answer buttons. It posts IQChallengeHideEvent when
 /// the timer runs out or Hide is pressed.

@@ -4,7 +4,6 @@ using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityEngine;
 using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 /// <summary>
 /// Scrolling list of limited-time activities. Item controllers are kept in activityList and reused
 /// by slot index across refreshes.
@@ -136,7 +135,7 @@ public class M_LimitActivities : MonoBehaviour
             newItem.localScale = new Vector3(((float) 1), ((float) 1), ((float) 1));
             newItem.localPosition = new Vector3(((float) 0), ((float) 0 -300 * index -180), ((float) 0));
             item = new C_LimitActivityItem();
-            ((ControlBase) item).Build(Msger, ((Component) newItem).gameObject, ((Component) this).transform);
+            item.Build(Msger, ((Component) newItem).gameObject, ((Component) this).transform);
             item.SetInfo(itemInfo);
             activityList.Add(item);
         }

@@ -103,8 +103,8 @@ public class M_Lineup : MonoBehaviour {
 			}
 	}
 	
-	private HaxeArray<DynamicObject> getLineupPos(){
-			HaxeArray<DynamicObject> _arr = new HaxeArray<DynamicObject>();
+	private Array<DynamicObject> getLineupPos(){
+			Array<DynamicObject> _arr = new Array<DynamicObject>();
 			DynamicObject _obj = null;
 			
 			// Assumes exactly nine slots; fewer throws and extra slots are never reported.

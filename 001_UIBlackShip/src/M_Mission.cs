@@ -313,7 +313,7 @@ public class M_Mission : MonoBehaviour
 			missionItemArr.push((object)m);
 		}
 
-		((MonoBehaviour)Viewer.Listview).GetComponent<UIScrollView>().ResetPosition();
+		((Component)Viewer.Listview).GetComponent<UIScrollView>().ResetPosition();
 	}
 
 	/// <summary>

@@ -11,12 +11,12 @@ public class M_OpenActivityDay28 : UnityEngine.MonoBehaviour {
 
     System.Collections.ArrayList C_OAListItemArr = new System.Collections.ArrayList();
 
-    public override void Init()    {
+    public virtual void Init()    {
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxServicePacksInfo");
         Viewer.TitleBtn[0].onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "Title1Btn")));
     }
 
-    public override void on_HxServicePacksInfo(Notification e)    {
+    public virtual void on_HxServicePacksInfo(Notification e)    {
         object val = e.data;
         object id = Reflect.field(val, "EventThingsName");
         // The notification is broadcast to every panel, so anything not tagged for this panel is
@@ -68,14 +68,14 @@ public class M_OpenActivityDay28 : UnityEngine.MonoBehaviour {
             Viewer.UnfinishBar[0].SetActive(true);
     }
 
-    public override void on_click(MVCPassObject e)    {
+    public virtual void on_click(MVCPassObject e)    {
         var name = e.name;
         if( name == "Title1Btn") {SwitchState(0);}
         
         Viewer.TableTool.repositionNow = true;
     }
 
-    public override void SwitchState(int n)    {
+    public virtual void SwitchState(int n)    {
         // Opening a section hides every other section, while closing one hides only that section.
         if (!ItemState[n])        {
             ItemState[n] = true;

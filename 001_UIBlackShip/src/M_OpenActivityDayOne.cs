@@ -14,14 +14,14 @@ public class M_OpenActivityDayOne : UnityEngine.MonoBehaviour {
 
     System.Collections.ArrayList C_OAListItemArr = new System.Collections.ArrayList();
 
-    public override void Init()    {
+    public virtual void Init()    {
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxServicePacksInfo");
         Viewer.TitleBtn[0].onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "Title1Btn")));
         Viewer.TitleBtn[1].onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "Title2Btn")));
 
     }
 
-    public override void on_click(MVCPassObject e)    {
+    public virtual void on_click(MVCPassObject e)    {
         var name = e.name;
 
 	    if( name == "Title1Btn" ) {SwitchState(0);}
@@ -29,7 +29,7 @@ public class M_OpenActivityDayOne : UnityEngine.MonoBehaviour {
         Viewer.TableTool.repositionNow = true;
     }
 
-    public override void SwitchState(int n)    {
+    public virtual void SwitchState(int n)    {
         if (!ItemState[n])        {
             ItemState[n] = true;
             for (int i = 0; i < Viewer.ContentObj.Length; i++){
@@ -48,7 +48,7 @@ public class M_OpenActivityDayOne : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override void on_HxServicePacksInfo(Notification e)    {
+    public virtual void on_HxServicePacksInfo(Notification e)    {
         object id = Reflect.field(e.data, "EventThingsName");
         // Only CelebrateOpen notifications are handled, and all others return before any rows are
         // torn down.

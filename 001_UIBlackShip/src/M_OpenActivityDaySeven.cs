@@ -17,13 +17,13 @@ public class M_OpenActivityDaySeven : UnityEngine.MonoBehaviour {
     /// </summary>
     System.Collections.ArrayList C_OABtnItemArr = new System.Collections.ArrayList();
 
-    public override void Init()    {
+    public virtual void Init()    {
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxServicePacksInfo");
         Viewer.TitleBtn[0].onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "Title1Btn")));
         Viewer.TitleBtn[1].onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "Title2Btn")));
     }
 
-    public override void on_HxServicePacksInfo(Notification e)    {
+    public virtual void on_HxServicePacksInfo(Notification e)    {
         object id = Reflect.field(e.data, "EventThingsName");
         if (!(object.Equals(id, "RegisteSeven"))) {
             return;
@@ -102,7 +102,7 @@ public class M_OpenActivityDaySeven : UnityEngine.MonoBehaviour {
             Viewer.UnfinishBar[1].SetActive(true);
     }
 
-    public override void on_click(MVCPassObject e)    {
+    public virtual void on_click(MVCPassObject e)    {
         var name = e.name;
 
         if( name == "Title1Btn")
@@ -113,7 +113,7 @@ public class M_OpenActivityDaySeven : UnityEngine.MonoBehaviour {
         Viewer.TableTool.repositionNow = true;
     }
 
-    public override void SwitchState(int n)    {
+    public virtual void SwitchState(int n)    {
         if (!ItemState[n])        {
             ItemState[n] = true;
             for (int i = 0; i < Viewer.ContentObj.Length; i++){

@@ -11,7 +11,7 @@ public class M_OpenActivityDaySpecial : UnityEngine.MonoBehaviour {
     bool[] ItemState = new bool[]{true, false, false, false};
     public NotificationCenter Msger;
 
-    public override void Init()    {
+    public virtual void Init()    {
         int i = 0;
         for (i = 0; i < Viewer.TitleBtn.Length; i++){
             // Each button is named by its index, so the name must match the strings checked in
@@ -20,7 +20,7 @@ public class M_OpenActivityDaySpecial : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override void on_click(MVCPassObject e)    {
+    public virtual void on_click(MVCPassObject e)    {
         var name = e.name;
 
 	    if( name == "TitleBtn0" ) {SwitchState(0);}
@@ -33,7 +33,7 @@ public class M_OpenActivityDaySpecial : UnityEngine.MonoBehaviour {
         Viewer.TableTool.repositionNow = true;
     }
 
-    public override void SwitchState(int n)    {
+    public virtual void SwitchState(int n)    {
         if (!ItemState[n])        {
             ItemState[n] = true;
             for (int i = 0; i < Viewer.ContentObj.Length; i++){

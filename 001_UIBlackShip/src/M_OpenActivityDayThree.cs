@@ -11,12 +11,12 @@ public class M_OpenActivityDayThree : UnityEngine.MonoBehaviour {
     System.Collections.ArrayList C_OABtnItemArr = new System.Collections.ArrayList();
     string Id;
     string State;
-    public override void Init()    {
+    public virtual void Init()    {
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxServicePacksInfo");
         Viewer.TitleBtn[0].onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "Title1Btn")));
     }
 
-    public override void on_HxServicePacksInfo(Notification e)    {
+    public virtual void on_HxServicePacksInfo(Notification e)    {
         object val = e.data;
         object id = Reflect.field(val, "EventThingsName");
         if (!(object.Equals(id, "RegisteThree"))){
@@ -67,7 +67,7 @@ public class M_OpenActivityDayThree : UnityEngine.MonoBehaviour {
             Viewer.UnfinishBar[0].SetActive(true);
     }
 
-    public override void SwitchState(int n)    {
+    public virtual void SwitchState(int n)    {
         if (!ItemState[n]){
             ItemState[n] = true;
             for (int i = 0; i < Viewer.ContentObj.Length; i++){
@@ -85,7 +85,7 @@ public class M_OpenActivityDayThree : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override void on_click(MVCPassObject e)    {
+    public virtual void on_click(MVCPassObject e)    {
         var name = e.name;
 
         switch(name){

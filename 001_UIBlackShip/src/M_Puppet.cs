@@ -41,7 +41,7 @@ public class M_Puppet : M_PeopleDoll
     /// Builds the info panel under this unit's parent. The panel viewer must exist before
     /// positioning. isInited is set last, so Update starts tracking only on a complete setup.
     /// </summary>
-    public override void Init(Camera _cam2d, Camera _cam3d, object _viewParent)
+    public virtual void Init(Camera _cam2d, Camera _cam3d, object _viewParent)
     {
         c_Puppet2DInfo = new C_Puppet2DInfo();
         C_Puppet2DInfo info = this.c_Puppet2DInfo;
@@ -59,7 +59,7 @@ public class M_Puppet : M_PeopleDoll
         this.isInited = true;
     }
 
-    public override void Set2DPanelPostion(Camera _cam2d, Camera _cam3d)
+    public virtual void Set2DPanelPostion(Camera _cam2d, Camera _cam3d)
     {
         Camera cam = _cam3d;
         Camera cam3 = _cam2d;
@@ -76,7 +76,7 @@ public class M_Puppet : M_PeopleDoll
         this.Viewer.Panel2D.localPosition = new Vector3(localPosition.x, localPosition.y, num);
     }
 
-    public override void SetNew2DPanel2(Camera _cam2d, Camera _cam3d)
+    public virtual void SetNew2DPanel2(Camera _cam2d, Camera _cam3d)
     {
         Camera cam = _cam3d;
         this.camera3d = _cam3d;
@@ -96,7 +96,7 @@ public class M_Puppet : M_PeopleDoll
     /// point, and keeps the "SpPoint" child's screen point as the foot position. The Model3D must
     /// have a child named "SpPoint".
     /// </summary>
-    public override void SetNew2DPanel(Camera _cam2d, Camera _cam3d)
+    public virtual void SetNew2DPanel(Camera _cam2d, Camera _cam3d)
     {
         Camera cam = _cam3d;
         this.camera3d = _cam3d;
@@ -128,7 +128,7 @@ public class M_Puppet : M_PeopleDoll
         this.t2DInfoViewer.Hp.SetDimensions(scale, this.t2DInfoViewer.Hp.height);
     }
 
-    public override void SetAnger(int _value)
+    public virtual void SetAnger(int _value)
     {
         // Rage ranges from 0 to 3. A value of -1 leaves the bar unchanged.
         int num = 3;
@@ -154,17 +154,17 @@ public class M_Puppet : M_PeopleDoll
         this.t2DInfoViewer.Name.text = _Name;
     }
 
-    public override void DestroyChild()
+    public virtual void DestroyChild()
     {
         this.c_Puppet2DInfo.Destroy();
     }
 
-    public override Vector3 Get2DTopPos()
+    public virtual Vector3 Get2DTopPos()
     {
         return this.p2DTopPoint;
     }
 
-    public override Vector3 Get2DFootPos()
+    public virtual Vector3 Get2DFootPos()
     {
         return this.p2DFootPoint;
     }
@@ -172,7 +172,7 @@ public class M_Puppet : M_PeopleDoll
     /// <summary>
     /// Skipped until Init completes, because the cameras and panel viewer are unset before that.
     /// </summary>
-    public override void Update()
+    public virtual void Update()
     {
         if (this.isInited)
         {
@@ -180,7 +180,7 @@ public class M_Puppet : M_PeopleDoll
         }
     }
 
-    public override void SetStar(int _num)
+    public virtual void SetStar(int _num)
     {
         this.star = _num;
     }
@@ -190,7 +190,7 @@ public class M_Puppet : M_PeopleDoll
     /// whose icon is absent are dropped, matching icons get their value replaced, and new ones are
     /// appended. An empty list clears everything.
     /// </summary>
-    public override void SetBuff(object _data)
+    public virtual void SetBuff(object _data)
     {
         object icon = null;
         object statusObj = null;
@@ -314,7 +314,7 @@ public class M_Puppet : M_PeopleDoll
         this.SetBuffIcon();
     }
 
-    public override void RenewBuff()
+    public virtual void RenewBuff()
     {
         System.Collections.ArrayList arr = new System.Collections.ArrayList();
         int i = 0;
@@ -338,7 +338,7 @@ public class M_Puppet : M_PeopleDoll
     /// <summary>
     /// The panel has seven icon slots. More than seven entries would run past Buff and BuffObj.
     /// </summary>
-    public override void SetBuffIcon()
+    public virtual void SetBuffIcon()
     {
         int arrLen = this.buffArr.Count;
         bool isHaveXuanyun = false;
@@ -368,7 +368,7 @@ public class M_Puppet : M_PeopleDoll
         }
     }
 
-    public override void SortBuffIcon()
+    public virtual void SortBuffIcon()
     {
     }
 
@@ -376,7 +376,7 @@ public class M_Puppet : M_PeopleDoll
     /// Looks up the icon sprite for a status id in the local sh_buffconfig table. Single quotes are
     /// doubled so the id stays inside the SQL string literal. An unknown id has no row at index 0.
     /// </summary>
-    public override string GetIconById(string id)
+    public virtual string GetIconById(string id)
     {
         string safeId = (id ?? string.Empty).Replace("'", "''");
         string read_str = "SELECT * FROM `sh_buffconfig` WHERE `id`='" + safeId + "' ORDER BY `id`;";
@@ -384,11 +384,11 @@ public class M_Puppet : M_PeopleDoll
         Reflect.setField(backObj, "EventParam", read_str);
         DynamicObject back_Data = Sql_SH_Read_Write.Sql_SH_read(backObj);
         object result = Reflect.field(back_Data, "EventParam");
-        if (!(result is HaxeArray<DynamicObject>))
+        if (!(result is Array<DynamicObject>))
         {
-            result = RuntimeServices.Coerce(result, typeof(HaxeArray<DynamicObject>));
+            result = RuntimeServices.Coerce(result, typeof(Array<DynamicObject>));
         }
-        HaxeArray<DynamicObject> back_Arr = (HaxeArray<DynamicObject>)result;
+        Array<DynamicObject> back_Arr = (Array<DynamicObject>)result;
         DynamicObject backObj2 = ((Array<DynamicObject>)back_Arr)[0];
         object iconName = Reflect.field(backObj2, "icon");
         if (!(iconName is string))

@@ -39,9 +39,9 @@ public class M_RankingItem : MonoBehaviour
         if ("ViewClickEvent" == _v.name) { Msger.PostNotification(this, "RankingItemBtnClick", Name); }        
     }
 
-    static System.Array AsArray(object value)
+    static Array AsArray(object value)
     {
-        return (System.Array)RuntimeServices.Coerce(value, typeof(System.Array));
+        return (Array)RuntimeServices.Coerce(value, typeof(Array));
     }
 
     static string AsString(object value)

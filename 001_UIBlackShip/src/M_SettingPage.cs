@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 
 using haxe.lang;
-using Boo.Lang;
 
 [System.Serializable]
 public class M_SettingPage : MonoBehaviour
@@ -537,7 +536,7 @@ public class M_SettingPage : MonoBehaviour
 			if(_EventThingsName == "Init")
 			{
 				//设置服务器列表
-				Viewer.ServerList.InitData((DynamicObject)Reflect.field(_httpData,"EventParam"),WIN_ID.WIN_ID_B_SETTING);
+				Viewer.ServerList.InitData((DynamicObject)Reflect.field(_httpData,"EventParam"),(int)WIN_ID.WIN_ID_B_SETTING);
 			}		
 		}
 	}

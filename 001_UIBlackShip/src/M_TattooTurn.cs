@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using UnityEngine;
-using UnityScript;
-using Boo.Lang;
 using Boo.Lang.Runtime;
 
 using haxe.lang;

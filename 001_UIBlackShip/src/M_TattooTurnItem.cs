@@ -1,8 +1,6 @@
 using System;
 
 using UnityEngine;
-using UnityScript;
-using Boo.Lang;
 using Boo.Lang.Runtime;
 
 using haxe.lang;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
-using Boo.Lang;
 using haxe.lang;
 
 [Serializable]

@@ -1,4 +1,3 @@
-using Assets.Script.Msg;
 using System;
 using UnityEngine;
 using UnityScript.Lang;

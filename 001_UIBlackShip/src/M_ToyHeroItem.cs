@@ -1,4 +1,3 @@
-using Assets.Script.Msg;
 using haxe.lang;
 using System;
 using UnityEngine;

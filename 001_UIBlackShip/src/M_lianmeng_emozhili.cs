@@ -27,7 +27,7 @@ public class M_lianmeng_emozhili : MonoBehaviour
 	[NonSerialized]
 	public static bool windowShowDim = true;
 	
-	override public void  Start()
+	virtual public void  Start()
 	{
 		itemList = new ArrayList();
 		
@@ -58,7 +58,7 @@ public class M_lianmeng_emozhili : MonoBehaviour
 	/// Runs once the training window reports it is built, asking for its data; the reply comes back
 	/// as "StrengthenWindowInfo" and reaches MVC through SetWindowInfo.
 	/// </summary>
-	override public void  MVCCreateDone(Notification e)
+	virtual public void  MVCCreateDone(Notification e)
 	{
 		haxe.lang.DynamicObject EventDispatcher = new haxe.lang.DynamicObject();
 		
@@ -73,7 +73,7 @@ public class M_lianmeng_emozhili : MonoBehaviour
 	/// <summary>
 	/// Same request pattern for the contributor list; the "MemberInfo" reply is routed to List.
 	/// </summary>
-	override public void  ListCreateDone(Notification e)
+	virtual public void  ListCreateDone(Notification e)
 	{
 		haxe.lang.DynamicObject EventDispatcher = new haxe.lang.DynamicObject();
 				
@@ -85,7 +85,7 @@ public class M_lianmeng_emozhili : MonoBehaviour
 		NotificationCenter.DefaultCenter().PostNotification(((object)this), "main_on_event", EventDispatcher);	
 	}
 	
-	override public void  on_click(MVCPassObject _v)
+	virtual public void  on_click(MVCPassObject _v)
 	{
 		haxe.lang.DynamicObject EventDispatcher = new haxe.lang.DynamicObject();
 		if (("ReturnBtnClickEvent" == _v.name))
@@ -160,7 +160,7 @@ public class M_lianmeng_emozhili : MonoBehaviour
 	/// <summary>
 	/// Clearing the reference lets the next option click build a fresh window.
 	/// </summary>
-	override public void  CloseMVC(Notification e)
+	virtual public void  CloseMVC(Notification e)
 	{
 		if (( MVC != null )) {
 			MVC.Destroy();
@@ -168,7 +168,7 @@ public class M_lianmeng_emozhili : MonoBehaviour
 		}
 	}
 	
-	override public void  CloseList(Notification e)
+	virtual public void  CloseList(Notification e)
 	{
 		if (( List != null )) {
 			List.Destroy();
@@ -239,7 +239,7 @@ public class M_lianmeng_emozhili : MonoBehaviour
 	/// Orb and bonus counts come from the message, so the arrays need at least as many labels as
 	/// entries or the indexing throws.
 	/// </summary>
-	override public void  SetInfo(object info)
+	virtual public void  SetInfo(object info)
 	{
 		Viewer.PowerLabel.text = (string)RuntimeServices.Coerce(Reflect.field(info, "TongSoulNum"), typeof(string));
 		object Balls_info = Reflect.field(info, "BallInfo");

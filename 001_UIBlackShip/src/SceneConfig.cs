@@ -16,6 +16,9 @@ public class SceneConfig
 	public static SceneConfig ins = null;
 	public Dictionary<string, Transform> Layout = null;
 	public Dictionary<int, Transform> Layer = null;
+	// Layers (see FingerphysicColliderMask): full screens and popups.
+	public static int DEPTH_MENU_LAYER = 5;
+	public static int DEPTH_POP_LAYER = 4;
 	
 	public static SceneConfig instance(){
 		if (ins == null) ins = new SceneConfig();

@@ -22,6 +22,10 @@ public class UtilTools
     [NonSerialized]
     public static float scaleParam = 0.002083333f;
 
+    // Set by the top bar while the gang addition (GangWei) / gang prestige (GangLi) bonus shows; stages show their icons.
+    public static bool GangWei = false;
+    public static bool GangLi = false;
+
     /// <summary>
     /// Converts current/total into a pixel length capped at pix. For example, 30 of 120 with pix
     /// 200 gives 50, and 150 of 120 is clamped to 200.

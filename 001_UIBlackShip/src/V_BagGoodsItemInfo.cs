@@ -28,7 +28,7 @@ public class V_BagGoodsItemInfo : UnityEngine.MonoBehaviour
     /// <summary>
     /// Main is left empty because the popup only exposes its fields to other code.
     /// </summary>
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -30,7 +30,7 @@ public class V_BagReel : UnityEngine.MonoBehaviour
     public UILabel ReelEquipDes;
     //卷轴描述
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

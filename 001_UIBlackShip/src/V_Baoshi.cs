@@ -155,7 +155,7 @@ public class V_Baoshi : UnityEngine.MonoBehaviour
     public UnityEngine.Transform PerfectOrange;
     public UnityEngine.Transform PerfectCyanGreen;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

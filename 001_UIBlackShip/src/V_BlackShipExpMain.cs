@@ -22,7 +22,7 @@ public class V_BlackShipExpMain : UnityEngine.MonoBehaviour
     //宝石加速数量
     public UILabel SpeedUpAmount;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -47,7 +47,7 @@ public class V_BossBattle : UnityEngine.MonoBehaviour
     //结算面板
     public UnityEngine.GameObject DropObj;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

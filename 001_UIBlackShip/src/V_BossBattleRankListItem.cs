@@ -20,7 +20,7 @@ public class V_BossBattleRankListItem : UnityEngine.MonoBehaviour
     //头像
     public UISprite HeroIcon;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

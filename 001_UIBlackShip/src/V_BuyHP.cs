@@ -19,7 +19,7 @@ public class V_BuyHP : UnityEngine.MonoBehaviour
     //钻石购买按钮
     public UIToggle CopperToggle;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -27,7 +27,7 @@ public class V_BuyHero : UnityEngine.MonoBehaviour
     /// </summary>
     public UILabel DesHeroName;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -13,13 +13,13 @@ public class V_BuyHeroSuccess : UnityEngine.MonoBehaviour
     public UISprite HeroIconBorder;
     public UILabel HeroCareer;
 
-    public override void Start()
+    public virtual void Start()
     {
         // Routes the confirm click to on_click by method name, tagged with the string ConfirmBtn.
         ConfirmBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(ConfirmBtn, "ConfirmBtn")));
     }
 
-    public override void on_click(MVCPassObject e)
+    public virtual void on_click(MVCPassObject e)
     {
         // Builds the dynamic event that main_on_event receives; the field names must match what
         // that handler reads.
@@ -36,7 +36,7 @@ public class V_BuyHeroSuccess : UnityEngine.MonoBehaviour
         UnityEngine.MonoBehaviour.Destroy(gameObject);
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

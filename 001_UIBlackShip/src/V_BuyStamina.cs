@@ -15,7 +15,7 @@ public class V_BuyStamina : UnityEngine.MonoBehaviour
     public UIToggle Toggle;
     public UILabel Tips;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -11,7 +11,7 @@ public class V_Buy_WindowShow : UnityEngine.MonoBehaviour
     public UILabel label1;
     public UILabel label2;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -47,7 +47,7 @@ public class V_CampWar : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject RewardPanel;
     public UIToggle WatchTheBattleProcessToggle;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -21,7 +21,7 @@ public class V_CampWarPlayerList : UnityEngine.MonoBehaviour
     /// </summary>
     public UnityEngine.Transform CampWarPlayerListItem;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

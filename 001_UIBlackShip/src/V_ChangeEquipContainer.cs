@@ -10,7 +10,7 @@ public class V_ChangeEquipContainer : UnityEngine.MonoBehaviour
     public UnityEngine.Transform EquipItem;
     public UnityEngine.Transform EquipItemGroupObj;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -23,7 +23,7 @@ public class V_ChangeEquipItem : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject ArrowCombine;
     public UnityEngine.GameObject ArrowCombineGrey;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -15,7 +15,7 @@ public class V_ChangeGemItem : UnityEngine.MonoBehaviour
     public UILabel GemMax;
     public UnityEngine.Transform PerfectGem;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

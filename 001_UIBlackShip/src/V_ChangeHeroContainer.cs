@@ -20,7 +20,7 @@ public class V_ChangeHeroContainer : UnityEngine.MonoBehaviour
     /// </summary>
     public UnityEngine.Transform HeroIconItem;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

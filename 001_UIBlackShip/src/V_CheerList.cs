@@ -13,7 +13,7 @@ public class V_CheerList : UnityEngine.MonoBehaviour
 
     public MVCEventTrigger close_btn;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

@@ -33,7 +33,7 @@ public class V_CombineBagGoods : UnityEngine.MonoBehaviour
     //右边物品的名字
     public UILabel ItemAfterName;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

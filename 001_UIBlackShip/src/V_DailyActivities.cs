@@ -12,7 +12,7 @@ public class V_DailyActivities : UnityEngine.MonoBehaviour
     //活动的ScrollView
     public UnityEngine.Transform ActivityScrollView;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

@@ -20,7 +20,7 @@ public class V_DailyActivityItem : UnityEngine.MonoBehaviour
     //活动按钮的文字
     public UILabel BtnText;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// View holder for the guessing card game; it only holds references assigned in the inspector, so

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// One entry in the discount shop list, cloned per item and filled by shop logic.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Discount shop panel, with a list of goods and a purchase popup for a quantity.

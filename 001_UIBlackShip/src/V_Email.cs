@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Mailbox panel with tabbed lists, batch selection and a compose popup.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Detail view of one mail, with its text, an action button and attachment rewards.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// One row of the mail list; the toggle marks it for batch select or delete.

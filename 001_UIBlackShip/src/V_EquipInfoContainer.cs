@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Equipment detail popup; the action buttons shown depend on where the item was opened.

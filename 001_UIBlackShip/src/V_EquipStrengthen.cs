@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Equipment upgrade panel, with one-time and ten-time upgrades, a cooldown and paying gold

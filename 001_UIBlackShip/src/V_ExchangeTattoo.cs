@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Exchange popup for choosing how many to trade; plus, minus and max change Amount.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Battle view; a big skill banner can play at the bottom or at the top, each with its own label

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Floating health change in battle, shown by playing HpAnim over HpText.

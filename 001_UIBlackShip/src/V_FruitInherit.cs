@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Fruit inherit panel with the source fruit on top and the receiving fruit below, each with a

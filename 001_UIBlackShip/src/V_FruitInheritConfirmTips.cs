@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Confirm popup for inheriting, showing the percent and experience carried over.

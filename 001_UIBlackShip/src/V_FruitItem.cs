@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// One fruit in the fruit list; the Gray group stands in for the normal look while the fruit is

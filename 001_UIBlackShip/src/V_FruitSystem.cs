@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Main fruit panel; it lists fruits and shows the chosen fruit's current and next level values.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Fruit upgrade popup; experience is spent in steps with plus and minus, and SliderExp shows

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// One enemy row in the guild battle; sprite and button are kept to show when attacking is

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Guild battle screen. Its sub-panels (ready, reward, over, relive, intro, confirm exit, enemy

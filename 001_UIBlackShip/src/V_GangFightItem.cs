@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// One row in the guild battle ranking; the attack or defence icon shows the player's side.

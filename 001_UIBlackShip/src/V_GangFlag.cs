@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Guild flag chapter view; chapter buttons are matched to chapters by index.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Guild home menu; RedPoints match menu buttons by index for notices.

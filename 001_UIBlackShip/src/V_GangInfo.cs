@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Guild info panel with sub-panels for requests, members and welfare, each opened and closed by

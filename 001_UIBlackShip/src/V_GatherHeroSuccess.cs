@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Popup shown after a hero is collected, with its bonus; a model is placed under RoleParent.

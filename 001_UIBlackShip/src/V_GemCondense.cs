@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Gem refining popup; pills are spent by plus, minus or typing in UsedPillInput.

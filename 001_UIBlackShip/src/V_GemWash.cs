@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Gem rune reroll panel. Rune arrays are matched by index, one slot per rune.

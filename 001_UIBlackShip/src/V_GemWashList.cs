@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Gem list for rerolling; EmptyObj shows when there are no gems, with links to where gems come

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Gift panel tab bar; Btns are matched to tabs by index and SelectEffect marks the current one.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Gold spend prompt; the toggle inside SelectObj stores the player's choice for later prompts.

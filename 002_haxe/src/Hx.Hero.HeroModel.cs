@@ -1,5 +1,4 @@
 using haxe.lang;
-using haxe.root;
 
 public class Hx_Hero_HeroModel : haxe.lang.HxObject {
     public static string EmptyUV;
@@ -2694,7 +2693,7 @@ public class Hx_Hero_HeroModel : haxe.lang.HxObject {
     }
     
     
-    public override void __hx_getFields(global::haxe.root.Array<object> baseArr) {
+    public override void __hx_getFields(global::Array<object> baseArr) {
         baseArr.push("PowerChange");
         baseArr.push("id");
         baseArr.push("userId");

@@ -37,7 +37,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 	
 	public    int curIndex;
 	
-	public    haxe.root.Array functionstates;
+	public    global::Array functionstates;
 	
 	public    object root;
 	
@@ -46,7 +46,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 		return new HxBecomeStrong(haxe.lang.EmptyObject.EMPTY);
 	}
 	
-	public static new object __hx_create(haxe.root.Array arr)
+	public static new object __hx_create(global::Array arr)
 	{
 		return new HxBecomeStrong();
 	}
@@ -58,7 +58,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 	/// </summary>
 	public virtual void  DataReady(object _v)
 	{
-		this.functionstates = ((haxe.root.Array) (haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
+		this.functionstates = ((global::Array) (haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
 		this.showPanel();
 	}
 	
@@ -70,10 +70,10 @@ public class HxBecomeStrong : haxe.lang.HxObject
 	/// </summary>
 	public virtual void  showPanel()
 	{
-		haxe.root.Array<object> showAry = new haxe.root.Array<object>();
+		global::Array<object> showAry = new global::Array<object>();
 		{
 			int _g = 0;
-			haxe.root.Array _g1 = this.functionstates;
+			global::Array _g1 = this.functionstates;
 			while (( _g < ((int) (haxe.lang.Runtime.getField_f(_g1, "length", 520590566, true)) ) ))
 			{
 				object elem = _g1[_g];
@@ -119,7 +119,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 		// Each open starts with the first entry selected; the object passed to HxCreate carries
 		// this instance and the window id WIN_BecomeStrong.
 		this.curIndex = 0;
-		haxe.lang.DynamicObject g = new haxe.lang.DynamicObject(new haxe.root.Array<int>(new int[]{3955238}), new haxe.root.Array<object>(new object[]{this}), new haxe.root.Array<int>(new int[]{1570215671}), new haxe.root.Array<double>(new double[]{HxWinIds.@WIN_BecomeStrong}));
+		haxe.lang.DynamicObject g = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{HxWinIds.@WIN_BecomeStrong}));
 		HxCreate.Create(((object) (g) ), default(haxe.lang.Null<bool>));
 	}
 	
@@ -188,7 +188,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 					}
 					 else if (haxe.lang.Runtime.eq(param, "GemInLaid"))
 					{
-						HxGemPanel.instance().MenuOpen(default(haxe.root.Array<int>));
+						HxGemPanel.instance().MenuOpen(default(global::Array<int>));
 					}
 				}
 				
@@ -208,7 +208,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 			}
 			 else if (haxe.lang.Runtime.eq(EventThingsName1, "StrengthenEquip"))
 			{
-				HxBagControl.instance().DO_OpenBag(default(haxe.root.Array<int>), default(haxe.lang.Null<int>), null);
+				HxBagControl.instance().DO_OpenBag(default(string), default(haxe.lang.Null<int>), null);
 			}
 			 else if (haxe.lang.Runtime.eq(EventThingsName1, "BattleArray"))
 			{
@@ -242,35 +242,35 @@ public class HxBecomeStrong : haxe.lang.HxObject
 		{
 			case 1:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new haxe.root.Array<object>(new object[]{new haxe.lang.DynamicObject(new haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new haxe.root.Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Init"}), new haxe.root.Array<int>(new int[]{}), new haxe.root.Array<double>(new double[]{}))}));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Init"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 2:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new haxe.root.Array<object>(new object[]{new haxe.lang.DynamicObject(new haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new haxe.root.Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Show"}), new haxe.root.Array<int>(new int[]{}), new haxe.root.Array<double>(new double[]{}))}));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 3:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new haxe.root.Array<object>(new object[]{new haxe.lang.DynamicObject(new haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new haxe.root.Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Hide"}), new haxe.root.Array<int>(new int[]{}), new haxe.root.Array<double>(new double[]{}))}));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 4:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new haxe.root.Array<object>(new object[]{new haxe.lang.DynamicObject(new haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new haxe.root.Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Functionstate"}), new haxe.root.Array<int>(new int[]{}), new haxe.root.Array<double>(new double[]{}))}));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBecomeStrong", "BecomeStrong", "click", param, "Functionstate"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 5:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new haxe.root.Array<object>(new object[]{new haxe.lang.DynamicObject(new haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new haxe.root.Array<object>(new object[]{"HxFailurePage", "FailurePage", "click", param, "Show"}), new haxe.root.Array<int>(new int[]{}), new haxe.root.Array<double>(new double[]{}))}));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxFailurePage", "FailurePage", "click", param, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
@@ -333,7 +333,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 			
 			case 1612965466:
 			{
-				return this.functionstates = ((haxe.root.Array) (@value) );
+				return this.functionstates = ((global::Array) (@value) );
 			}
 			
 			
@@ -481,7 +481,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 	/// Dynamic dispatch by name hash. Each known method returns null after it runs, and unknown
 	/// hashes fall through to the base class.
 	/// </summary>
-	public override object __hx_invokeField(string field, int hash, haxe.root.Array dynargs)
+	public override object __hx_invokeField(string field, int hash, global::Array dynargs)
 	{
 		switch (hash)
 		{
@@ -562,7 +562,7 @@ public class HxBecomeStrong : haxe.lang.HxObject
 	/// <summary>
 	/// Lists the four data fields for reflection before adding the base class's fields.
 	/// </summary>
-	public override void __hx_getFields(haxe.root.Array<object> baseArr)
+	public override void __hx_getFields(global::Array<object> baseArr)
 	{
 		baseArr.push("root");
 		baseArr.push("functionstates");

@@ -1,4 +1,3 @@
-using haxe.root;
 
 /// <summary>
 /// Client-side controller for the black shop. It holds slot, plot, rob-list and log state, sends

@@ -2,7 +2,6 @@ using System;
 
 
 
-using haxe.root;
 
 public class HxChat : global::haxe.lang.HxObject {
 	public HxChat(global::haxe.lang.EmptyObject empty) {

@@ -282,7 +282,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int c = 0;
 								global::Array d = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (c) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (d) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (c) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (d) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.herosample) ), "push", 1247875546, new global::Array<object>(new object[]{d[c]}));
 									c++;
@@ -326,7 +326,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int e = 0;
 								global::Array f = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (e) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (f) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (e) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (f) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.herosample) ), "push", 1247875546, new global::Array<object>(new object[]{f[e]}));
 									e++;
@@ -379,7 +379,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int g = 0;
 								global::Array h = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (g) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (h) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (g) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (h) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.itemsample) ), "push", 1247875546, new global::Array<object>(new object[]{h[g]}));
 									g++;
@@ -415,7 +415,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int i = 0;
 								global::Array k = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (i) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (k) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (i) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (k) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.equipsample) ), "push", 1247875546, new global::Array<object>(new object[]{k[i]}));
 									i++;
@@ -443,7 +443,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int l = 0;
 								global::Array m = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (l) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (m) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (l) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (m) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.Gemsample) ), "push", 1247875546, new global::Array<object>(new object[]{m[l]}));
 									l++;
@@ -647,7 +647,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int mk = 0;
 								global::Array na = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (mk) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (na) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (mk) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (na) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.industrysample) ), "push", 1247875546, new global::Array<object>(new object[]{na[mk]}));
 									mk++;
@@ -915,7 +915,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int sd = 0;
 								global::Array sp = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (sd) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (sp) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (sd) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (sp) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.TattooSample) ), "push", 1247875546, new global::Array<object>(new object[]{sp[sd]}));
 									sd++;
@@ -956,7 +956,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int to = 0;
 								global::Array tp = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (to) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (tp) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (to) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (tp) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.RouletteSample) ), "push", 1247875546, new global::Array<object>(new object[]{tp[to]}));
 									to++;
@@ -981,7 +981,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 							{
 								int up = 0;
 								global::Array uv = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
-								while (global::haxe.lang.Runtime.compare(((object) (up) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (uv) ), "length", 520590566, true)) ))) < 0))
+								while (global::haxe.lang.Runtime.compare(((object) (up) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (uv) ), "length", 520590566, true)) )))) < 0)
 								{
 									global::haxe.lang.Runtime.callField(((object) (this.GuessSample) ), "push", 1247875546, new global::Array<object>(new object[]{uv[up]}));
 									up++;
@@ -1051,7 +1051,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(arr[b])), "\',")));
 			}
@@ -1087,7 +1087,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(arr[b])), "\',")));
 			}
@@ -1120,7 +1120,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(arr[b])), "\',")));
 			}
@@ -1148,7 +1148,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(arr[b])), "\',")));
 			}
@@ -1233,7 +1233,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 			int b = 0;
 			global::Array c = new global::Array<object>(new object[]{});
 			c = global::HxJadeUtils.sieveOut(((global::Array) (industryId) ), ((global::Array) (this.industrysample) ), new global::haxe.lang.Null<int>(0, true), default(string), default(string));
-			for (; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (c) ), "length", 520590566, true)) ))) < 0); b++)
+			for (; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (c) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(global::haxe.lang.Runtime.getField(c[b], "id", 23515, true))), "\',")));
 			}
@@ -1273,7 +1273,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 			bool a = !__temp_syn82.hasValue ? false : __temp_syn82.value;
 			global::Array b = global::HxJadeUtils.sieveOut(((global::Array) (arr) ), ((global::Array) (this.itemsample) ), new global::haxe.lang.Null<int>(0, true), default(string), default(string));
 			string c = "";
-			for (int d = 0; global::haxe.lang.Runtime.compare(((object) (d) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) ))) < 0); d++)
+			for (int d = 0; global::haxe.lang.Runtime.compare(((object) (d) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) )))) < 0; d++)
 			{
 				c = global::haxe.lang.Runtime.concat(((string) (c) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(global::haxe.lang.Runtime.getField(b[d], "id", 23515, true))), "\',")));
 			}
@@ -1310,7 +1310,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat(global::Std.@string(arr[b]), ","));
 			}
@@ -1338,7 +1338,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(arr[b])), "\',")));
 			}
@@ -1367,7 +1367,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		{
 			global::Array a = global::HxJadeUtils.sieveOut(((global::Array) (arr) ), ((global::Array) (this.Gemsample) ), new global::haxe.lang.Null<int>(0, true), default(string), default(string));
 			string b = "";
-			for (int c = 0; global::haxe.lang.Runtime.compare(((object) (c) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (a) ), "length", 520590566, true)) ))) < 0); c++)
+			for (int c = 0; global::haxe.lang.Runtime.compare(((object) (c) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (a) ), "length", 520590566, true)) )))) < 0; c++)
 			{
 				b = global::haxe.lang.Runtime.concat(((string) (b) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(global::haxe.lang.Runtime.getField(a[c], "id", 23515, true))), "\',")));
 			}
@@ -1397,7 +1397,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 			bool a = !__temp_syn83.hasValue ? false : __temp_syn83.value;
 			global::Array b = global::HxJadeUtils.sieveOut(((global::Array) (arr) ), ((global::Array) (this.equipsample) ), new global::haxe.lang.Null<int>(0, true), default(string), default(string));
 			string c = "";
-			for (int d = 0; global::haxe.lang.Runtime.compare(((object) (d) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) ))) < 0); d++)
+			for (int d = 0; global::haxe.lang.Runtime.compare(((object) (d) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) )))) < 0; d++)
 			{
 				c = global::haxe.lang.Runtime.concat(((string) (c) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(global::haxe.lang.Runtime.getField(b[d], "id", 23515, true))), "\',")));
 			}
@@ -1535,7 +1535,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 			global::Array b = global::HxJadeUtils.sieveOut(((global::Array) (arr) ), ((global::Array) (this.TattooSample) ), new global::haxe.lang.Null<int>(0, true), ".", "id");
 			string c = "";
 			string d = default(string);
-			for (int e = 0; global::haxe.lang.Runtime.compare(((object) (e) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) ))) < 0); e++)
+			for (int e = 0; global::haxe.lang.Runtime.compare(((object) (e) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) )))) < 0; e++)
 			{
 				c = global::haxe.lang.Runtime.concat(((string) (c) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(b[e])), "\',")));
 			}
@@ -1587,7 +1587,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 			global::Array b = global::HxJadeUtils.sieveOut(((global::Array) (arr) ), ((global::Array) (this.herosample) ), new global::haxe.lang.Null<int>(0, true), ".", "id");
 			string c = "";
 			string d = default(string);
-			for (int e = 0; global::haxe.lang.Runtime.compare(((object) (e) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) ))) < 0); e++)
+			for (int e = 0; global::haxe.lang.Runtime.compare(((object) (e) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (b) ), "length", 520590566, true)) )))) < 0; e++)
 			{
 				c = global::haxe.lang.Runtime.concat(((string) (c) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(b[e])), "\',")));
 			}
@@ -1955,7 +1955,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(global::haxe.lang.Runtime.getField(arr[b], "passId", 1848752908, true))), "\',")));
 			}
@@ -1974,7 +1974,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		unchecked
 		{
 			string a = "";
-			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) ))) < 0); b++)
+			for (int b = 0; global::haxe.lang.Runtime.compare(((object) (b) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (arr) ), "length", 520590566, true)) )))) < 0; b++)
 			{
 				a = global::haxe.lang.Runtime.concat(((string) (a) ), global::haxe.lang.Runtime.concat("\'", global::haxe.lang.Runtime.concat(global::HxDataManager.escapeSql(global::Std.@string(global::haxe.lang.Runtime.getField(arr[b], "nodeId", 656559741, true))), "\',")));
 			}
@@ -2645,7 +2645,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 		{
 			int a = 0;
 			string b = global::Std.@string(((object) (_id) ));
-			for (; global::haxe.lang.Runtime.compare(((object) (a) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (_dataArr) ), "length", 520590566, true)) ))) < 0); a++)
+			for (; global::haxe.lang.Runtime.compare(((object) (a) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (_dataArr) ), "length", 520590566, true)) )))) < 0; a++)
 			{
 				if (string.Equals(((object) (global::Std.@string(global::haxe.lang.Runtime.getField(_dataArr[a], "id", 23515, true))) ), ((object) (b) )))
 				{
@@ -2664,7 +2664,7 @@ public class HxDataManager : global::haxe.lang.HxObject
 	{
 		unchecked
 		{
-			for (int a = 0; global::haxe.lang.Runtime.compare(((object) (a) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (_dataArr) ), "length", 520590566, true)) ))) < 0); a++)
+			for (int a = 0; global::haxe.lang.Runtime.compare(((object) (a) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((object) (_dataArr) ), "length", 520590566, true)) )))) < 0; a++)
 			{
 				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_dataArr[a], "id", 23515, true), _id))
 				{

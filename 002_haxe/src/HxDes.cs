@@ -52,13 +52,13 @@ public class HxDes : global::haxe.lang.HxObject
 	/// A missing index becomes -1 and is stored in the record's Identity next to the item id, so
 	/// the view can send it back with Wear or UnWear clicks.
 	/// </summary>
-	public static void CreateTips(object good, global::haxe.lang.Null<int> __temp_index90, global::Array<object> arr)
+	public static void CreateTips(object good, global::haxe.lang.Null<int> __temp_index90, object arr)
 	{
 		int index = ( ! (__temp_index90.hasValue) ) ? (-1) : (__temp_index90.value);
 		if (( good != default(object) )) {
 			// The description record goes out as an Operate event before Show, so the view already
 			// holds the content when it is told to appear. A null good sends neither event.
-			global::HxDes.m_instance.OperatOut(new global::haxe.lang.Null<int>(1, true), global::HxDes.m_instance.getGoodsSample(good, new global::haxe.lang.Null<int>(index, true), arr));
+			global::HxDes.m_instance.OperatOut(new global::haxe.lang.Null<int>(1, true), global::HxDes.m_instance.getGoodsSample(good, new global::haxe.lang.Null<int>(index, true), ((global::Array<object>) (arr) )));
 			global::HxDes.m_instance.OperatOut(new global::haxe.lang.Null<int>(3, true), default(object));
 		}
 		 else  {

@@ -1387,7 +1387,7 @@ public class HxFighter : haxe.lang.HxObject
 						width = ((int) (global::System.Math.Ceiling(( ( (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(hero, "hp", 23304, true))) * 100 ) / (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(hero, "maxs", 1213613391, true), "hp", 23304, true))) )) ));
 						width = ((width > 100?100:width));
 						object model = global::haxe.lang.Runtime.getField(hero, "model", 207102889, true);
-						string name = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(string.Empty, ((object) (global::HxConstant.getLabelColorbyIndex(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(hero, "quality", 1145832639, true)))) )), global::Std.@string(global::haxe.lang.Runtime.getField(hero, "name", 1224700491, true)));
+						string name = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(string.Empty, ((string) (global::HxConstant.getLabelColorbyIndex(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(hero, "quality", 1145832639, true)))) )), global::Std.@string(global::haxe.lang.Runtime.getField(hero, "name", 1224700491, true)));
 						object headPoint = global::haxe.lang.Runtime.getField(hero, "headPoint", 1510532880, true);
 						object star = global::haxe.lang.Runtime.getField(hero, "star", 1281090514, true);
 						people = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{271642760, 857759527, 869834347, 926224370, 2078000880}), new global::Array<object>(new object[]{false, model, name, star, headPoint}), new global::Array<int>(new int[]{16168, 1056451157}), new global::Array<double>(new double[]{((double) (width) ), ((double) (point) )}));
@@ -1499,7 +1499,7 @@ public class HxFighter : haxe.lang.HxObject
 					
 					global::haxe.lang.Runtime.setField(((object) (obj) ), "model", 207102889, global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(obj, "model", 207102889, true), "split", 24046298, new global::Array<object>(new object[]{"_stand"})), "join", 1181037546, new global::Array<object>(new object[]{string.Empty})));
 					global::haxe.lang.Runtime.setField(((object) (gameObj) ), "AniName", 857759527, ((object) (global::haxe.lang.Runtime.getField(obj, "model", 207102889, true)) ));
-					global::haxe.lang.Runtime.setField(((object) (gameObj) ), "Name", 869834347, ((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(string.Empty, ((object) (global::HxConstant.getLabelColorbyIndex(2)) )), global::Std.@string(global::haxe.lang.Runtime.getField(obj, "name", 1224700491, true)))) ));
+					global::haxe.lang.Runtime.setField(((object) (gameObj) ), "Name", 869834347, ((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(string.Empty, ((string) (global::HxConstant.getLabelColorbyIndex(2)) )), global::Std.@string(global::haxe.lang.Runtime.getField(obj, "name", 1224700491, true)))) ));
 					global::haxe.lang.Runtime.setField(((object) (gameObj) ), "Location", 1056451157, ((object) (this.getStoryHeroLoc(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(obj, "coordinate", 1588180600, true)))) ));
 					global::haxe.lang.Runtime.setField(((object) (gameObj) ), "Hp", 16168, ((object) (100) ));
 					global::haxe.lang.Runtime.callField(((object) (this.StoryPeopleList) ), "push", 1247875546, new global::Array<object>(new object[]{gameObj}));

@@ -265,7 +265,7 @@ public class HxFireFighting : global::haxe.lang.HxObject
 					// returns early, so the Show step below is also skipped.
 					if (o == default(object))
 					{
-						global::HxLoading.Release(((int) (global::HxLoading.Firefighting) ), new global::haxe.lang.Null<bool>(default(bool), false));
+						global::HxLoading.Release(((string) (global::HxLoading.Firefighting) ), new global::haxe.lang.Null<bool>(default(bool), false));
 						return;
 					}
 					
@@ -287,7 +287,7 @@ public class HxFireFighting : global::haxe.lang.HxObject
 				{
 					this.isSetFlash = default(bool);
 					HxMainMenu.instance().checkEffect();
-					HxLoading.Release(((int) (HxLoading.Firefighting) ), new global::haxe.lang.Null<bool>(default(bool), false));
+					HxLoading.Release(((string) (HxLoading.Firefighting) ), new global::haxe.lang.Null<bool>(default(bool), false));
 					this.fireFightOut(new global::haxe.lang.Null<int>(((int) (3) ), true), default(object));
 					this.Show = default(bool);
 					// The guide key is the current task id followed by "_1", checked against the
@@ -692,7 +692,7 @@ public class HxFireFighting : global::haxe.lang.HxObject
 	{
 		unchecked
 		{
-			if (HxMainMenu.CheckOpen(((int) (HxMainMenu.TYPE_FIRE) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>))), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)))))
+			if (HxMainMenu.CheckOpen(((string) (HxMainMenu.TYPE_FIRE) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>))), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)))))
 			{
 				if (HxMainMenu.rankOpen)
 				{
@@ -718,7 +718,7 @@ public class HxFireFighting : global::haxe.lang.HxObject
 		unchecked
 		{
 			this.Tag = ((string) ("Fight") );
-			HxLoading.Register(((int) (HxLoading.Firefighting) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>))));
+			HxLoading.Register(((string) (HxLoading.Firefighting) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>))));
 		}
 	}
 

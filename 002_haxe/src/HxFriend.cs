@@ -164,7 +164,7 @@ public class HxFriend : global::haxe.lang.HxObject
 						global::haxe.lang.Runtime.setField(c, "PlayerId", 570769852, global::haxe.lang.Runtime.getField(((object) (b[d]) ), "playerId", 1213433244, true));
 						// The colour for the difficulty level is joined in front of the location
 						// text to form one string.
-						global::haxe.lang.Runtime.setField(c, "Location", 1056451157, global::haxe.lang.Runtime.concat(((object) (global::HxTollgateType.getColorByDiff(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(((object) (b[d]) ), "difficultyLevel", 141934921, true))) )), ((object) (global::Std.@string(((object) (global::haxe.lang.Runtime.getField(((object) (b[d]) ), "location", 1699114549, true)) ))) )));
+						global::haxe.lang.Runtime.setField(c, "Location", 1056451157, global::haxe.lang.Runtime.concat(((string) (global::HxTollgateType.getColorByDiff(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(((object) (b[d]) ), "difficultyLevel", 141934921, true))) )), ((string) (global::Std.@string(((object) (global::haxe.lang.Runtime.getField(((object) (b[d]) ), "location", 1699114549, true)) ))) )));
 						global::haxe.lang.Runtime.callField(((object) (a) ), "push", 1247875546, new global::Array<object>(new object[]{((object) (c) )}));
 					}
 					
@@ -200,7 +200,7 @@ public class HxFriend : global::haxe.lang.HxObject
 		a.code = ((string) (global::HxMessageCode.U_FRIENDS_DELETE) );
 		// The player id is inserted without quotes, so the server receives it as a bare JSON
 		// value.
-		a.serverData = ((string) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((object) ("{ \"delPlayerId\":") ), ((object) (global::Std.@string(((object) (_v) ))) )), ((object) ("}") ))) );
+		a.serverData = ((string) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) ("{ \"delPlayerId\":") ), ((string) (global::Std.@string(((object) (_v) ))) )), ((string) ("}") ))) );
 		global::HxMessageManager.instance().sendMessage(((string) (a.gcontent()) ), default(global::haxe.lang.Null<bool>));
 	}
 	
@@ -219,7 +219,7 @@ public class HxFriend : global::haxe.lang.HxObject
 		b.code = ((string) (global::HxMessageCode.U_FRIENDS_ADD) );
 		// The invite name is put between quotes as raw text, so the server receives it as a JSON
 		// string.
-		b.serverData = ((string) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((object) ("{ \"inviteName\":\"") ), ((object) (global::Std.@string(((object) (_v) ))) )), ((object) ("\"}") ))) );
+		b.serverData = ((string) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) ("{ \"inviteName\":\"") ), ((string) (global::Std.@string(((object) (_v) ))) )), ((string) ("\"}") ))) );
 		global::HxMessageManager.instance().sendMessage(((string) (b.gcontent()) ), default(global::haxe.lang.Null<bool>));
 	}
 	

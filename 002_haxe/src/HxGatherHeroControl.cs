@@ -434,7 +434,7 @@ public class HxGatherHeroControl : global::haxe.lang.HxObject
     {
         global::HxLoading.Register(global::HxLoading.Common, new global::haxe.lang.Null<bool>(false, true));
         global::HxMessage hx_msg = new global::HxMessage();
-        hx_msg.code = ((int) (global::HxMessageCode.U_GET_HERO_STRENGTH) );
+        hx_msg.code = ((string) (global::HxMessageCode.U_GET_HERO_STRENGTH) );
         hx_msg.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{ \"sampleId\":\"", HeroId), "\",\"loc\":"), global::HxLineupControl.instance().getLineupStr()), "}");
         global::HxMessageManager.instance().sendMessage(hx_msg.gcontent(), default(global::haxe.lang.Null<bool>));
     }
@@ -446,7 +446,7 @@ public class HxGatherHeroControl : global::haxe.lang.HxObject
     public virtual void sendCodeHeroLegend(string HeroId)
     {
         global::HxMessage hx_msg = new global::HxMessage();
-        hx_msg.code = ((int) (global::HxMessageCode.U_GET_HERO_LEGEND) );
+        hx_msg.code = ((string) (global::HxMessageCode.U_GET_HERO_LEGEND) );
         hx_msg.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{ \"sampleId\":\"", HeroId), "\",\"loc\":"), global::HxLineupControl.instance().getLineupStr()), "}");
         global::HxMessageManager.instance().sendMessage(hx_msg.gcontent(), default(global::haxe.lang.Null<bool>));
         global::HxLoading.RegisterFight(default(global::HxMessage));
@@ -459,7 +459,7 @@ public class HxGatherHeroControl : global::haxe.lang.HxObject
     {
         int UseGold = ( ! (((bool) (__temp_UseGold150.hasValue) )) ? 0 : ((int) (__temp_UseGold150.value) ) );
         global::HxMessage hx_msg = new global::HxMessage();
-        hx_msg.code = ((int) (global::HxMessageCode.U_BUY_HERO) );
+        hx_msg.code = ((string) (global::HxMessageCode.U_BUY_HERO) );
         hx_msg.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{ \"sampleId\":\"", HeroId), "\",\"useGold\":"), global::haxe.lang.Runtime.toString(((object) (UseGold) ))), "}");
         global::HxMessageManager.instance().sendMessage(hx_msg.gcontent(), default(global::haxe.lang.Null<bool>));
     }

@@ -231,7 +231,7 @@ public class HxGemSuccinct : haxe.lang.HxObject
 			// JSON is built by hand. useGold is the Haxe string of the bool ("true"/"false"),
 			// gemId is quoted, and bindCount is SelectFuIndex + 1. For example, no charm sends
 			// bindCount 1, and the third charm entry (SelectFuIndex 3) sends 4.
-			_msg.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((object) ("{ \"useGold\":") ), global::Std.@string(((object) (gold) ))), ((object) (", \"gemId\":\"") )), this.SelectGem.id), ((object) ("\", \"bindCount\":") )), global::haxe.lang.Runtime.toString(((object) ((this.SelectFuIndex + 1)) ))), ((object) ("}") ));
+			_msg.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) ("{ \"useGold\":") ), global::Std.@string(((object) (gold) ))), ((string) (", \"gemId\":\"") )), this.SelectGem.id), ((string) ("\", \"bindCount\":") )), global::haxe.lang.Runtime.toString(((object) ((this.SelectFuIndex + 1)) ))), ((string) ("}") ));
 			global::HxMessageManager.instance().sendMessage(_msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 	}
@@ -269,9 +269,9 @@ public class HxGemSuccinct : haxe.lang.HxObject
 			
 			global::haxe.lang.Runtime.setField(returnData, "Name", 869834347, ((object) (this.SelectGem.name) ));
 			// ValueMap is "type:value" and Value is "abbreviation*value", both using getGemValue.
-			global::haxe.lang.Runtime.setField(returnData, "ValueMap", 1207860171, ((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(this.SelectGem.getTypeString(), ((object) (":") )), global::haxe.lang.Runtime.toString(((object) (this.SelectGem.getGemValue()) )))) ));
+			global::haxe.lang.Runtime.setField(returnData, "ValueMap", 1207860171, ((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(this.SelectGem.getTypeString(), ((string) (":") )), global::haxe.lang.Runtime.toString(((object) (this.SelectGem.getGemValue()) )))) ));
 			global::haxe.lang.Runtime.setField(returnData, "Map", 3850876, this.SelectGem.getPoint());
-			global::haxe.lang.Runtime.setField(returnData, "Value", 1155919697, ((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(this.SelectGem.getTypeAbbreviation(), ((object) ("*") )), global::haxe.lang.Runtime.toString(((object) (this.SelectGem.getGemValue()) )))) ));
+			global::haxe.lang.Runtime.setField(returnData, "Value", 1155919697, ((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(this.SelectGem.getTypeAbbreviation(), ((string) ("*") )), global::haxe.lang.Runtime.toString(((object) (this.SelectGem.getGemValue()) )))) ));
 			// valueFluctuation is indexed by SelectFuIndex directly, so entry 0 is the no-charm
 			// range and entry n belongs to KeepFu[n - 1].
 			global::haxe.lang.Runtime.setField(returnData, "Scope", 201777524, this.SelectGem.valueFluctuation[this.SelectFuIndex]);

@@ -972,7 +972,7 @@ public class HxGhostlands : haxe.lang.HxObject
 				#line 635 "HxGhostlands.hx"
 				global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
 				#line 637 "HxGhostlands.hx"
-				global::HxDataManager.instance().loadGhostspacenodeconfig(new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{}), new Array<double>(new double[]{})), ((object) (this.nodeInfos) ));
+				global::HxDataManager.instance().loadGhostspacenodeconfig(new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{}), new Array<double>(new double[]{})), ((global::Array) (this.nodeInfos) ));
 			}
 			else
 			{
@@ -1034,7 +1034,7 @@ public class HxGhostlands : haxe.lang.HxObject
 				#line 600 "HxGhostlands.hx"
 				// DataReady copies the pass names from this load by index, so the config must list
 				// passes in the same order as passInfos.
-				global::HxDataManager.instance().loadGhostspacepassconfig(new haxe.lang.DynamicObject(new Array<int>(new int[]{858745901}), new Array<object>(new object[]{mark}), new Array<int>(new int[]{}), new Array<double>(new double[]{})), ((object) (this.passInfos) ));
+				global::HxDataManager.instance().loadGhostspacepassconfig(new haxe.lang.DynamicObject(new Array<int>(new int[]{858745901}), new Array<object>(new object[]{mark}), new Array<int>(new int[]{}), new Array<double>(new double[]{})), ((global::Array) (this.passInfos) ));
 				#line 602 "HxGhostlands.hx"
 				global::HxDataManager.instance().loadChapterReward(this.chapterId);
 			}

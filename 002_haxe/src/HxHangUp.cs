@@ -231,7 +231,7 @@ public class HxHangUp : HxObject
                     // before "Show". Releasing the Hungup loading entry pairs with the Register
                     // call in UICreated.
                     this.hungUpOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(1, true)) ), null);
-                    global::HxLoading.Release(((int) (global::HxLoading.Hungup) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
+                    global::HxLoading.Release(((string) (global::HxLoading.Hungup) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
                 }
                 
                 ((global::HxMainPromptBean) (global::HxMainPromptBean.instance()) ).hungupTime = 60;
@@ -248,7 +248,7 @@ public class HxHangUp : HxObject
         {
             global::HxMessage message = new global::HxMessage();
             message.code = global::HxMessageCode.U_BEGIN_QUICKEN;
-            global::HxMessageManager.instance().sendMessage(((object) (message.gcontent()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
+            global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
         }
     }
     
@@ -259,7 +259,7 @@ public class HxHangUp : HxObject
         {
             global::HxMessage message = new global::HxMessage();
             message.code = global::HxMessageCode.U_STOP_ONHOOK;
-            global::HxMessageManager.instance().sendMessage(((object) (message.gcontent()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
+            global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
         }
     }
     
@@ -270,7 +270,7 @@ public class HxHangUp : HxObject
         {
             global::HxMessage message = new global::HxMessage();
             message.code = global::HxMessageCode.U_BEGIN_ONHOOK;
-            global::HxMessageManager.instance().sendMessage(((object) (message.gcontent()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
+            global::HxMessageManager.instance().sendMessage(((string) (message.gcontent()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
         }
     }
     
@@ -282,7 +282,7 @@ public class HxHangUp : HxObject
             global::HxRoleUser role = ((global::HxRoleUser) (global::HxRoleUser.instance()) );
             global::haxe.lang.Null<int> __temp_mark185 = new global::haxe.lang.Null<int>(9, true);
             object __temp_odecl185 = null;
-            string __temp_odecl186 = ((string) (global::HxRanking.getModelName(((object) (((global::HxRoleUser) (role) ).getsex()) ), ((int) (((global::Hx_Hero_HeroManager) (((global::Hx_Hero_HeroManager) (global::Hx_Hero_HeroManager.instance()) ).getRoleHero()) ).hmodel.getSoulId())))) );
+            string __temp_odecl186 = ((string) (global::HxRanking.getModelName(((int) (((global::HxRoleUser) (role) ).getsex()) ), ((object) (((global::Hx_Hero_Hero) (((global::Hx_Hero_HeroManager) (global::Hx_Hero_HeroManager.instance()) ).getRoleHero()) ).hmodel.getSoulId())))) );
             // The model name is stored under a single object field. getsex and getRoleHero must be
             // ready before the "CreateRole" event is sent.
             __temp_odecl185 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{557206164}), new global::Array<object>(new object[]{__temp_odecl186}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))) );
@@ -337,7 +337,7 @@ public class HxHangUp : HxObject
     {
         unchecked
         {
-            global::HxLoading.Register(((int) (global::HxLoading.Hungup) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
+            global::HxLoading.Register(((string) (global::HxLoading.Hungup) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>()) ));
             // show must be set before refreshHungUp. The server's reply reaches DrefreshHungUp,
             // which sends the Init and Show events only when show is true.
             this.show = true;

@@ -60,7 +60,7 @@ public class HxLaucher : haxe.lang.HxObject
 		global::HxBossControl.instance().bossStart();
 		global::HxBagControl.instance().updateBagEquip();
 		global::HxSobriquet.instance().initNickname(new haxe.lang.Null<bool>(true, true));
-		global::HxStrengthen.instance().sendCodeAskCoolTime(default(object));
+		global::HxStrengthen.instance().sendCodeAskCoolTime(default(string));
 		global::HxGripServant.instance().initGrip(true, default(haxe.lang.Null<bool>));
 		global::HxGuessActivity.instance().initGuessAcivity(default(haxe.lang.Null<bool>));
 		global::HxCampWar.instance().check_start();

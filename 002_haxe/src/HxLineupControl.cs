@@ -111,17 +111,17 @@ public class HxLineupControl : haxe.lang.HxObject
 			// falls back to generic texts.
 			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(wd, "HeroStarLevel", 2097262808, true), ((double) (1) )))
 			{
-				global::haxe.lang.Runtime.setField(wd, "Skill1", (int) (288931232), ((object) (global::haxe.lang.Runtime.concat(((object) (hm.getSkillName()) ), global::HxTEXT.OneString(((int) (579) ))))) );
+				global::haxe.lang.Runtime.setField(wd, "Skill1", (int) (288931232), ((object) (global::haxe.lang.Runtime.concat(((string) (hm.getSkillName()) ), global::HxTEXT.OneString(((int) (579) ))))) );
 				global::haxe.lang.Runtime.setField(wd, "Skill2", (int) (288931233), ((object) (global::HxTEXT.OneString(((int) (580) ))) ));
 			}
 			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(wd, "HeroStarLevel", 2097262808, true), ((double) (2) )))
 			{
-				global::haxe.lang.Runtime.setField(wd, "Skill1", (int) (288931232), ((object) (global::haxe.lang.Runtime.concat(((object) (hm.getSkillName()) ), global::HxTEXT.OneString(((int) (579) ))))) );
+				global::haxe.lang.Runtime.setField(wd, "Skill1", (int) (288931232), ((object) (global::haxe.lang.Runtime.concat(((string) (hm.getSkillName()) ), global::HxTEXT.OneString(((int) (579) ))))) );
 				global::haxe.lang.Runtime.setField(wd, "Skill2", (int) (288931233), ((object) (global::HxTEXT.OneString(((int) (581) ))) ));
 			}
 			else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(wd, "HeroStarLevel", 2097262808, true), ((double) (3) )))
 			{
-				global::haxe.lang.Runtime.setField(wd, "Skill1", (int) (288931232), ((object) (global::haxe.lang.Runtime.concat(((object) (hm.getSkillName()) ), "（MAX）")) ));
+				global::haxe.lang.Runtime.setField(wd, "Skill1", (int) (288931232), ((object) (global::haxe.lang.Runtime.concat(((string) (hm.getSkillName()) ), "（MAX）")) ));
 				global::haxe.lang.Runtime.setField(wd, "Skill2", (int) (288931233), ((object) (global::HxTEXT.OneString(((int) (581) ))) ));
 			}
 			else

@@ -238,7 +238,7 @@ public class HxLoading : global::haxe.lang.HxObject {
 	}
 	
 	
-	public static void Register(string Mark, global::haxe.lang.Null<bool> __temp_screen205) {
+	public static void Register(object Mark, global::haxe.lang.Null<bool> __temp_screen205) {
 		unchecked {
 			// An absent flag means true, so the overlay shows full screen unless told otherwise.
 			bool screen = !__temp_screen205.hasValue ? true : __temp_screen205.value;
@@ -246,38 +246,38 @@ public class HxLoading : global::haxe.lang.HxObject {
 			// reads it into the Show payload. On Release it only updates the stored value, since
 			// the Hide payload does not carry it.
 			global::HxLoading.Screen = screen;
-			global::HxLoading.instance().RegisterLoad(Mark);
+			global::HxLoading.instance().RegisterLoad(global::haxe.lang.Runtime.toString(Mark));
 		}
 	}
 	
 	
-	public static void Release(string Mark, global::haxe.lang.Null<bool> __temp_screen206) {
+	public static void Release(object Mark, global::haxe.lang.Null<bool> __temp_screen206) {
 		unchecked {
 			bool screen = !__temp_screen206.hasValue ? true : __temp_screen206.value;
 			global::HxLoading.Screen = screen;
-			global::HxLoading.instance().ReleaseLoad(Mark);
+			global::HxLoading.instance().ReleaseLoad(global::haxe.lang.Runtime.toString(Mark));
 		}
 	}
 	
 	
-	public static void RegisterFight(string Mark) {
+	public static void RegisterFight(object Mark) {
 		unchecked {
 			// A null Mark becomes "Normal". RegisterFLoad ignores the Mark, so this has no effect
 			// on what is shown.
-			if (string.Equals(Mark, default(string))) {
+			if (global::haxe.lang.Runtime.eq(Mark, default(string))) {
 				Mark = "Normal";
 			}
-			global::HxLoading.instance().RegisterFLoad(Mark);
+			global::HxLoading.instance().RegisterFLoad(global::haxe.lang.Runtime.toString(Mark));
 		}
 	}
 	
 	
-	public static void ReleaseFightN(string Mark) {
+	public static void ReleaseFightN(object Mark) {
 		unchecked {
-			if (string.Equals(Mark, default(string))) {
+			if (global::haxe.lang.Runtime.eq(Mark, default(string))) {
 				Mark = "Normal";
 			}
-			global::HxLoading.instance().ReleaseFLoad(Mark);
+			global::HxLoading.instance().ReleaseFLoad(global::haxe.lang.Runtime.toString(Mark));
 		}
 	}
 	
@@ -285,12 +285,12 @@ public class HxLoading : global::haxe.lang.HxObject {
 	/// <summary>
 	/// Acts the same as ReleaseFightN.
 	/// </summary>
-	public static void ReleaseFight(string Mark) {
+	public static void ReleaseFight(object Mark) {
 		unchecked {
-			if (string.Equals(Mark, default(string))) {
+			if (global::haxe.lang.Runtime.eq(Mark, default(string))) {
 				Mark = "Normal";
 			}
-			global::HxLoading.instance().ReleaseFLoad(Mark);
+			global::HxLoading.instance().ReleaseFLoad(global::haxe.lang.Runtime.toString(Mark));
 		}
 	}
 	

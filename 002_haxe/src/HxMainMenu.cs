@@ -713,9 +713,9 @@ public class HxMainMenu : haxe.lang.HxObject
 	/// <summary>
 	/// The flash state and window id are wrapped in one object for the menu flash handler.
 	/// </summary>
-	public virtual   void MenuButtonFlash(int winId, bool flash)
+	public virtual   void MenuButtonFlash(object winId, bool flash)
 	{
-		global::haxe.lang.DynamicObject obj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{364488080}), new global::Array<object>(new object[]{flash}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{winId}));
+		global::haxe.lang.DynamicObject obj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{364488080}), new global::Array<object>(new object[]{flash}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::haxe.lang.Runtime.toInt(winId)}));
 		global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxGameMenuFlash", "GameMenu", "click", obj, "Flash"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 	}
 	
@@ -1181,7 +1181,7 @@ public class HxMainMenu : haxe.lang.HxObject
 									return ;
 								}
 								
-								global::HxBagControl.instance().DO_OpenBag(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)), default(global::haxe.lang.Null<int>), default(object));
+								global::HxBagControl.instance().DO_OpenBag(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)), default(global::haxe.lang.Null<int>), default(string));
 							}
 							else
 							{

@@ -59,10 +59,10 @@ public class HxMainPromptBean : haxe.lang.HxObject
 			return global::HxTEXT.OneString(922);
 		}
 		
-		global::HxMainPromptBean.d = global::haxe.root.DateTools.parse(t);
-		global::HxMainPromptBean.h = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true)) );
-		global::HxMainPromptBean.m = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true)) );
-		global::HxMainPromptBean.dd = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true)) );
+		global::HxMainPromptBean.d = global::DateTools.parse(t);
+		global::HxMainPromptBean.h = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true)) );
+		global::HxMainPromptBean.m = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true)) );
+		global::HxMainPromptBean.dd = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true)) );
 		if (( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true), ((object) (0) )) < 0 ))
 		{
 			global::HxMainPromptBean.dd = "00";
@@ -71,7 +71,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 		if (( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "days", 1113807511, true), ((object) (0) )) > 0 ))
 		{
 			// Uses the raw hours value, not the padded h.
-			return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "days", 1113807511, true)), global::HxTEXT.OneString(923)), global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true))), global::HxTEXT.OneString(924));
+			return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "days", 1113807511, true)), global::HxTEXT.OneString(923)), global::Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "hours", 727985871, true))), global::HxTEXT.OneString(924));
 		}
 		
 		return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::HxMainPromptBean.h, ":"), global::HxMainPromptBean.m), ":"), global::HxMainPromptBean.dd);
@@ -84,9 +84,9 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	/// </summary>
 	public static string getFormatShortTime(double t)
 	{
-		global::HxMainPromptBean.d = global::haxe.root.DateTools.parse(t);
-		global::HxMainPromptBean.m = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true)) );
-		global::HxMainPromptBean.dd = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true)) );
+		global::HxMainPromptBean.d = global::DateTools.parse(t);
+		global::HxMainPromptBean.m = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "minutes", 1407096607, true)) );
+		global::HxMainPromptBean.dd = ( ( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true), ((object) (10) )) < 0 ) ? global::haxe.lang.Runtime.concat("0", global::Std.@string(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true))) : global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true)) );
 		if (( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::HxMainPromptBean.d, "seconds", 1519236735, true), ((object) (0) )) < 0 ))
 		{
 			global::HxMainPromptBean.dd = "00";
@@ -102,7 +102,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	}
 	
 	
-	public static new object __hx_create(global::haxe.root.Array arr)
+	public static new object __hx_create(global::Array arr)
 	{
 		return new global::HxMainPromptBean();
 	}
@@ -231,7 +231,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 			
 			case 1960951344:
 			{
-				this.leftObj = ((global::haxe.root.Array) (@value) );
+				this.leftObj = ((global::Array) (@value) );
 				return @value;
 			}
 
@@ -595,7 +595,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	}
 	
 	
-	public override object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs)
+	public override object __hx_invokeField(string field, int hash, global::Array dynargs)
 	{
 		#line default
 		switch (hash)
@@ -732,7 +732,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	}
 	
 	
-	public override void __hx_getFields(global::haxe.root.Array<object> baseArr)
+	public override void __hx_getFields(global::Array<object> baseArr)
 	{
 		#line default
 		baseArr.push("root");
@@ -788,7 +788,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	
 	public int LEFT_INIT_ID;
 	
-	public global::haxe.root.Array leftObj;
+	public global::Array leftObj;
 	
 	public double blackShopTime;
 	
@@ -976,14 +976,14 @@ public class HxMainPromptBean : haxe.lang.HxObject
 				this.hungupTime = -1;
 				global::haxe.lang.Runtime.setField(this.leftObj[1], "IconType", 1405252339, ((object) (4) ));
 				this.mainInfoOut(new global::haxe.lang.Null<int>(this.LEFT_INIT_ID, true), ((object) (this.leftObj) ));
-				this.hung.refreshExpTimer(new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<object>(new object[]{}), new global::haxe.root.Array<int>(new int[]{1037620740, 1927244921}), new global::haxe.root.Array<double>(new double[]{this.hung.maxExp, this.hung.maxExp})));
+				this.hung.refreshExpTimer(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1037620740, 1927244921}), new global::Array<double>(new double[]{this.hung.maxExp, this.hung.maxExp})));
 			}
 			else
 			{
 				this.hungupTime = 0;
 				global::haxe.lang.Runtime.setField(this.leftObj[1], "IconType", 1405252339, ((object) (0) ));
 				this.mainInfoOut(new global::haxe.lang.Null<int>(this.LEFT_INIT_ID, true), ((object) (this.leftObj) ));
-				this.hung.refreshExpTimer(new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<object>(new object[]{}), new global::haxe.root.Array<int>(new int[]{1037620740, 1927244921}), new global::haxe.root.Array<double>(new double[]{this.hung.nowExp, this.hung.maxExp})));
+				this.hung.refreshExpTimer(new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1037620740, 1927244921}), new global::Array<double>(new double[]{this.hung.nowExp, this.hung.maxExp})));
 			}
 
 		}
@@ -1170,19 +1170,19 @@ public class HxMainPromptBean : haxe.lang.HxObject
 		#line default
 		if (( switcher == this.LEFT_INIT_ID ))
 		{
-			global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxLeft_Info_Box", "Main_Scence_Init", "click", ((object) (param) ), "Left_Info_Box_Init"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}))}));
+			global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxLeft_Info_Box", "Main_Scence_Init", "click", ((object) (param) ), "Left_Info_Box_Init"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 		}
 		else
 		{
 			if (( switcher == this.CENTER_ADD_ID ))
 			{
-				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxCenterTips", "MainPromt", "click", ((object) (param) ), "ADD"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}))}));
+				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxCenterTips", "MainPromt", "click", ((object) (param) ), "ADD"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 			}
 			else
 			{
 				if (( switcher == this.CENTER_DELETE_ID ))
 				{
-					global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxCenterTips", "MainPromt", "click", ((object) (param) ), "DELETE"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}))}));
+					global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxCenterTips", "MainPromt", "click", ((object) (param) ), "DELETE"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				}
 				
 			}
@@ -1204,7 +1204,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	{
 		#line default
 		#line default
-		this.leftObj = new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{936769581}), new global::haxe.root.Array<object>(new object[]{""}), new global::haxe.root.Array<int>(new int[]{ 1405252339, 1570215671 }), new global::haxe.root.Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_FireFighting )) })), new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{936769581}), new global::haxe.root.Array<object>(new object[]{""}), new global::haxe.root.Array<int>(new int[]{ 1405252339, 1570215671 }), new global::haxe.root.Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_HangUp )) })), new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{936769581}), new global::haxe.root.Array<object>(new object[]{""}), new global::haxe.root.Array<int>(new int[]{ 1405252339, 1570215671 }), new global::haxe.root.Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_OnLinePackage )) })), new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{936769581}), new global::haxe.root.Array<object>(new object[]{""}), new global::haxe.root.Array<int>(new int[]{ 1405252339, 1570215671 }), new global::haxe.root.Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_Bag )) })), new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{936769581}), new global::haxe.root.Array<object>(new object[]{""}), new global::haxe.root.Array<int>(new int[]{ 1405252339, 1570215671 }), new global::haxe.root.Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_BlackShop )) }))});
+		this.leftObj = new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{936769581}), new global::Array<object>(new object[]{""}), new global::Array<int>(new int[]{ 1405252339, 1570215671 }), new global::Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_FireFighting )) })), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{936769581}), new global::Array<object>(new object[]{""}), new global::Array<int>(new int[]{ 1405252339, 1570215671 }), new global::Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_HangUp )) })), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{936769581}), new global::Array<object>(new object[]{""}), new global::Array<int>(new int[]{ 1405252339, 1570215671 }), new global::Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_OnLinePackage )) })), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{936769581}), new global::Array<object>(new object[]{""}), new global::Array<int>(new int[]{ 1405252339, 1570215671 }), new global::Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_Bag )) })), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{936769581}), new global::Array<object>(new object[]{""}), new global::Array<int>(new int[]{ 1405252339, 1570215671 }), new global::Array<double>(new double[]{ 0.0, (( global::HxWinIds.WIN_BlackShop )) }))});
 		this.taskId = "";
 		this.hung = global::HxHangUp.instance();
 		this.HungMark = false;

@@ -52,7 +52,7 @@ public class HxMaze : haxe.lang.HxObject
 	}
 	
 	
-	public static object __hx_create(global::haxe.root.Array arr)
+	public static object __hx_create(global::Array arr)
 	{
 		unchecked
 		{{
@@ -329,7 +329,7 @@ public class HxMaze : haxe.lang.HxObject
 					// After claiming, the reward flag is set to 0 and sent to the screen together
 					// with the cell and map id.
 					this.isGetReward = 0;
-					object rewardState = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<object>(new object[]{}), new global::haxe.root.Array<int>(new int[]{1273207865, 1710316379, 1835399246}), new global::haxe.root.Array<double>(new double[]{this.current, this.isGetReward, this.mapId}));
+					object rewardState = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1273207865, 1710316379, 1835399246}), new global::Array<double>(new double[]{this.current, this.isGetReward, this.mapId}));
 					this.mazeOut(9, ((object) (rewardState) ));
 				}
 			}}
@@ -351,7 +351,7 @@ public class HxMaze : haxe.lang.HxObject
 					{
 						HxTimer.Register(((object) (this) ));
 					}
-					object bossState = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<object>(new object[]{}), new global::haxe.root.Array<int>(new int[]{1288450015, 1691274261}), new global::haxe.root.Array<double>(new double[]{this.bossMaxHP, this.bossHp}));
+					object bossState = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1288450015, 1691274261}), new global::Array<double>(new double[]{this.bossMaxHP, this.bossHp}));
 					this.mazeOut(6, ((object) (bossState) ));
 					// The fight loading screen is registered here and not by the caller, because
 					// only a success reply starts a fight.
@@ -365,7 +365,7 @@ public class HxMaze : haxe.lang.HxObject
 						// Cell types 1 and 2 are boss cells, matching getCurrentTaskTip. A won
 						// fight on such a cell frees the player to roll again and resets the
 						// paid-clear counter.
-						if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(this.mapData, "__get", 1915412854, new global::haxe.root.Array<object>(new object[]{this.current}))) == 1 || global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(this.mapData, "__get", 1915412854, new global::haxe.root.Array<object>(new object[]{this.current}))) == 2)
+						if (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(this.mapData, "__get", 1915412854, new global::Array<object>(new object[]{this.current}))) == 1 || global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(this.mapData, "__get", 1915412854, new global::Array<object>(new object[]{this.current}))) == 2)
 						{
 							this.actionState = 1;
 							this.clearBossCount = 0;
@@ -428,7 +428,7 @@ public class HxMaze : haxe.lang.HxObject
 					{
 						// Extra rewards are merged into the main reward list, so the fight report
 						// shows one combined reward.
-						global::haxe.lang.Runtime.setField(_reward, "content", 427265337, global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(_reward, "content", 427265337, true), "concat", 1204816148, new global::haxe.root.Array<object>(new object[]{global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "addRewardInfo", 1981525246, true), "content", 427265337, true)})));
+						global::haxe.lang.Runtime.setField(_reward, "content", 427265337, global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(_reward, "content", 427265337, true), "concat", 1204816148, new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "addRewardInfo", 1981525246, true), "content", 427265337, true)})));
 					}
 					
 					this.itemCount = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "itemCount", 1246669500, true));
@@ -526,7 +526,7 @@ public class HxMaze : haxe.lang.HxObject
 						// The screen gets both the raw move and the starting cell, so it can
 						// animate from the old cell. current is only updated after this event is
 						// sent.
-						object moveData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{1214309137}), new global::haxe.root.Array<object>(new object[]{global::haxe.lang.Runtime.getField(v_data, "move", 1214309137, true)}), new global::haxe.root.Array<int>(new int[]{1273207865}), new global::haxe.root.Array<double>(new double[]{this.startLocation}));
+						object moveData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{1214309137}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(v_data, "move", 1214309137, true)}), new global::Array<int>(new int[]{1273207865}), new global::Array<double>(new double[]{this.startLocation}));
 						_data = ((object) (moveData) );
 						
 						this.mazeOut(4, _data);
@@ -586,7 +586,7 @@ public class HxMaze : haxe.lang.HxObject
 	{
 		unchecked
 		{{
-				object mapState = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{660540134}), new global::haxe.root.Array<object>(new object[]{this.mapData}), new global::haxe.root.Array<int>(new int[]{839165814, 1710316379, 1835399246}), new global::haxe.root.Array<double>(new double[]{this.mapType, this.isGetReward, this.mapId}));
+				object mapState = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{660540134}), new global::Array<object>(new object[]{this.mapData}), new global::Array<int>(new int[]{839165814, 1710316379, 1835399246}), new global::Array<double>(new double[]{this.mapType, this.isGetReward, this.mapId}));
 				this.mazeOut(10, ((object) (mapState) ));
 			}}
 	}
@@ -667,7 +667,7 @@ public class HxMaze : haxe.lang.HxObject
 				// refresh only redraws when the window is open and no roll is animating.
 				if ( ! _isRefresh)
 				{
-					object createParam = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{3955238}), new global::haxe.root.Array<object>(new object[]{this}), new global::haxe.root.Array<int>(new int[]{1570215671}), new global::haxe.root.Array<double>(new double[]{HxWinIds.WIN_Maze}));
+					object createParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{HxWinIds.WIN_Maze}));
 					HxCreate.Create(((object) (createParam) ), default(global::haxe.lang.Null<bool>));
 				}
 				else
@@ -685,7 +685,7 @@ public class HxMaze : haxe.lang.HxObject
 	{
 		unchecked
 		{{
-				object countData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<object>(new object[]{}), new global::haxe.root.Array<int>(new int[]{482886969, 1246669500}), new global::haxe.root.Array<double>(new double[]{this.actionCount, this.itemCount}));
+				object countData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{482886969, 1246669500}), new global::Array<double>(new double[]{this.actionCount, this.itemCount}));
 				this.mazeOut(7, ((object) (countData) ));
 			}}
 	}
@@ -767,7 +767,7 @@ public class HxMaze : haxe.lang.HxObject
 		{{
 				// Cell types: 0 is a break cell, 1 and 2 are boss cells, and 3 only shows a
 				// notice. Other values do nothing.
-				int _type = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(this.mapData, "__get", 1915412854, new global::haxe.root.Array<object>(new object[]{this.current})));
+				int _type = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(this.mapData, "__get", 1915412854, new global::Array<object>(new object[]{this.current})));
 				
 				switch (_type)
 				{
@@ -785,7 +785,7 @@ public class HxMaze : haxe.lang.HxObject
 					case 2:
 					{
 						HxMessageManager.Notice(HxTEXT.OneString(806), default(string));
-						object bossState = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<object>(new object[]{}), new global::haxe.root.Array<int>(new int[]{1288450015, 1691274261}), new global::haxe.root.Array<double>(new double[]{this.bossMaxHP, this.bossHp}));
+						object bossState = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1288450015, 1691274261}), new global::Array<double>(new double[]{this.bossMaxHP, this.bossHp}));
 						this.mazeOut(6, ((object) (bossState) ));
 						this.mazeTipOut(3, default(object));
 						break;
@@ -982,7 +982,7 @@ public class HxMaze : haxe.lang.HxObject
 		{{
 				object _dataList = default(object);
 				int _sex = HxRoleUser.instance().getsex();
-				_dataList = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{660540134}), new global::haxe.root.Array<object>(new object[]{this.mapData}), new global::haxe.root.Array<int>(new int[]{5741478, 482886969, 839165814, 1246669500, 1273207865, 1710316379, 1835399246}), new global::haxe.root.Array<double>(new double[]{_sex, this.actionCount, this.mapType, this.itemCount, this.current, this.isGetReward, this.mapId}));
+				_dataList = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{660540134}), new global::Array<object>(new object[]{this.mapData}), new global::Array<int>(new int[]{5741478, 482886969, 839165814, 1246669500, 1273207865, 1710316379, 1835399246}), new global::Array<double>(new double[]{_sex, this.actionCount, this.mapType, this.itemCount, this.current, this.isGetReward, this.mapId}));
 				this.mazeOut(1, _dataList);
 				// Releases the loading screen that MenuOpen registered.
 				HxLoading.Release(HxLoading.Boss, default(global::haxe.lang.Null<bool>));
@@ -1195,15 +1195,15 @@ public class HxMaze : haxe.lang.HxObject
 		{{
 				if (mark == 1)
 				{
-					object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "coolTime"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+					object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "coolTime"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 					object[] dynArgs = new object[]{((object) (eventData) )};
-					global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+					global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 				}
 				else
 				{
-					object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "bossCoolTime"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+					object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "bossCoolTime"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 					object[] dynArgs = new object[]{((object) (eventData) )};
-					global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+					global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 				}
 			}}
 	}
@@ -1218,18 +1218,18 @@ public class HxMaze : haxe.lang.HxObject
 					
 					case 1:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBreakMaze", "Maze", "click", param, "Show"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBreakMaze", "Maze", "click", param, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 2:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBreakMaze", "Maze", "click", param, "Hide"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBreakMaze", "Maze", "click", param, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
@@ -1239,9 +1239,9 @@ public class HxMaze : haxe.lang.HxObject
 						// The flag is set before the panel opens, so countdown ticks reach the
 						// boss panel.
 						this.isBossOpen = true;
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "Show"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
@@ -1251,90 +1251,90 @@ public class HxMaze : haxe.lang.HxObject
 						// Clearing the flag stops TimeRunning from sending boss countdown updates
 						// to a hidden panel.
 						this.isBossOpen = false;
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "Hide"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 5:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "ClearBossCD"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "ClearBossCD"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 12:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "CountOver"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "CountOver"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 6:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "ClearCDTips"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "ClearCDTips"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 7:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "ClearBossCDTips"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBossMaze", "Maze", "click", param, "ClearBossCDTips"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 8:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyItemCountTips"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyItemCountTips"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 9:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyActionCountTips"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyActionCountTips"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 10:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyItemCountTipsHide"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyItemCountTipsHide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 11:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyActionCountTipsHide"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BuyActionCountTipsHide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 13:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "GoldClearanceTips"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "GoldClearanceTips"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
@@ -1352,18 +1352,18 @@ public class HxMaze : haxe.lang.HxObject
 					
 					case 1:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Init"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Init"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 2:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Show"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
@@ -1372,99 +1372,99 @@ public class HxMaze : haxe.lang.HxObject
 					{
 						// The main camera is toggled before the maze screen is told to hide.
 						HxMainMenu.instance().cameraCloseOrOpen("SHmain");
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Hide"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 4:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "PlayStart"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "PlayStart"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 5:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BreakMaze"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "BreakMaze"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 6:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "HitBoss"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "HitBoss"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 7:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "RefreshCount"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "RefreshCount"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 8:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Ranking"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "Ranking"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 9:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "RewardRefresh"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "RewardRefresh"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 10:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "RefreshMap"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "RefreshMap"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 11:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "ClearCD"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "ClearCD"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 12:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "CountOver"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "CountOver"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
 					
 					case 13:
 					{
-						object eventData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::haxe.root.Array<object>(new object[]{"HxMaze", "Maze", "click", param, "ResetStute"}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+						object eventData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxMaze", "Maze", "click", param, "ResetStute"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 						object[] dynArgs = new object[]{((object) (eventData) )};
-						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::haxe.root.Array<object>(((object[]) (dynArgs) )));
+						global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(((object[]) (dynArgs) )));
 						break;
 					}
 					
@@ -2340,7 +2340,7 @@ public class HxMaze : haxe.lang.HxObject
 	}
 	
 	
-	public override object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs)
+	public override object __hx_invokeField(string field, int hash, global::Array dynargs)
 	{
 		unchecked
 		{
@@ -2619,7 +2619,7 @@ public class HxMaze : haxe.lang.HxObject
 	}
 	
 	
-	public override void __hx_getFields(global::haxe.root.Array<object> baseArr)
+	public override void __hx_getFields(global::Array<object> baseArr)
 	{
 		unchecked
 		{

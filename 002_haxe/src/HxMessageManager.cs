@@ -66,14 +66,14 @@ public class HxMessageManager : haxe.lang.HxObject
 	/// Shows msg as a common notice event through root. A null color falls back to the "[ffff00]"
 	/// tag, and the color tag is put in front of the text.
 	/// </summary>
-	public static void Notice(string msg, string color)
+	public static void Notice(string msg, object color)
 	{
-		if (string.Equals(color, default(string)))
+		if (global::haxe.lang.Runtime.eq(color, default(string)))
 		{
 			color = "[ffff00]";
 		}
 		
-		string @string = global::haxe.lang.Runtime.concat(color, msg);
+		string @string = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.toString(color), msg);
 		// root must be set on the instance before any notice is shown, because the event is raised
 		// on it.
 		global::haxe.lang.Runtime.callField(((HxMessageManager) (HxMessageManager.instance()) ).root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxNoticeCommon", "Notice_Send", "click", @string, "Msg"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));

@@ -57,7 +57,7 @@ public class HxPeopleProperty : global::haxe.lang.HxObject
 	/// A slot is used only when 1 &lt;= selected &lt;= lineup length; otherwise the hero is looked
 	/// up by HeroId.
 	/// </summary>
-	public static object getHerosSample(global::haxe.lang.Null<int> __temp_selec260, global::Array lineupHero, global::System.String HeroId)
+	public static object getHerosSample(global::haxe.lang.Null<int> __temp_selec260, global::Array lineupHero, object HeroId)
 	{
 		// A missing selection becomes 0, which forces the HeroId lookup path.
 		int selected = ( (! __temp_selec260.hasValue) ? ( 0 ) : (__temp_selec260.@value) );
@@ -71,9 +71,9 @@ public class HxPeopleProperty : global::haxe.lang.HxObject
 			index = selected - 1;
 			hero = ((global::Hx_Hero_Hero) (lineupHero[index]) );
 		}
-		else if (! global::System.String.Equals(HeroId, default(global::System.String)))
+		else if (! global::haxe.lang.Runtime.eq(HeroId, default(global::System.String)))
 		{
-			hero = global::Hx_Hero_HeroManager.instance().getHeroById(HeroId);
+			hero = global::Hx_Hero_HeroManager.instance().getHeroById(global::haxe.lang.Runtime.toString(HeroId));
 		}
 		
 		// The hero is dereferenced with no null check. Callers must pass either a valid slot or a

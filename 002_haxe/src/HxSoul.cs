@@ -1,6 +1,4 @@
 using System;
-using haxe.root;
-using Array = haxe.root.Array;
 public class HxSoul : haxe.lang.HxObject {
 	public HxSoul() {
 		unchecked {

@@ -497,13 +497,13 @@ public class HxSuppress : global::haxe.lang.HxObject
 			global::HxSuppress _self = this;
 			
 			// Buff ratios are shown as percentages. For example, ARMOR 0.15 becomes "+15%".
-			_self.buffDes = global::haxe.lang.Runtime.concat(_self.buffDes, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("\n", global::HxTEXT.OneString(52)), "："), "+"), global::haxe.lang.Runtime.toString(((object) ((global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(content, "buff", 1092618707, true), "ARMOR", 595191391, true)) * 100)) )), "%"));
+			_self.buffDes = global::haxe.lang.Runtime.concat(_self.buffDes, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("\n", global::HxTEXT.OneString(52)), "："), "+"), global::haxe.lang.Runtime.toString(((object) ((global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(content, "buff", 1092618707, true), "ARMOR", 595191391, true)) * 100)) ))), "%"));
 		}
 		
 		{
 			global::HxSuppress _self1 = this;
 			
-			_self1.buffDes = global::haxe.lang.Runtime.concat(_self1.buffDes, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("\n", global::HxTEXT.OneString(51)), "："), "+"), global::haxe.lang.Runtime.toString(((object) ((global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(content, "buff", 1092618707, true), "ATTACK", 311601096, true)) * 100)) )), "%"));
+			_self1.buffDes = global::haxe.lang.Runtime.concat(_self1.buffDes, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("\n", global::HxTEXT.OneString(51)), "："), "+"), global::haxe.lang.Runtime.toString(((object) ((global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(content, "buff", 1092618707, true), "ATTACK", 311601096, true)) * 100)) ))), "%"));
 		}
 		
 		this.stageAreaId = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(content, "nowPoint", 162569050, true), "stageAreaId", 1112672806, true));

@@ -449,7 +449,7 @@ public class HxSystemConfigure : global::haxe.lang.HxObject {
 			// Every CheckProblem must be matched by DCheckProblem releasing this loading state.
 			global::HxLoading.Register(global::HxLoading.SystemConfigure, default(global::haxe.lang.Null<bool>));
 			global::HxMessage msg = ((global::HxMessage) (new global::HxMessage()) );
-			msg.code = ((int) (global::HxMessageCode.U_CHECKPROBLEM) );
+			msg.code = ((string) (global::HxMessageCode.U_CHECKPROBLEM) );
 			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 	}
@@ -458,7 +458,7 @@ public class HxSystemConfigure : global::haxe.lang.HxObject {
 	public virtual void CommitProblem(int type, string content) {
 		unchecked {
 			global::HxMessage msg = ((global::HxMessage) (new global::HxMessage()) );
-			msg.code = ((int) (global::HxMessageCode.U_UPLOADPROBLEM) );
+			msg.code = ((string) (global::HxMessageCode.U_UPLOADPROBLEM) );
 			// Backslashes are escaped first, so the escapes added for quotes and line breaks are
 			// not escaped a second time. For example, a"b becomes a\"b, not a\\"b. A null content
 			// skips the escaping and is passed to the concatenation as it is.
@@ -475,7 +475,7 @@ public class HxSystemConfigure : global::haxe.lang.HxObject {
 	public virtual void onClickBuyHPPack(int type, int count) {
 		unchecked {
 			global::HxMessage msg = ((global::HxMessage) (new global::HxMessage()) );
-			msg.code = ((int) (global::HxMessageCode.U_ROLE_BUY_HPPACK) );
+			msg.code = ((string) (global::HxMessageCode.U_ROLE_BUY_HPPACK) );
 			// Both values are ints, so they go into the body unquoted, e.g. {"type":1,"count":5}.
 			msg.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) ("{\"type\":") ), global::haxe.lang.Runtime.toString(type)), ((string) (",\"count\":") )), global::haxe.lang.Runtime.toString(count)), ((string) ("}") ));
 			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
@@ -486,7 +486,7 @@ public class HxSystemConfigure : global::haxe.lang.HxObject {
 	public virtual void onClickBuyNILI() {
 		unchecked {
 			global::HxMessage msg = ((global::HxMessage) (new global::HxMessage()) );
-			msg.code = ((int) (global::HxMessageCode.U_ROLE_BUY_NAILI) );
+			msg.code = ((string) (global::HxMessageCode.U_ROLE_BUY_NAILI) );
 			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 	}
@@ -495,7 +495,7 @@ public class HxSystemConfigure : global::haxe.lang.HxObject {
 	public virtual void onClickBuyTILI() {
 		unchecked {
 			global::HxMessage msg = ((global::HxMessage) (new global::HxMessage()) );
-			msg.code = ((int) (global::HxMessageCode.U_ROLE_BUY_TILI) );
+			msg.code = ((string) (global::HxMessageCode.U_ROLE_BUY_TILI) );
 			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
 		}
 	}

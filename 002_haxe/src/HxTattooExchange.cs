@@ -1,5 +1,4 @@
 using System.IO;
-using haxe.root;
 using haxe.lang;
 
 public class HxTattooExchange : HxObject
@@ -160,7 +159,7 @@ public class HxTattooExchange : HxObject
 			// The request body is built by hand as {"buy":"<Shop_ID>","num":<Shop_NUM>}. The id is
 			// quoted and the count is not, and neither value is escaped, so Shop_NUM must turn
 			// into a bare JSON number.
-			m.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{\"buy\":\"", global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(_v, "Shop_ID", (int) (1146988196), true))), "\",\"num\":"), global::haxe.root.Std.@string(global::haxe.lang.Runtime.getField(_v, "Shop_NUM", (int) (228066109), true))), "}");
+			m.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{\"buy\":\"", global::Std.@string(global::haxe.lang.Runtime.getField(_v, "Shop_ID", (int) (1146988196), true))), "\",\"num\":"), global::Std.@string(global::haxe.lang.Runtime.getField(_v, "Shop_NUM", (int) (228066109), true))), "}");
 			HxMessageManager.instance().sendMessage(m.gcontent(), default(Null<bool>));
 		}
 		
@@ -271,7 +270,7 @@ public class HxTattooExchange : HxObject
 				HxTattoo dt = ((HxTattoo) (global::haxe.lang.Runtime.callField(this.DataVO[this.CurTag], "__get", (int) (1915412854), ((Array) (new Array<object>(new object[]{i}) )))) );
 				object map = ((object) (dt.HeadMap()) );
 				object name = ((object) (dt.Name()) );
-				object points = ((object) (global::haxe.lang.Runtime.concat(pointLabel, global::haxe.root.Std.@string(dt.Points()))) );
+				object points = ((object) (global::haxe.lang.Runtime.concat(pointLabel, global::Std.@string(dt.Points()))) );
 				object quality = ((object) (HxConstant.getEColorbyIndex(((int) (dt.GetQuality()) ))) );
 				object smp = new DynamicObject(new Array<int>(new int[]{3850876, 93357412, 295513247, 645151429, 734168643, 869834347}), new Array<object>(new object[]{map, "", quality, dt.protoId, points, name}), new Array<int>(new int[]{1363282674}), new Array<double>(new double[]{((double) (i) )}));
 				// Tattoos that need activation show "NoActive" where the level would go. All

@@ -805,7 +805,7 @@ public class Hx_Hero_HeroManager : HxObject
 			int i = 0;
 			while (i < this.m_all_heros.length)
 			{
-				if (((Hx_Hero_Hero) (this.m_all_heros[i]) ).hmodel.isRole(default(global::haxe.lang.Null<int>)))
+				if (((Hx_Hero_Hero) (this.m_all_heros[i]) ).hmodel.isRole())
 				{
 					this.roleHero = ((Hx_Hero_Hero) (this.m_all_heros[i]) );
 					break;
@@ -871,7 +871,7 @@ public class Hx_Hero_HeroManager : HxObject
 		int i = 0;
 		while (i < this.m_all_heros.length)
 		{
-			if (((Hx_Hero_Hero) (this.m_all_heros[i]) ).hmodel.getLineupPos(default(global::haxe.lang.Null<int>)) >= 0)
+			if (((Hx_Hero_Hero) (this.m_all_heros[i]) ).hmodel.getLineupPos() >= 0)
 			{
 				global::haxe.lang.Runtime.callField(datal, "push", 1247875546, new Array<object>(new object[]{((Hx_Hero_Hero) (this.m_all_heros[i]) )}));
 				++si;

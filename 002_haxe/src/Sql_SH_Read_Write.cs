@@ -1,6 +1,5 @@
 using UnityEngine;
-using Mono.Data.Sqlite;
-using HaxeFramwork;
+using Microsoft.Data.Sqlite;
 using haxe.lang;
 
 /// <summary>
@@ -60,7 +59,7 @@ public class Sql_SH_Read_Write : MonoBehaviour
 		
 		SqliteDataReader  mySqlRead = db.ExecuteQuery(sqltext );
 		
-		HaxeArray<DynamicObject> tarr= new HaxeArray<DynamicObject>();
+		Array<DynamicObject> tarr= new Array<DynamicObject>();
 		
 		int i=0;
 		while( mySqlRead.Read())

@@ -99,5 +99,16 @@ public enum WIN_ID
 	/// <summary>
 	/// Kept last so its value is one above the highest window id; add new ids before it.
 	/// </summary>
-	WIN_END
+	WIN_END,
+
+	// Other names the screens use for these ids: back to the main screen; the windows CreatePerfab
+	// builds alone (closed by DestroyNormalControl); the window chat returns to; the setting page;
+	// the sweep guide step (HxGuideCondition.SWEEP).
+	MAIN_ID = WIN_MainScence, HOME = WIN_MainScence, HOME_ID = WIN_MainScence, MAIN = WIN_MainScence, Main = WIN_MainScence, MainGUI = WIN_MainScence,
+	UIMain = WIN_MainScence, System = WIN_MainScence, iWindow_MainCore = WIN_MainScence, FIRST_PAGE = WIN_MainScence, WIN_INDEX = WIN_MainScence,
+	WIN_RANKING = WIN_MainScence, GUID_BLACK = WIN_MainScence, TOWER = WIN_MainScence, VOID_MARKET = WIN_MainScence, Sweep = WIN_MainScence,
+	CHARACTERS = WIN_MainScence, WIN_ID_B_PERSONINFO = WIN_MainScence,
+	RECHARGE = WIN_RechargeWindow, GangInvite = WIN_Tong_Invite, M_c_selectCamp = WIN_SelectWarCamp, MagicSrouce = WIN_DanSoul, MagicStrength = WIN_Loyalty,
+	UITianMingPop = WIN_Tianming, WIN_ID_TATTOO_TURN = WIN_TattooShop, SenceDialogue = WIN_SenceDialogue, WIN_BattlePrepare = WIN_Battle_Prepare,
+	CHAT_PAGE = WIN_GangFight, CampWar = WIN_WarCamp, WIN_ID_B_SETTING = WIN_Setting, Guide_Friend = 22
 } 

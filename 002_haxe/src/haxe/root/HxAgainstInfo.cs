@@ -1,8 +1,5 @@
 using System;
-using haxe.root;
 
-namespace haxe.root
-{
 	/// <summary>
 	/// Routes the battle-preparation screen for four kinds of fight (type 1 dungeon, 2 gather, 3
 	/// strengthen, 4 wasteland). Screen events arrive in event_in and screen updates leave through
@@ -22,7 +19,7 @@ namespace haxe.root
 		
 		public HxAgainstInfo()
 		{
-			global::haxe.root.HxAgainstInfo.__hx_ctor(this);
+			global::HxAgainstInfo.__hx_ctor(this);
 		}
 		
 		
@@ -30,7 +27,7 @@ namespace haxe.root
 		/// Clears only obj and gatherControl. type, battleReport, lineupChange and root keep their
 		/// defaults until an Open call, setBattleReport or init sets them.
 		/// </summary>
-		public static   void __hx_ctor(global::haxe.root.HxAgainstInfo __temp_me15)
+		public static   void __hx_ctor(global::HxAgainstInfo __temp_me15)
 		{
 			__temp_me15.obj = null;
 			__temp_me15.gatherControl = null;
@@ -39,7 +36,7 @@ namespace haxe.root
 		
 		public static new object __hx_createEmpty()
 		{
-			return new global::haxe.root.HxAgainstInfo(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
+			return new global::HxAgainstInfo(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
 		}
 		
 		
@@ -48,7 +45,7 @@ namespace haxe.root
 		/// </summary>
 		public static new object __hx_create(global::Array arr)
 		{
-			return new global::haxe.root.HxAgainstInfo();
+			return new global::HxAgainstInfo();
 		}
 		
 		
@@ -93,17 +90,17 @@ namespace haxe.root
 		
 		public   object obj;
 		
-		public   global::haxe.root.HxGatherHeroControl gatherControl;
+		public   global::HxGatherHeroControl gatherControl;
 		
 		public   bool lineupChange;
 		
-		public   global::haxe.root.HxGhostlands ghostlands;
+		public   global::HxGhostlands ghostlands;
 		
-		public   global::haxe.root.HxDuplicate duplicate;
+		public   global::HxDuplicate duplicate;
 		
-		public   global::haxe.root.HxLineupControl lineup;
+		public   global::HxLineupControl lineup;
 		
-		public   global::haxe.root.HxEnemyManager enemyManager;
+		public   global::HxEnemyManager enemyManager;
 		
 		public   object root;
 		
@@ -115,7 +112,7 @@ namespace haxe.root
 		public virtual   void FightEnd(object _v, global::haxe.lang.Null<int> __temp_type13)
 		{
 			int type1 = ( (! ( __temp_type13.hasValue )) ? (( (int) (1) )) : (__temp_type13.@value) );
-			global::haxe.root.HxFighter.Release(((object) (this) ));
+			global::HxFighter.Release(((object) (this) ));
 		}
 		
 		
@@ -139,8 +136,8 @@ namespace haxe.root
 		{
 			this.type = 4;
 			this.obj = param;
-			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::haxe.root.HxWinIds.WIN_Battle_Prepare) )}))) );
-			global::haxe.root.HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
+			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_Battle_Prepare) )}))) );
+			global::HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
@@ -152,8 +149,8 @@ namespace haxe.root
 		{
 			this.type = 1;
 			this.obj = param;
-			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::haxe.root.HxWinIds.WIN_Battle_Prepare) )}))) );
-			global::haxe.root.HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
+			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_Battle_Prepare) )}))) );
+			global::HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
@@ -165,8 +162,8 @@ namespace haxe.root
 		{
 			this.type = 3;
 			this.obj = ((object) (Id) );
-			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::haxe.root.HxWinIds.WIN_Battle_Prepare) )}))) );
-			global::haxe.root.HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
+			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_Battle_Prepare) )}))) );
+			global::HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
@@ -177,8 +174,8 @@ namespace haxe.root
 		{
 			this.type = 2;
 			this.obj = ((object) (Id) );
-			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::haxe.root.HxWinIds.WIN_Battle_Prepare) )}))) );
-			global::haxe.root.HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
+			object this3 = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((object) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_Battle_Prepare) )}))) );
+			global::HxCreate.Create(((object) (this3) ), default(global::haxe.lang.Null<bool>));
 		}
 		
 		
@@ -189,7 +186,7 @@ namespace haxe.root
 		public virtual   void UICreated(object Mark)
 		{
 			object this1 = this.enemyManager;
-			((global::haxe.root.HxEnemyManager) (this1) ).getPoint(this.type, this.obj);
+			((global::HxEnemyManager) (this1) ).getPoint(this.type, this.obj);
 		}
 		
 		
@@ -214,17 +211,17 @@ namespace haxe.root
 						// BattleOut.
 						if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroType", 875796468, true), "Me"))
 						{
-							object this1 = global::haxe.root.Hx_Hero_HeroManager.instance();
-							global::haxe.root.HxDes.CreateHeroTips(((object) (((global::haxe.root.Hx_Hero_HeroManager) (this1) ).getHeroById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)))) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ));
+							object this1 = global::Hx_Hero_HeroManager.instance();
+							global::HxDes.CreateHeroTips(((object) (((global::Hx_Hero_HeroManager) (this1) ).getHeroById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)))) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ));
 						}
 						else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroType", 875796468, true), "Enemy"))
 						{
 							// Enemy hero: the details go out through HxGatherHero with code 5, not
 							// back to this screen.
 							object this2 = this.enemyManager;
-							object temp = ((object) (((global::haxe.root.HxEnemyManager) (this2) ).getEnemyAttById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)), global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroName", 808064901, true)))) );
-							object this3 = global::haxe.root.HxGatherHero.instance();
-							((global::haxe.root.HxGatherHero) (this3) ).GatherHeroOut(new global::haxe.lang.Null<int>(5, true), temp);
+							object temp = ((object) (((global::HxEnemyManager) (this2) ).getEnemyAttById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)), global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroName", 808064901, true)))) );
+							object this3 = global::HxGatherHero.instance();
+							((global::HxGatherHero) (this3) ).GatherHeroOut(new global::haxe.lang.Null<int>(5, true), temp);
 						}
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "LeftToRight"))
@@ -234,23 +231,23 @@ namespace haxe.root
 						// control which screen the change came from.
 						this.lineupChange = true;
 						object this4 = this.lineup;
-						((global::haxe.root.HxLineupControl) (this4) ).MasterLineUp(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "against");
+						((global::HxLineupControl) (this4) ).MasterLineUp(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "against");
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "RightToRight"))
 					{
 						this.lineupChange = true;
 						object this5 = this.lineup;
-						((global::haxe.root.HxLineupControl) (this5) ).MasterLineChange(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "against");
+						((global::HxLineupControl) (this5) ).MasterLineChange(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "against");
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
 					{
 						// Commits the lineup carried in EventParam before closing, so that closing
 						// the screen does not lose edits.
-						object this6 = global::haxe.root.HxLineupControl.instance();
-						((global::haxe.root.HxLineupControl) (this6) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
-						object this7 = global::haxe.root.HxNewGuideView.instance();
-						((global::haxe.root.HxNewGuideView) (this7) ).checkBack(null);
-						this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.BATTLE_Hide_ID, true), null);
+						object this6 = global::HxLineupControl.instance();
+						((global::HxLineupControl) (this6) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
+						object this7 = global::HxNewGuideView.instance();
+						((global::HxNewGuideView) (this7) ).checkBack(null);
+						this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.BATTLE_Hide_ID, true), null);
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Fight"))
 					{
@@ -260,18 +257,18 @@ namespace haxe.root
 						// 11, which also clears battleReport.
 						if (this.type == 1)
 						{
-							object this8 = global::haxe.root.HxLineupControl.instance();
-							((global::haxe.root.HxLineupControl) (this8) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
+							object this8 = global::HxLineupControl.instance();
+							((global::HxLineupControl) (this8) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
 							object this9 = this.duplicate;
-							((global::haxe.root.HxDuplicate) (this9) ).duplicateFight(this.obj);
+							((global::HxDuplicate) (this9) ).duplicateFight(this.obj);
 						}
 						else
 						{
 							object this10 = this.ghostlands;
-							((global::haxe.root.HxGhostlands) (this10) ).fightEnemy(this.obj);
+							((global::HxGhostlands) (this10) ).fightEnemy(this.obj);
 						}
 						
-						this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.BATTLE_Hide_ID, true), null);
+						this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.BATTLE_Hide_ID, true), null);
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "FirstPass"))
 					{
@@ -281,10 +278,10 @@ namespace haxe.root
 						// report the click does nothing.
 						if (this.battleReport != null)
 						{
-							global::haxe.root.HxLoading.RegisterFight(null);
-							global::haxe.root.HxFighter.SetReport(global::haxe.lang.Runtime.toString(this.battleReport), null, default(global::haxe.lang.Null<int>));
-							global::haxe.root.HxFighter.Register(this, null);
-							global::haxe.root.HxFighter.Start();
+							global::HxLoading.RegisterFight(null);
+							global::HxFighter.SetReport(global::haxe.lang.Runtime.toString(this.battleReport), null, default(global::haxe.lang.Null<int>));
+							global::HxFighter.Register(this, null);
+							global::HxFighter.Start();
 						}
 						
 					}
@@ -303,19 +300,19 @@ namespace haxe.root
 					{
 						if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroType", 875796468, true), "Me"))
 						{
-							object this11 = global::haxe.root.HxLineupControl.instance();
-							object this12 = ((object) (((global::haxe.root.HxLineupControl) (this11) ).getHeroAttrById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)))) );
+							object this11 = global::HxLineupControl.instance();
+							object this12 = ((object) (((global::HxLineupControl) (this11) ).getHeroAttrById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)))) );
 							// The lookup result is changed in place to add HeroType before it is
 							// sent.
 							global::haxe.lang.Runtime.setField(this12, "HeroType", 875796468, ((object) ("Me") ));
-							this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.JUYI_HERO_ID, true), this12);
+							this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.JUYI_HERO_ID, true), this12);
 						}
 						else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroType", 875796468, true), "Enemy"))
 						{
 							object this13 = this.enemyManager;
-							object this14 = ((object) (((global::haxe.root.HxEnemyManager) (this13) ).getEnemyAttById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)), global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroName", 808064901, true)))) );
+							object this14 = ((object) (((global::HxEnemyManager) (this13) ).getEnemyAttById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)), global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroName", 808064901, true)))) );
 							global::haxe.lang.Runtime.setField(this14, "HeroType", 875796468, ((object) ("Enemy") ));
-							this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.JUYI_HERO_ID, true), this14);
+							this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.JUYI_HERO_ID, true), this14);
 						}
 						
 					}
@@ -323,33 +320,33 @@ namespace haxe.root
 					{
 						this.lineupChange = true;
 						object this15 = this.lineup;
-						((global::haxe.root.HxLineupControl) (this15) ).MasterLineUp(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "gather");
+						((global::HxLineupControl) (this15) ).MasterLineUp(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "gather");
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "RightToRight"))
 					{
 						this.lineupChange = true;
 						object this16 = this.lineup;
-						((global::haxe.root.HxLineupControl) (this16) ).MasterLineChange(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "gather");
+						((global::HxLineupControl) (this16) ).MasterLineChange(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "gather");
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
 					{
 						// Commits the lineup, then hides the screen, passing the gather window id
 						// as the BattleOut parameter.
-						object this17 = global::haxe.root.HxLineupControl.instance();
-						((global::haxe.root.HxLineupControl) (this17) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
-						object this18 = global::haxe.root.HxGatherHero.instance();
-						this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.JUYI_Hide_ID, true), ((object) (((global::haxe.root.HxGatherHero) (this18) ).GetWinId()) ));
+						object this17 = global::HxLineupControl.instance();
+						((global::HxLineupControl) (this17) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
+						object this18 = global::HxGatherHero.instance();
+						this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.JUYI_Hide_ID, true), ((object) (((global::HxGatherHero) (this18) ).GetWinId()) ));
 					}
 					else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Fight"))
 					{
 						// Order: commit the lineup, start the gather fight with obj as a string,
 						// then hide.
-						object this19 = global::haxe.root.HxLineupControl.instance();
-						((global::haxe.root.HxLineupControl) (this19) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
+						object this19 = global::HxLineupControl.instance();
+						((global::HxLineupControl) (this19) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
 						object this20 = this.gatherControl;
-						((global::haxe.root.HxGatherHeroControl) (this20) ).GatherFight(global::haxe.lang.Runtime.toString(this.obj));
-						object this21 = global::haxe.root.HxGatherHero.instance();
-						this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.JUYI_Hide_ID, true), ((object) (((global::haxe.root.HxGatherHero) (this21) ).GetWinId()) ));
+						((global::HxGatherHeroControl) (this20) ).GatherFight(global::haxe.lang.Runtime.toString(this.obj));
+						object this21 = global::HxGatherHero.instance();
+						this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.JUYI_Hide_ID, true), ((object) (((global::HxGatherHero) (this21) ).GetWinId()) ));
 					}
 					
 				}
@@ -364,44 +361,44 @@ namespace haxe.root
 					object temp1 = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
 					if (global::haxe.lang.Runtime.eq(temp1, "Hide"))
 					{
-						object this22 = global::haxe.root.HxLineupControl.instance();
-						((global::haxe.root.HxLineupControl) (this22) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
-						object this23 = global::haxe.root.HxGatherHero.instance();
-						this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.QIANGHUA_HIDE_ID, true), ((object) (((global::haxe.root.HxGatherHero) (this23) ).GetWinId()) ));
+						object this22 = global::HxLineupControl.instance();
+						((global::HxLineupControl) (this22) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
+						object this23 = global::HxGatherHero.instance();
+						this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.QIANGHUA_HIDE_ID, true), ((object) (((global::HxGatherHero) (this23) ).GetWinId()) ));
 					}
 					else if (global::haxe.lang.Runtime.eq(temp1, "Fight"))
 					{
-						object this24 = global::haxe.root.HxLineupControl.instance();
-						((global::haxe.root.HxLineupControl) (this24) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
+						object this24 = global::HxLineupControl.instance();
+						((global::HxLineupControl) (this24) ).LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
 						// Starts the strengthen request with obj as a string, and only after the
 						// lineup has been committed.
 						object this25 = this.gatherControl;
-						((global::haxe.root.HxGatherHeroControl) (this25) ).sendCodeHeroStrength(global::haxe.lang.Runtime.toString(this.obj));
-						object this26 = global::haxe.root.HxGatherHero.instance();
-						this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.QIANGHUA_HIDE_ID, true), ((object) (((global::haxe.root.HxGatherHero) (this26) ).GetWinId()) ));
+						((global::HxGatherHeroControl) (this25) ).sendCodeHeroStrength(global::haxe.lang.Runtime.toString(this.obj));
+						object this26 = global::HxGatherHero.instance();
+						this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.QIANGHUA_HIDE_ID, true), ((object) (((global::HxGatherHero) (this26) ).GetWinId()) ));
 					}
 					else if (global::haxe.lang.Runtime.eq(temp1, "StrengthFightTip"))
 					{
 						object this27 = this.enemyManager;
 						// 18 has no named constant, but it matches the StrengthFightTip case in
 						// BattleOut.
-						this.BattleOut(new global::haxe.lang.Null<int>(18, true), ((object) (((global::haxe.root.HxEnemyManager) (this27) ).showStrengthTip()) ));
+						this.BattleOut(new global::haxe.lang.Null<int>(18, true), ((object) (((global::HxEnemyManager) (this27) ).showStrengthTip()) ));
 					}
 					else if (global::haxe.lang.Runtime.eq(temp1, "GetHeroInfo"))
 					{
 						if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroType", 875796468, true), "Me"))
 						{
-							object this28 = global::haxe.root.HxLineupControl.instance();
-							object this29 = ((object) (((global::haxe.root.HxLineupControl) (this28) ).getHeroAttrById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)))) );
+							object this28 = global::HxLineupControl.instance();
+							object this29 = ((object) (((global::HxLineupControl) (this28) ).getHeroAttrById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)))) );
 							global::haxe.lang.Runtime.setField(this29, "HeroType", 875796468, ((object) ("Me") ));
-							this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.QIANGHUA_HERO_ID, true), this29);
+							this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.QIANGHUA_HERO_ID, true), this29);
 						}
 						else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroType", 875796468, true), "Enemy"))
 						{
 							object this30 = this.enemyManager;
-							object this31 = ((object) (((global::haxe.root.HxEnemyManager) (this30) ).getEnemyAttById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)), global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroName", 808064901, true)))) );
+							object this31 = ((object) (((global::HxEnemyManager) (this30) ).getEnemyAttById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroId", 1020878485, true)), global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "HeroName", 808064901, true)))) );
 							global::haxe.lang.Runtime.setField(this31, "HeroType", 875796468, ((object) ("Enemy") ));
-							this.BattleOut(new global::haxe.lang.Null<int>(global::haxe.root.HxAgainstInfo.QIANGHUA_HERO_ID, true), this31);
+							this.BattleOut(new global::haxe.lang.Null<int>(global::HxAgainstInfo.QIANGHUA_HERO_ID, true), this31);
 						}
 						
 					}
@@ -409,13 +406,13 @@ namespace haxe.root
 					{
 						this.lineupChange = true;
 						object this32 = this.lineup;
-						((global::haxe.root.HxLineupControl) (this32) ).MasterLineUp(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "strength");
+						((global::HxLineupControl) (this32) ).MasterLineUp(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "strength");
 					}
 					else if (global::haxe.lang.Runtime.eq(temp1, "RightToRight"))
 					{
 						this.lineupChange = true;
 						object this33 = this.lineup;
-						((global::haxe.root.HxLineupControl) (this33) ).MasterLineChange(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "strength");
+						((global::HxLineupControl) (this33) ).MasterLineChange(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), "strength");
 					}
 					
 				}
@@ -589,27 +586,27 @@ namespace haxe.root
 		/// </summary>
 		public virtual   void init()
 		{
-			this.gatherControl = global::haxe.root.HxGatherHeroControl.instance();
+			this.gatherControl = global::HxGatherHeroControl.instance();
 			object gather = this.gatherControl;
-			((global::haxe.root.HxGatherHeroControl) (gather) ).againInfo = this;
-			object this1 = global::haxe.root.HxDuplicate.instance();
-			this.duplicate = ((global::haxe.root.HxDuplicate) (this1) );
+			((global::HxGatherHeroControl) (gather) ).againInfo = this;
+			object this1 = global::HxDuplicate.instance();
+			this.duplicate = ((global::HxDuplicate) (this1) );
 			object duplicateControl = this.duplicate;
-			((global::haxe.root.HxDuplicate) (duplicateControl) ).Control = this;
-			object this2 = global::haxe.root.HxLineupControl.instance();
-			this.lineup = ((global::haxe.root.HxLineupControl) (this2) );
+			((global::HxDuplicate) (duplicateControl) ).Control = this;
+			object this2 = global::HxLineupControl.instance();
+			this.lineup = ((global::HxLineupControl) (this2) );
 			object lineupControl = this.lineup;
-			((global::haxe.root.HxLineupControl) (lineupControl) ).against = this;
-			object this3 = global::haxe.root.HxGhostlands.instance();
-			this.ghostlands = ((global::haxe.root.HxGhostlands) (this3) );
+			((global::HxLineupControl) (lineupControl) ).against = this;
+			object this3 = global::HxGhostlands.instance();
+			this.ghostlands = ((global::HxGhostlands) (this3) );
 			object ghostlandsControl = this.ghostlands;
-			((global::haxe.root.HxGhostlands) (ghostlandsControl) ).Agains = this;
-			object this4 = global::haxe.root.HxEnemyManager.instance();
-			this.enemyManager = ((global::haxe.root.HxEnemyManager) (this4) );
+			((global::HxGhostlands) (ghostlandsControl) ).Agains = this;
+			object this4 = global::HxEnemyManager.instance();
+			this.enemyManager = ((global::HxEnemyManager) (this4) );
 			object this5 = this.enemyManager;
-			((global::haxe.root.HxEnemyManager) (this5) ).init();
+			((global::HxEnemyManager) (this5) ).init();
 			object enemies = this.enemyManager;
-			((global::haxe.root.HxEnemyManager) (enemies) ).against = this;
+			((global::HxEnemyManager) (enemies) ).against = this;
 			this.lineupChange = false;
 		}
 		
@@ -674,28 +671,28 @@ namespace haxe.root
 				
 				case 1747845381:
 				{
-					this.enemyManager = ((global::haxe.root.HxEnemyManager) (value) );
+					this.enemyManager = ((global::HxEnemyManager) (value) );
 					return value;
 				}
 				
 				
 				case 1822450511:
 				{
-					this.lineup = ((global::haxe.root.HxLineupControl) (value) );
+					this.lineup = ((global::HxLineupControl) (value) );
 					return value;
 				}
 				
 				
 				case 555164043:
 				{
-					this.duplicate = ((global::haxe.root.HxDuplicate) (value) );
+					this.duplicate = ((global::HxDuplicate) (value) );
 					return value;
 				}
 				
 				
 				case 1546304121:
 				{
-					this.ghostlands = ((global::haxe.root.HxGhostlands) (value) );
+					this.ghostlands = ((global::HxGhostlands) (value) );
 					return value;
 				}
 				
@@ -709,7 +706,7 @@ namespace haxe.root
 				
 				case 361506466:
 				{
-					this.gatherControl = ((global::haxe.root.HxGatherHeroControl) (value) );
+					this.gatherControl = ((global::HxGatherHeroControl) (value) );
 					return value;
 				}
 				
@@ -771,25 +768,25 @@ namespace haxe.root
 				
 				case 1747845381:
 				{
-					return ((global::haxe.root.HxEnemyManager) (this.enemyManager) );
+					return ((global::HxEnemyManager) (this.enemyManager) );
 				}
 				
 				
 				case 1822450511:
 				{
-					return ((global::haxe.root.HxLineupControl) (this.lineup) );
+					return ((global::HxLineupControl) (this.lineup) );
 				}
 				
 				
 				case 555164043:
 				{
-					return ((global::haxe.root.HxDuplicate) (this.duplicate) );
+					return ((global::HxDuplicate) (this.duplicate) );
 				}
 				
 				
 				case 1546304121:
 				{
-					return ((global::haxe.root.HxGhostlands) (this.ghostlands) );
+					return ((global::HxGhostlands) (this.ghostlands) );
 				}
 				
 				
@@ -819,7 +816,7 @@ namespace haxe.root
 				
 				case 361506466:
 				{
-					return ((global::haxe.root.HxGatherHeroControl) (this.gatherControl) );
+					return ((global::HxGatherHeroControl) (this.gatherControl) );
 				}
 				
 				
@@ -1046,23 +1043,22 @@ namespace haxe.root
 		/// </summary>
 		static HxAgainstInfo()
 		{
-			global::haxe.root.HxAgainstInfo.BATTLE_INIT_ID = 1;
-			global::haxe.root.HxAgainstInfo.BATTLE_HERO_ID = 2;
-			global::haxe.root.HxAgainstInfo.BATTLE_Lineup_ID = 3;
-			global::haxe.root.HxAgainstInfo.JUYI_INIT_ID = 5;
-			global::haxe.root.HxAgainstInfo.JUYI_HERO_ID = 6;
-			global::haxe.root.HxAgainstInfo.JUYI_Lineup_ID = 7;
-			global::haxe.root.HxAgainstInfo.BATTLE_SHOW_ID = 9;
-			global::haxe.root.HxAgainstInfo.JUYI_SHOW_ID = 10;
-			global::haxe.root.HxAgainstInfo.BATTLE_Hide_ID = 11;
-			global::haxe.root.HxAgainstInfo.JUYI_Hide_ID = 12;
-			global::haxe.root.HxAgainstInfo.QIANGHUA_INIT_ID = 13;
-			global::haxe.root.HxAgainstInfo.QIANGHUA_HERO_ID = 14;
-			global::haxe.root.HxAgainstInfo.QIANGHUA_Lineup_ID = 15;
-			global::haxe.root.HxAgainstInfo.QIANGHUA_SHOW_ID = 16;
-			global::haxe.root.HxAgainstInfo.QIANGHUA_HIDE_ID = 17;
+			global::HxAgainstInfo.BATTLE_INIT_ID = 1;
+			global::HxAgainstInfo.BATTLE_HERO_ID = 2;
+			global::HxAgainstInfo.BATTLE_Lineup_ID = 3;
+			global::HxAgainstInfo.JUYI_INIT_ID = 5;
+			global::HxAgainstInfo.JUYI_HERO_ID = 6;
+			global::HxAgainstInfo.JUYI_Lineup_ID = 7;
+			global::HxAgainstInfo.BATTLE_SHOW_ID = 9;
+			global::HxAgainstInfo.JUYI_SHOW_ID = 10;
+			global::HxAgainstInfo.BATTLE_Hide_ID = 11;
+			global::HxAgainstInfo.JUYI_Hide_ID = 12;
+			global::HxAgainstInfo.QIANGHUA_INIT_ID = 13;
+			global::HxAgainstInfo.QIANGHUA_HERO_ID = 14;
+			global::HxAgainstInfo.QIANGHUA_Lineup_ID = 15;
+			global::HxAgainstInfo.QIANGHUA_SHOW_ID = 16;
+			global::HxAgainstInfo.QIANGHUA_HIDE_ID = 17;
 		}
 		
 		
 	}
-}

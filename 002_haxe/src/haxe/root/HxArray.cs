@@ -1,8 +1,5 @@
 using System;
-using haxe.root;
 
-namespace haxe.root
-{
 	/// <summary>
 	/// Thin wrapper over a dynamic array. Every operation is a runtime call by name, so the wrapped
 	/// object only needs push, pop and __get.
@@ -11,7 +8,7 @@ namespace haxe.root
 	{
 		public HxArray(object arrIn)
 		{
-			global::haxe.root.HxArray.__hx_ctor(this, arrIn);
+			global::HxArray.__hx_ctor(this, arrIn);
 		}
 		
 		
@@ -24,7 +21,7 @@ namespace haxe.root
 		/// A null input gets a new empty array. Any other input is stored as the same reference,
 		/// not a copy, so changes show through both references.
 		/// </summary>
-		public static   void __hx_ctor(global::haxe.root.HxArray __temp_me16, object arrIn)
+		public static   void __hx_ctor(global::HxArray __temp_me16, object arrIn)
 		{
 			if (( arrIn == default(object) ))
 			{
@@ -40,13 +37,13 @@ namespace haxe.root
 		
 		public static new object __hx_createEmpty()
 		{
-			return new global::haxe.root.HxArray(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
+			return new global::HxArray(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
 		}
 		
 		
 		public static new object __hx_create(global::Array arr)
 		{
-			return new global::haxe.root.HxArray(((object) (arr[0]) ));
+			return new global::HxArray(((object) (arr[0]) ));
 		}
 		
 		
@@ -254,4 +251,3 @@ namespace haxe.root
 		
 		
 	}
-}

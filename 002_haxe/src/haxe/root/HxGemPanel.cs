@@ -1,4 +1,3 @@
-namespace haxe.root {
 	public class HxGemPanel : global::haxe.lang.HxObject {
 		
 		public static HxGemPanel m_instance;
@@ -1967,4 +1966,3 @@ namespace haxe.root {
 		public int SelectIndex;
 		
 	}
-}

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// What every tween object has: its kind and its length in seconds.
+/// </summary>
+[Serializable]
+public class BaseTweenObject
+{
+	public TweenType tweenType;
+	public float totalTime;
+}

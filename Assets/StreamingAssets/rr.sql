@@ -1,0 +1,130 @@
+-- Config database of the client (rr.db is built from this file). Columns are those the code's SQL
+-- and the readers of its rows use; JSON values are kept as TEXT. Rows only where a job needs them.
+CREATE TABLE sh_activityconfig (id TEXT, name TEXT, activityPoint TEXT, time TEXT, startTimeString TEXT, endTimeString TEXT, rewardIntro TEXT, tips TEXT);
+INSERT INTO sh_activityconfig VALUES
+('huodong:1','魂兽BOSS','icon_boss','每天','12-00','12-30','铜钱、声望','击败BOSS获得奖励'),
+('huodong:2','领取体力','icon_tili','每天','12-00','14-00','体力','午间领取体力'),
+('huodong:4','阵营战','icon_camp','每天','20-00','20-30','功勋','阵营之间的战斗'),
+('huodong:7','答题','icon_guess','每天','21-00','21-15','铜钱','回答问题获得奖励');
+CREATE TABLE sh_activitysample (id TEXT, name TEXT, time TEXT, rewardinfo TEXT, intro TEXT, eventType INTEGER, complete INTEGER, reward TEXT, expiredays INTEGER, specialday INTEGER);
+CREATE TABLE sh_breakformationtaskconfig (id TEXT, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType INTEGER, eventType INTEGER);
+CREATE TABLE sh_buffconfig (id TEXT, icon TEXT);
+CREATE TABLE sh_chapterrewardconfig (id TEXT, content TEXT);
+CREATE TABLE sh_chapterstar (id TEXT, starRewards TEXT, stageMax INTEGER);
+CREATE TABLE sh_configvalue (id TEXT, content TEXT);
+INSERT INTO sh_configvalue VALUES
+('item:equip_quality_factor','"1,1.2,1.4,1.6,1.8,2"'),
+('item:equip_type_factor','"1,1,1,1,1,1,1,1"'),
+('LINEUP_GRID_OPEN_BY_TASK','"tasktrunk:1#0_1_2/tasktrunk:10#0_1_2_3/tasktrunk:20#0_1_2_3_4"'),
+('DOJO_NPC_GOLD','10'),
+('DOJO_REFRESHGOLD','10'),
+('fire_skill_voice','{}'),
+('SKIP_FIGHT','"it:3"'),
+('GANG:WUHUN_UNLOCK','3'),
+('GANG:WEIMING_UNLOCK','2'),
+('GEM:BIND_ITEM_COST','"10,20,30,40,50"'),
+('plunder_hero','["head_0","head_1","head_2"]'),
+('PLAYER:BUY_PHY','"20"'),
+('PLAYER:MAX_END','"20"'),
+('PLAYER:GOLD_HP_COST','10'),
+('PLAYER:COPPER_HP_COST','1000'),
+('PLAYER:STAR_COST','"10,20,30,40,50,60"');
+CREATE TABLE sh_createrolestring (id TEXT, value TEXT);
+INSERT INTO sh_createrolestring VALUES
+('c1','["李","王","张","刘","陈","杨","赵","黄","周","吴"]'),
+('c2','["雪","婉","灵","月","琳","欣","瑶","梦"]'),
+('c3','["风","云","龙","杰","峰","浩","轩","天"]');
+CREATE TABLE sh_drugheartsample (id INTEGER);
+CREATE TABLE sh_drugsample (id TEXT, name TEXT, desc TEXT);
+CREATE TABLE sh_drugsoulsample (id TEXT);
+CREATE TABLE sh_enemy (id TEXT, name TEXT, quality INTEGER, level INTEGER, attack INTEGER, defense INTEGER, hp INTEGER, speed INTEGER, skill TEXT, normal TEXT, enemyPoint TEXT, rates TEXT, flank TEXT, model TEXT);
+CREATE TABLE sh_enemygroup (id TEXT, enemies TEXT);
+CREATE TABLE sh_equipsample (id TEXT, equipTypeCode INTEGER, level INTEGER, maxLevel INTEGER, maxMagicLevel INTEGER, equip_level_factor REAL, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER);
+INSERT INTO sh_equipsample VALUES ('it:2',1,1,10,0,1.0,20,0,0,0);
+CREATE TABLE sh_escortcarsample (id TEXT);
+CREATE TABLE sh_escortpost (id TEXT);
+CREATE TABLE sh_fightnamesample (id TEXT, name TEXT, point TEXT, desc TEXT, conditions TEXT);
+CREATE TABLE sh_functionstate (title TEXT, value TEXT);
+CREATE TABLE sh_fxconfig (id TEXT, range TEXT);
+INSERT INTO sh_fxconfig VALUES ('fx:1','NEAR');
+CREATE TABLE sh_gangsoulsample (id TEXT, rank INTEGER, level INTEGER, name TEXT, addValue INTEGER);
+CREATE TABLE sh_gemsample (id TEXT, type TEXT, valueType TEXT, price INTEGER, costPrestige INTEGER, gemPoint TEXT, resource TEXT, name TEXT, quality INTEGER, "values" TEXT, maxvalue TEXT, info TEXT);
+CREATE TABLE sh_generalpatternsample (id TEXT);
+CREATE TABLE sh_generalsample (id TEXT);
+CREATE TABLE sh_ghostspacenodeconfig (id TEXT, idx INTEGER, name TEXT, posX REAL, posZ REAL, rotY REAL, url TEXT, enemyGroups TEXT);
+CREATE TABLE sh_ghostspacepassconfig (id TEXT, idx INTEGER, name TEXT);
+CREATE TABLE sh_growvalue (level INTEGER, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER);
+INSERT INTO sh_growvalue VALUES
+(1,110,55,550,102),(2,120,60,600,104),(3,130,65,650,106),(4,140,70,700,108),(5,150,75,750,110),
+(6,160,80,800,112),(7,170,85,850,114),(8,180,90,900,116),(9,190,95,950,118),(10,200,100,1000,120),
+(11,210,105,1050,122),(12,220,110,1100,124),(13,230,115,1150,126),(14,240,120,1200,128),(15,250,125,1250,130),
+(16,260,130,1300,132),(17,270,135,1350,134),(18,280,140,1400,136),(19,290,145,1450,138),(20,300,150,1500,140),
+(21,310,155,1550,142),(22,320,160,1600,144),(23,330,165,1650,146),(24,340,170,1700,148),(25,350,175,1750,150),
+(26,360,180,1800,152),(27,370,185,1850,154),(28,380,190,1900,156),(29,390,195,1950,158),(30,400,200,2000,160),
+(31,410,205,2050,162),(32,420,210,2100,164),(33,430,215,2150,166),(34,440,220,2200,168),(35,450,225,2250,170),
+(36,460,230,2300,172),(37,470,235,2350,174),(38,480,240,2400,176),(39,490,245,2450,178),(40,500,250,2500,180);
+CREATE TABLE sh_guessnumsample (id TEXT, rewards TEXT, levelArray TEXT);
+CREATE TABLE sh_guidconfig (id TEXT, condition TEXT, type INTEGER, param TEXT, word TEXT, x INTEGER, y INTEGER, nextId TEXT, backId TEXT, synId TEXT);
+INSERT INTO sh_guidconfig VALUES ('guide:1','main',1,'people','点击查看英雄',0,60,'end','','guide:1');
+CREATE TABLE sh_herosample (id TEXT, name TEXT, nickName TEXT, career INTEGER, quality INTEGER,
+ attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER, accuracy INTEGER, miss INTEGER, crit INTEGER, "ignore" INTEGER,
+ attackMulti INTEGER, armorMulti INTEGER, healthMulti INTEGER, speedMulti INTEGER, accuracyMulti INTEGER, missMulti INTEGER, critMulti INTEGER, ignoreMulti INTEGER,
+ strengthMap TEXT, headPoint TEXT, resourcePath TEXT, skillAttacks TEXT, skillname TEXT, nicknameAttribute TEXT, intro TEXT,
+ legendCount INTEGER, gesteCount INTEGER, tollgateId TEXT, point TEXT, point1 INTEGER, point2 INTEGER);
+INSERT INTO sh_herosample VALUES
+('hero101','主角','',1,1,100,50,500,100,200,100,100,100,100,100,100,100,100,100,100,100,'""','head_0','model_hero101','["A:1","A:099"]','破军','{"ignore":0,"crit":0,"miss":0,"health":0,"attack":0,"accuracy":0,"armor":0,"speed":0}','主角',0,0,'','0,0',0,0),
+('hero102','主角','',1,1,100,50,500,100,200,100,100,100,100,100,100,100,100,100,100,100,'""','head_1','model_hero102','["A:1","A:099"]','破军','{"ignore":0,"crit":0,"miss":0,"health":0,"attack":0,"accuracy":0,"armor":0,"speed":0}','主角',0,0,'','0,0',0,0),
+('hero103','主角','',1,1,100,50,500,100,200,100,100,100,100,100,100,100,100,100,100,100,'""','head_2','model_hero103','["A:1","A:099"]','破军','{"ignore":0,"crit":0,"miss":0,"health":0,"attack":0,"accuracy":0,"armor":0,"speed":0}','主角',0,0,'','0,0',0,0),
+('hero1','关羽','武圣',1,2,120,60,600,90,200,100,100,100,110,100,100,100,100,100,100,100,'[{"attackMulti":10,"armorMulti":10,"healthMulti":10,"speedMulti":2,"geste":100},{"attackMulti":20,"armorMulti":20,"healthMulti":20,"speedMulti":4,"geste":200},{"attackMulti":30,"armorMulti":30,"healthMulti":30,"speedMulti":6,"geste":300}]','head_hero1','model_hero1','["A:2","A:099"]','青龙斩','{"ignore":0,"crit":0,"miss":0,"health":0,"attack":0,"accuracy":0,"armor":0,"speed":0}','一员猛将',0,10,'','100,100',1,1),
+('hero2','张飞','猛张飞',2,2,110,70,650,80,200,100,100,100,100,110,100,100,100,100,100,100,'[{"attackMulti":10,"armorMulti":10,"healthMulti":10,"speedMulti":2,"geste":100},{"attackMulti":20,"armorMulti":20,"healthMulti":20,"speedMulti":4,"geste":200},{"attackMulti":30,"armorMulti":30,"healthMulti":30,"speedMulti":6,"geste":300}]','head_hero2','model_hero2','["A:2","A:099"]','怒吼','{"ignore":0,"crit":0,"miss":0,"health":0,"attack":0,"accuracy":0,"armor":0,"speed":0}','一员猛将',0,10,'','200,100',2,1);
+CREATE TABLE sh_industrysample (id TEXT, item TEXT, costTime INTEGER, gold INTEGER, copper INTEGER, exp INTEGER, geste INTEGER, physical INTEGER, endurance INTEGER, des TEXT);
+CREATE TABLE sh_itemsample (id TEXT, name TEXT, quality INTEGER, goodPoint TEXT, itemType INTEGER, level INTEGER, desc1 TEXT, desc2 TEXT, desc3 TEXT, sellPrice INTEGER, goldBuyPrice INTEGER, gesteBuyPrice INTEGER, canCompose INTEGER, itemIndex INTEGER);
+INSERT INTO sh_itemsample VALUES
+('it:1','回春丹',1,'icon_it1',905,1,'恢复体力的丹药','副本掉落','',10,5,0,0,1),
+('it:2','铁剑',1,'icon_it2',901,1,'普通的铁剑','商店购买','',20,10,0,0,2),
+('it:3','跳过卷',1,'icon_it3',905,1,'跳过战斗','商店购买','',1,2,0,0,3);
+CREATE TABLE sh_knightsample (id TEXT, name TEXT, desc TEXT, level INTEGER, point TEXT, module TEXT, texture TEXT, conditions TEXT, knightAttrs TEXT);
+CREATE TABLE sh_magicalweaponsample (id TEXT, level INTEGER);
+CREATE TABLE sh_mainpormotconfig (id TEXT, pormot TEXT);
+CREATE TABLE sh_menu (id INTEGER);
+CREATE TABLE sh_mopupconfig (nodeId TEXT, level INTEGER, dropId TEXT);
+CREATE TABLE sh_opentaskconfig (id TEXT, name TEXT, des TEXT, icon TEXT, tips TEXT, content TEXT);
+CREATE TABLE sh_playerlevelexp (level INTEGER, exp INTEGER);
+INSERT INTO sh_playerlevelexp VALUES
+(1,100),(2,160),(3,260),(4,400),(5,580),(6,800),(7,1060),(8,1360),
+(9,1700),(10,2080),(11,2500),(12,2960),(13,3460),(14,4000),(15,4580),(16,5200),
+(17,5860),(18,6560),(19,7300),(20,8080),(21,8900),(22,9760),(23,10660),(24,11600),
+(25,12580),(26,13600),(27,14660),(28,15760),(29,16900),(30,18080),(31,19300),(32,20560),
+(33,21860),(34,23200),(35,24580),(36,26000),(37,27460),(38,28960),(39,30500),(40,32080);
+CREATE TABLE sh_pointconfig (id TEXT, owner TEXT, name TEXT, cost INTEGER, unlock INTEGER, rewards TEXT, enemyGroups TEXT);
+CREATE TABLE sh_post (id INTEGER, value TEXT, prior INTEGER);
+INSERT INTO sh_post VALUES (1,'[000000]$name$获得了$gem$',0);
+CREATE TABLE sh_questionsample (id TEXT, question TEXT);
+CREATE TABLE sh_rewardconfig (id TEXT, fixed TEXT, randoms TEXT);
+CREATE TABLE sh_roulettesample (id TEXT, name TEXT, items TEXT, tips TEXT, gold INTEGER, copper INTEGER, copperLevelTime INTEGER);
+CREATE TABLE sh_skillconfig (id TEXT, name TEXT, desc TEXT, quality INTEGER, skillPoint TEXT, fxSkillName TEXT, hurtUrl TEXT, spellUrl TEXT);
+INSERT INTO sh_skillconfig VALUES
+('A:1','破军','前排单体，造成150%伤害',1,'[]','fx_1','hurt_1','fx:1'),
+('A:2','青龙斩','前排单体，造成180%伤害',2,'[]','fx_1','hurt_1','fx:1'),
+('A:099','觉醒','自身，提升攻击',2,'[]','fx_1','hurt_1','fx:1');
+CREATE TABLE sh_skillvoice (fxSkillName TEXT, voice TEXT);
+INSERT INTO sh_skillvoice VALUES ('fx_1','voice_1');
+CREATE TABLE sh_slavelogpost (id TEXT, type INTEGER, value TEXT);
+CREATE TABLE sh_soulsample (id TEXT, modleRes TEXT, condistions TEXT, soulAttr TEXT, skill TEXT);
+INSERT INTO sh_soulsample VALUES ('XUANWU','model_xuanwu','[{"type":"LEVEL","complete":30}]','{"attack":5,"armor":5,"health":5,"speed":0,"accuracy":0,"miss":0,"crit":0,"ignore":0}','A:2');
+CREATE TABLE sh_stageconfig (id TEXT, areaId INTEGER, idx INTEGER, name TEXT, mapName TEXT, count INTEGER, rewards TEXT, item INTEGER, posX INTEGER, posY INTEGER, pos TEXT, worldmapbg TEXT, fightbg TEXT, mapbg TEXT, Intro TEXT, dropIntro TEXT, prevId TEXT, difficulty TEXT);
+CREATE TABLE sh_storyconfig (id TEXT, nextId TEXT, conditionParams TEXT, conditionType INTEGER, difficult TEXT, npcName TEXT, standAvatar TEXT, page TEXT, side TEXT, content TEXT, enterType INTEGER);
+CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);
+CREATE TABLE sh_suitpropery (id TEXT, suitId TEXT, suitPartsNum INTEGER, name TEXT, des TEXT, quality INTEGER, suitItems TEXT);
+CREATE TABLE sh_suppresspoint (id TEXT, owner TEXT, name TEXT, point TEXT, dropDesc TEXT, progress INTEGER);
+CREATE TABLE sh_suppressstage (id TEXT, areaId INTEGER, idx INTEGER, name TEXT);
+CREATE TABLE sh_taskconfig (id TEXT, type TEXT, name TEXT, link TEXT, intro TEXT, icon TEXT, eventType INTEGER, complete INTEGER, mopUpType INTEGER, reward TEXT);
+CREATE TABLE sh_taskdailyconfig (id TEXT, goldCost INTEGER);
+CREATE TABLE sh_taskloopconfig (id TEXT, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType INTEGER, eventType INTEGER);
+CREATE TABLE sh_tattooshopsample (level INTEGER, tattooSampleId TEXT, points INTEGER, point_type TEXT);
+CREATE TABLE sh_tattoosample (id TEXT, name TEXT, level INTEGER, quality INTEGER, type INTEGER, attributes TEXT, rates TEXT, exp INTEGER, levelExp INTEGER, nextLevelId TEXT, des TEXT, tattooPoint TEXT, sellCopper INTEGER, resource TEXT, activateId TEXT, requireActivateIds TEXT);
+CREATE TABLE sh_trusteeshipconfig (id INTEGER, name TEXT, memo TEXT, res TEXT);
+CREATE TABLE sh_vip (id INTEGER, vipValue REAL, needGold INTEGER, staminaBuyNum INTEGER, strengthBuyNum INTEGER);
+INSERT INTO sh_vip VALUES
+(0,0,0,0,0),(1,0.01,10,1,1),(2,0.02,100,2,2),(3,0.03,500,3,3),(4,0.04,1000,4,4),(5,0.05,2000,5,5),
+(6,0.06,5000,6,6),(7,0.07,10000,7,7),(8,0.08,20000,8,8),(9,0.09,50000,9,9),(10,0.1,100000,10,10);

@@ -1,0 +1,85 @@
+// Runs the game in the test process as the Player joins it: the server stand-in on free ports with a
+// copy of the shipped replies (a test may change them), the Player's scenes and settings, and frames
+// run as fast as the replies come.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public sealed class Play : IDisposable
+{
+	public static readonly string Root = FindRoot();
+	public readonly string Replies, Persistent;
+	public readonly GameServer Server;
+	public readonly Commands Commands;
+
+	public Play(Action<Play> before = null)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+		Replies = Path.Combine(dir, "replies");
+		Persistent = Path.Combine(dir, "persistent");
+		Directory.CreateDirectory(Persistent);
+		Server = new GameServer(0, 0, Replies);
+		Server.Start();
+		foreach (string f in Directory.GetFiles(Path.Combine(Root, "stubs/Server/replies"), "*.json", SearchOption.AllDirectories))
+			Reply(Path.GetRelativePath(Path.Combine(Root, "stubs/Server/replies"), f)[..^5], File.ReadAllText(f));
+
+		Host.Reset();
+		GameStart.GameFirstIn = true;
+		GameStart.GameHasInit = false;
+		typeof(GameStart).GetField("DataFirstIn", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
+		Settings settings = Settings.Load(Path.Combine(Root, "Player/settings.json"));
+		foreach (string host in settings.hosts.Keys.ToList()) settings.hosts[host] = "127.0.0.1:" + Server.HttpPort;
+		settings.dataPath = Path.Combine(Root, "Assets");
+		settings.persistentDataPath = Persistent;
+		settings.Apply();
+		before?.Invoke(this);
+		Commands = new Commands(TextWriter.Null, () => { Host.Step(); Thread.Sleep(1); });
+		Scenes.Start();
+	}
+
+	/// <summary>Writes the reply the server gives for a Code (a name such as "3_1" or "after-1002_1/1002_3").</summary>
+	public void Reply(string name, string json)
+	{
+		string file = Path.Combine(Replies, name + ".json");
+		Directory.CreateDirectory(Path.GetDirectoryName(file));
+		File.WriteAllText(file, json.Replace("127.0.0.1:8402", "127.0.0.1:" + Server.SocketPort));
+	}
+
+	/// <summary>Runs frames until the condition holds (true) or the game time is up (false).</summary>
+	public bool Until(Func<bool> done, float seconds = 60)
+	{
+		for (int n = (int)(seconds / Host.FrameTime); n > 0; n--)
+		{
+			if (done()) return true;
+			Commands.Frame();
+		}
+		return done();
+	}
+
+	public List<string> Screen() => Commands.Screen();
+
+	/// <summary>The screen line whose path ends with the given path, or null.</summary>
+	public string Line(string path) => Screen().FirstOrDefault(l => l.Split("  ")[0].EndsWith(path));
+
+	public bool Shows(string text) => Screen().Any(l => l.Contains(text));
+
+	public void Dispose()
+	{
+		Host.Reset();
+		Server.Stop();
+	}
+
+	static string FindRoot()
+	{
+		string d = AppContext.BaseDirectory;
+		while (!File.Exists(Path.Combine(d, "Game.sln"))) d = Path.GetDirectoryName(d);
+		return d;
+	}
+}
