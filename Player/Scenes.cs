@@ -19,20 +19,107 @@ public static class Scenes
 	public static void Build(int scene)
 	{
 		Built.Add(scene);
-		switch (scene)
-		{
-			case 0: Loading(); break;
-			default: throw new ArgumentException("no scene " + scene);
-		}
+		if (scene == Game_Scence_Info.LoadingScenceNum) Loading();
+		else if (scene == Game_Scence_Info.ServerSelectScenceNum) ServerSelect();
+		else if (scene == Game_Scence_Info.CreateRoleScenceNum) CreateRoleScene();
+		else if (scene == Game_Scence_Info.GameMainScenceNum) MainScene();
+		else if (scene == Game_Scence_Info.Low_Mem_ScenceNum) LowMem();
+		else throw new ArgumentException("no scene " + scene);
 	}
 
-	/// <summary>Scene 0: GameStart and LoadingSence on one object; the services go with it.</summary>
+	/// <summary>GameStart and LoadingSence on one object; the services go with it.</summary>
 	static void Loading()
 	{
 		GameObject go = Host.Create("GameStart", null, typeof(GameStart), typeof(LoadingSence));
 		go.GetComponent<LoadingSence>().LoadScenePre = Host.Prefab("LoadScenePre", typeof(LoadSceneBackground), typeof(TGameSDKCallBack), typeof(IOSAndroidMsgReceiver));
 		Services(go.transform);
 		go.SetActive(true);
+	}
+
+	/// <summary>Server select: the sign-in state machine, the login screen and its pop-ups.</summary>
+	static void ServerSelect()
+	{
+		GameObject go = Host.Create("ServerSelect", null, typeof(SignInOut_State_Machine), typeof(Version_Check_Window_Show));
+		Version_Check_Window_Show version = go.GetComponent<Version_Check_Window_Show>();
+		version.VersionCheckTip = Host.Prefab("Version_Check_Tip");
+		version.InviteCode = Host.Prefab("InviteCode");
+		version.MaintenanceObj = Host.Prefab("Maintenance");
+		Services(go.transform);
+		GameObject notice = Host.Create("Notice", go.transform);
+		GameObject ui = Host.Create("MainLogin", go.transform, typeof(MainLogin));
+		MainLogin login = ui.GetComponent<MainLogin>();
+		login.ServerList = Host.Prefab("ServerList", typeof(ServerListInit)).transform;
+		login.ServerList.GetComponent<ServerListInit>().ServerItemT = Host.Prefab("ServerItemT", typeof(ServerItem)).transform;
+		login.NoticeItem = Host.Prefab("NoticeItem", typeof(FeedbackItem)).transform;
+		login.NoticeList.parent = notice.transform;
+		login.NoticeConfirm.transform.parent = notice.transform;
+		Main_Login_Register panel = login.LoginPanel;
+		Under(panel.LoginObj, panel.Login_CloseBtn, panel.Login_LoginBtn, panel.Login_RegisterBtn, panel.Login_UserName, panel.Login_Password);
+		Under(panel.RegisterObj, panel.Register_CloseBtn, panel.Register_Confirm, panel.Register_UserName, panel.Register_Password);
+		panel.LoginObj.SetActive(false);
+		panel.RegisterObj.SetActive(false);
+		ui.SetActive(true);
+		go.SetActive(true);
+	}
+
+	/// <summary>Role creation.</summary>
+	static void CreateRoleScene()
+	{
+		GameObject go = Host.Create("CreateRole", null, typeof(CreateRole));
+		CreateRole role = go.GetComponent<CreateRole>();
+		role.RoleBtns = First(role.RoleBtns, 3);
+		role.TweenPos = First(role.TweenPos, 3);
+		Services(go.transform);
+		go.SetActive(true);
+	}
+
+	/// <summary>The main scene: the UI root with its layers, the logic's host, the socket, the fight.</summary>
+	static void MainScene()
+	{
+		GameObject root = Host.Create("UI Root", null, typeof(UIRoot));
+		root.tag = "UIRoot";
+		GameObject cam = Host.Create("Camera", root.transform, typeof(Camera), typeof(UICamera), typeof(AutoFixCamera));
+		cam.tag = "MainCamera";
+		GameObject core = Host.Create("MainCore", root.transform, typeof(MainCore));
+		MainCore mainCore = core.GetComponent<MainCore>();
+		mainCore.Layout = new[] { new ObjGameObject { Name = "Model", GameObj = Host.Create("Model", core.transform) } };
+		mainCore.Layout[0].GameObj.SetActive(true);
+		mainCore.Layer = new Transform[8];
+		for (int i = 0; i < 8; i++)
+		{
+			mainCore.Layer[i] = Host.Create("Layer" + (i + 1), core.transform).transform;
+			mainCore.Layer[i].gameObject.SetActive(true);
+		}
+		Services(root.transform);
+
+		GameObject logic = Host.Create("CoreMain", null, typeof(CoreMain), typeof(CreatePerfab), typeof(EventOut), typeof(DataOut));
+		GameObject socket = Host.Create("Socket", null, typeof(ModulesSocketIn), typeof(SynServerTime), typeof(SocketClient));
+		GameObject fight = Host.Create("Fight", null, typeof(AnimaitonMain), typeof(FightMain));
+		cam.SetActive(true);
+		core.SetActive(true);
+		root.SetActive(true);
+		logic.SetActive(true);
+		socket.SetActive(true);
+		fight.SetActive(true);
+	}
+
+	static void LowMem()
+	{
+		GameObject go = Host.Create("Low_Mem_Scence", null, typeof(Low_Mem_Scence));
+		Services(go.transform);
+		go.SetActive(true);
+	}
+
+	/// <summary>The first n of a blank array's elements (a scene holds as many as its code uses).</summary>
+	static T[] First<T>(T[] all, int n) where T : Component
+	{
+		for (int i = n; i < all.Length; i++) UnityEngine.Object.DestroyImmediate(all[i].gameObject);
+		return all[..n];
+	}
+
+	static void Under(GameObject parent, params Component[] parts)
+	{
+		foreach (Component c in parts) c.transform.parent = parent.transform;
 	}
 
 	/// <summary>The services every scene holds: loading cover, tips, reconnect tip, sound.</summary>
@@ -42,9 +129,11 @@ public static class Scenes
 		loading.GetComponent<CommonLoading>().normalLoading.SetActive(false);
 		loading.GetComponent<CommonLoading>().battleLoading.SetActive(false);
 		loading.SetActive(true);
-		Host.Create("CommonSystemTips", parent, typeof(CommonSystemTips)).SetActive(true);
+		GameObject tips = Host.Create("CommonSystemTips", parent, typeof(CommonSystemTips));
+		tips.GetComponent<CommonSystemTips>().TipsText = Host.Prefab("TipsText", typeof(UILabel));
+		tips.SetActive(true);
 		GameObject reconnect = Host.Create("Reconnect_Tip_Show", parent, typeof(Reconnect_Tip_Show));
-		reconnect.GetComponent<Reconnect_Tip_Show>().ReconnectTip.SetActive(false);
+		reconnect.GetComponent<Reconnect_Tip_Show>().ReconnectTip = Host.Prefab("Reconnect_Tip", typeof(ReconnectTips));
 		reconnect.SetActive(true);
 		Host.Create("SoundAndMusic", parent, typeof(SoundAndMusic)).SetActive(true);
 	}

@@ -391,6 +391,11 @@ public class HxMessageManager : haxe.lang.HxObject
 					{
 						HxLaucher.instance().DInitRoleInfo(global::haxe.lang.Runtime.getField(jsonObject, "ServerData", 1739910829, true));
 					}
+					else if (global::haxe.lang.Runtime.eq(playerCode, HxMessageCode.D_CREATE_ROLE))
+					{
+						// The reply to the login burst's last request (sendPhpInitOver) ends the game's start.
+						HxLaucher.instance().GameInitOver(0);
+					}
 					
 					break;
 				}

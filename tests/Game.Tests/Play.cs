@@ -17,7 +17,7 @@ public sealed class Play : IDisposable
 	public static readonly string Root = FindRoot();
 	public readonly string Replies, Persistent;
 	public readonly GameServer Server;
-	public readonly Commands Commands;
+	public Commands Commands;
 
 	public Play(Action<Play> before = null)
 	{
@@ -30,6 +30,12 @@ public sealed class Play : IDisposable
 		foreach (string f in Directory.GetFiles(Path.Combine(Root, "stubs/Server/replies"), "*.json", SearchOption.AllDirectories))
 			Reply(Path.GetRelativePath(Path.Combine(Root, "stubs/Server/replies"), f)[..^5], File.ReadAllText(f));
 
+		Restart(before);
+	}
+
+	/// <summary>Starts the program anew (its statics as a new process has them) against the same server.</summary>
+	public void Restart(Action<Play> before = null)
+	{
 		Host.Reset();
 		GameStart.GameFirstIn = true;
 		GameStart.GameHasInit = false;
@@ -42,6 +48,30 @@ public sealed class Play : IDisposable
 		before?.Invoke(this);
 		Commands = new Commands(TextWriter.Null, () => { Host.Step(); Thread.Sleep(1); });
 		Scenes.Start();
+	}
+
+	/// <summary>From the start through server select and log-in to the main screen, making the role when asked.</summary>
+	public void LogIn()
+	{
+		Assert.True(Until(() => Line("MainLogin/ServerBtn") != null));
+		Commands.Click("ServerSelect/MainLogin/ServerBtn");
+		Assert.True(Until(() => Shows("label=\"1\"")));
+		Commands.Click("ServerSelect/MainLogin/EnterGame");
+		Assert.True(Until(() => Line("CreateRole/EnterGameBtn") != null || TopBar("NameLevleText").Length > 0));
+		if (Line("CreateRole/EnterGameBtn") != null)
+		{
+			Commands.Type("CreateRole/RoleName", "Hero");
+			Commands.Click("CreateRole/RoleBtns1");
+			Commands.Click("CreateRole/EnterGameBtn");
+		}
+		Assert.True(Until(() => TopBar("NameLevleText").Length > 0));
+	}
+
+	/// <summary>A label's text on the main screen's top bar.</summary>
+	public string TopBar(string name)
+	{
+		string line = Line("V_MainSceneTopInfo(Clone)/" + name);
+		return line == null ? "" : line.Substring(line.IndexOf("label=\"") + 7).TrimEnd('"');
 	}
 
 	/// <summary>Writes the reply the server gives for a Code (a name such as "3_1" or "after-1002_1/1002_3").</summary>

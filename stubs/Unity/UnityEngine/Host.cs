@@ -425,6 +425,9 @@ namespace UnityEngine
         }
 
         static bool IsAsset(Type t) { return typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) && !t.IsAbstract && t != typeof(Object); }
+        static bool Plain(Type t) { return t.IsClass && !t.IsGenericType && t.Assembly != typeof(object).Assembly && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null; }
+        // a [Serializable] class that only refers to objects is a slot (6 blank ones); one with data (names) is a table entry (none)
+        static bool Slot(Type t) { return Plain(t) && t.GetFields().All(f => f.FieldType != typeof(string)); }
         static bool Fillable(Type t) { return t == typeof(GameObject) || t == typeof(Transform) || CanAdd(t) || IsAsset(t); }
         // a blank child object holding t; art (textures, sounds, clips, materials) is a blank asset named after the field
         static Object Blank(string name, Transform parent, Type t, int depth)
@@ -436,31 +439,52 @@ namespace UnityEngine
             return tr.go.GetComponent(t);
         }
 
-        // Fills every unset serialized Component/GameObject field of c with a blank child object (depth-limited).
+        // Fills every unset serialized field of c as a blank prefab deserializes: a Component/GameObject field gets a
+        // blank child object (depth-limited), arrays of them 6 blank elements; other arrays and lists are empty,
+        // strings "", and [Serializable] classes a blank instance filled the same way.
         internal static void Fill(Component c, int depth)
         {
-            if (depth > 3 || c.GetType().Assembly == typeof(Host).Assembly) return;
-            foreach (var f in SerializedFields(c.GetType()))
-            {
-                var ft = f.FieldType;
-                if (Fillable(ft))
+            if (c.GetType().Assembly != typeof(Host).Assembly) Fill(c, c.transform, "", depth);
+        }
+        static void Fill(object o, Transform owner, string prefix, int depth)
+        {
+            if (depth > 3) return;
+            for (var k = o.GetType(); k != null && k != typeof(MonoBehaviour) && k != typeof(Component) && k != typeof(Object); k = k.BaseType)
+                foreach (var f in k.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!Object.Alive(f.GetValue(c) as Object)) f.SetValue(c, Blank(f.Name, c.transform, ft, depth + 1));
+                    if (!Serialized(f)) continue;
+                    var ft = f.FieldType;
+                    object v = f.GetValue(o);
+                    string name = prefix + f.Name;
+                    if (Fillable(ft))
+                    {
+                        if (!Object.Alive(v as Object)) f.SetValue(o, Blank(name, owner, ft, depth + 1));
+                    }
+                    else if (ft.IsArray && ft.GetArrayRank() == 1)
+                    {
+                        var et = ft.GetElementType();
+                        var a = v as Array;
+                        if (a == null) { a = Array.CreateInstance(et, Fillable(et) || Slot(et) ? 6 : 0); f.SetValue(o, a); }
+                        for (int i = 0; i < a.Length; i++)
+                            if (Fillable(et)) { if (!Object.Alive(a.GetValue(i) as Object)) a.SetValue(Blank(name + i, owner, et, depth + 1), i); }
+                            else if (Slot(et) && a.GetValue(i) == null) { var e = Activator.CreateInstance(et); a.SetValue(e, i); Fill(e, owner, name + i + ".", depth + 1); }
+                    }
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        if (v != null) continue;
+                        var l = (IList)Activator.CreateInstance(ft);
+                        if (Fillable(ft.GetGenericArguments()[0]))
+                            for (int i = 0; i < 6; i++) l.Add(Blank(name + i, owner, ft.GetGenericArguments()[0], depth + 1));
+                        f.SetValue(o, l);
+                    }
+                    else if (ft == typeof(string)) { if (v == null) f.SetValue(o, ""); }
+                    else if (Plain(ft) && v == null)
+                    {
+                        v = Activator.CreateInstance(ft);
+                        f.SetValue(o, v);
+                        Fill(v, owner, name + ".", depth + 1);
+                    }
                 }
-                else if (ft.IsArray && ft.GetArrayRank() == 1 && Fillable(ft.GetElementType()))
-                {
-                    var a = f.GetValue(c) as Array;
-                    if (a == null) { a = Array.CreateInstance(ft.GetElementType(), 6); f.SetValue(c, a); }
-                    for (int i = 0; i < a.Length; i++)
-                        if (!Object.Alive(a.GetValue(i) as Object)) a.SetValue(Blank(f.Name + i, c.transform, ft.GetElementType(), depth + 1), i);
-                }
-                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && Fillable(ft.GetGenericArguments()[0]) && f.GetValue(c) == null)
-                {
-                    var l = (IList)Activator.CreateInstance(ft);
-                    for (int i = 0; i < 6; i++) l.Add(Blank(f.Name + i, c.transform, ft.GetGenericArguments()[0], depth + 1));
-                    f.SetValue(c, l);
-                }
-            }
         }
 
         // Resources.Load: a MonoBehaviour class named like the path's last segment gives a placeholder prefab built from it.
