@@ -106,10 +106,12 @@ public sealed class Play : IDisposable
 		Server.Stop();
 	}
 
-	static string FindRoot()
+	/// <summary>The repository: above this source file, else above the test's folder or the current one.</summary>
+	static string FindRoot([System.Runtime.CompilerServices.CallerFilePath] string source = "")
 	{
-		string d = AppContext.BaseDirectory;
-		while (!File.Exists(Path.Combine(d, "Game.sln"))) d = Path.GetDirectoryName(d);
-		return d;
+		foreach (string start in new[] { Path.GetDirectoryName(source), AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
+			for (string d = start; !string.IsNullOrEmpty(d); d = Path.GetDirectoryName(d))
+				if (File.Exists(Path.Combine(d, "Game.sln"))) return d;
+		throw new DirectoryNotFoundException("Game.sln");
 	}
 }
