@@ -39,6 +39,7 @@ public class Commands
 				break;
 			case "type":
 				int cut = rest.IndexOf(' ');
+				while (cut >= 0 && Find(rest.Substring(0, cut)) == null) cut = rest.IndexOf(' ', cut + 1); // a path may hold spaces ("UI Root/...")
 				Type(cut < 0 ? rest : rest.Substring(0, cut), cut < 0 ? string.Empty : rest.Substring(cut + 1));
 				break;
 			default:
@@ -65,9 +66,10 @@ public class Commands
 	public void Type(string path, string text)
 	{
 		GameObject go = Find(path);
-		UIInput input = go == null ? null : go.GetComponent<UIInput>();
-		if (input == null) { output.WriteLine("no input at: " + path); return; }
-		input.value = text;
+		UIInput input = go == null ? null : go.GetComponents<UIInput>().FirstOrDefault();
+		UIProgressBar bar = go == null ? null : go.GetComponents<UIProgressBar>().FirstOrDefault();
+		if (input == null && bar == null) { output.WriteLine("no input at: " + path); return; }
+		if (input != null) input.value = text; else bar.value = float.Parse(text, System.Globalization.CultureInfo.InvariantCulture); // a slider, as a drag sets it
 		Frame();
 	}
 
@@ -90,6 +92,7 @@ public class Commands
 			else if (c is UISprite sprite) parts.Add("sprite=" + sprite.spriteName);
 			else if (c is UIInput input) parts.Add("input=\"" + input.value + "\"");
 			else if (c is UIToggle toggle) parts.Add("toggle=" + (toggle.value ? "on" : "off"));
+			else if (c is UIProgressBar bar) parts.Add("value=" + bar.value.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			if (c != null && c.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) != null && !parts.Contains("[click]"))
 				parts.Add("[click]");
 		}

@@ -13,7 +13,16 @@ public static class Scenes
 	{
 		Built.Clear();
 		Host.LoadScene = Build;
+		Prefabs();
 		Application.LoadLevel(Game_Scence_Info.LoadingScenceNum);
+	}
+
+	/// <summary>Array lengths of the prefabs whose code reads past the placeholder's 6 elements.</summary>
+	static void Prefabs()
+	{
+		foreach (string f in new[] { "RankingMenuClickEvents", "RankingMenuSprite", "RankingMenuBtn", "RankingMenuLabel" }) Host.ArrayLengths["V_Ranking." + f] = 8;
+		Host.ArrayLengths["V_ViewPlayerInfo.TattoosGroup"] = 8;
+		Host.ArrayLengths["V_ActivityCommon.Btns"] = 9;
 	}
 
 	public static void Build(int scene)

@@ -102,8 +102,8 @@ public class M_DailyActivities : MonoBehaviour
                 d.SetPosition(new Vector3(0, -260 * e, 0));
                 // If _param is not an object[], this cast gives null, so the item data is read
                 // through a different cast than the length.
-                object[] arrayA = _param as object[];
-                d.SetInfo(HxArray.getChildByIndex(new Array<object>(arrayA), e));
+                Array arrayA = _param as Array;
+                d.SetInfo(HxArray.getChildByIndex(arrayA, e));
             }
             else
             {
@@ -113,8 +113,8 @@ public class M_DailyActivities : MonoBehaviour
                 c.localPosition = new Vector3(0, -260 * e, 0);
                 d = new C_DailyActivityItem();
                 d.Build(Msger, c.gameObject, transform);
-                object[] arrayB = _param as object[];
-                d.SetInfo(HxArray.getChildByIndex(new Array<object>(arrayB), e));
+                Array arrayB = _param as Array;
+                d.SetInfo(HxArray.getChildByIndex(arrayB, e));
                 activityList.Add(d);
             }
         }

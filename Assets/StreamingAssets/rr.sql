@@ -34,13 +34,13 @@ INSERT INTO sh_createrolestring VALUES
 ('c1','["李","王","张","刘","陈","杨","赵","黄","周","吴"]'),
 ('c2','["雪","婉","灵","月","琳","欣","瑶","梦"]'),
 ('c3','["风","云","龙","杰","峰","浩","轩","天"]');
-CREATE TABLE sh_drugheartsample (id INTEGER);
+CREATE TABLE sh_drugheartsample (id INTEGER, exp INTEGER, value INTEGER);
 CREATE TABLE sh_drugsample (id TEXT, name TEXT, desc TEXT);
-CREATE TABLE sh_drugsoulsample (id TEXT);
+CREATE TABLE sh_drugsoulsample (id TEXT, exp INTEGER, des TEXT);
 CREATE TABLE sh_enemy (id TEXT, name TEXT, quality INTEGER, level INTEGER, attack INTEGER, defense INTEGER, hp INTEGER, speed INTEGER, skill TEXT, normal TEXT, enemyPoint TEXT, rates TEXT, flank TEXT, model TEXT);
 CREATE TABLE sh_enemygroup (id TEXT, enemies TEXT);
 CREATE TABLE sh_equipsample (id TEXT, equipTypeCode INTEGER, level INTEGER, maxLevel INTEGER, maxMagicLevel INTEGER, equip_level_factor REAL, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER);
-INSERT INTO sh_equipsample VALUES ('it:2',1,1,10,0,1.0,20,0,0,0);
+INSERT INTO sh_equipsample VALUES ('it:2',1,1,10,0,1.0,20,0,0,0),('it:tz1',1,1,10,0,1.0,40,0,0,0),('it:tz2',1,1,10,0,1.0,40,0,0,0),('it:tz3',1,1,10,0,1.0,40,0,0,0);
 CREATE TABLE sh_escortcarsample (id TEXT);
 CREATE TABLE sh_escortpost (id TEXT);
 CREATE TABLE sh_fightnamesample (id TEXT, name TEXT, point TEXT, desc TEXT, conditions TEXT);
@@ -48,6 +48,7 @@ CREATE TABLE sh_functionstate (title TEXT, value TEXT);
 CREATE TABLE sh_fxconfig (id TEXT, range TEXT);
 INSERT INTO sh_fxconfig VALUES ('fx:1','NEAR');
 CREATE TABLE sh_gangsoulsample (id TEXT, rank INTEGER, level INTEGER, name TEXT, addValue INTEGER);
+INSERT INTO sh_gangsoulsample VALUES ('gs:1',1,1,'攻击之魂',5);
 CREATE TABLE sh_gemsample (id TEXT, type TEXT, valueType TEXT, price INTEGER, costPrestige INTEGER, gemPoint TEXT, resource TEXT, name TEXT, quality INTEGER, "values" TEXT, maxvalue TEXT, info TEXT);
 CREATE TABLE sh_generalpatternsample (id TEXT);
 CREATE TABLE sh_generalsample (id TEXT);
@@ -62,7 +63,7 @@ INSERT INTO sh_growvalue VALUES
 (21,310,155,1550,142),(22,320,160,1600,144),(23,330,165,1650,146),(24,340,170,1700,148),(25,350,175,1750,150),
 (26,360,180,1800,152),(27,370,185,1850,154),(28,380,190,1900,156),(29,390,195,1950,158),(30,400,200,2000,160),
 (31,410,205,2050,162),(32,420,210,2100,164),(33,430,215,2150,166),(34,440,220,2200,168),(35,450,225,2250,170),
-(36,460,230,2300,172),(37,470,235,2350,174),(38,480,240,2400,176),(39,490,245,2450,178),(40,500,250,2500,180);
+(36,460,230,2300,172),(37,470,235,2350,174),(38,480,240,2400,176),(39,490,245,2450,178),(40,500,250,2500,180),(69,790,395,3950,238);
 CREATE TABLE sh_guessnumsample (id TEXT, rewards TEXT, levelArray TEXT);
 CREATE TABLE sh_guidconfig (id TEXT, condition TEXT, type INTEGER, param TEXT, word TEXT, x INTEGER, y INTEGER, nextId TEXT, backId TEXT, synId TEXT);
 INSERT INTO sh_guidconfig VALUES ('guide:1','main',1,'people','点击查看英雄',0,60,'end','','guide:1');
@@ -78,35 +79,57 @@ INSERT INTO sh_herosample VALUES
 ('hero1','关羽','武圣',1,2,120,60,600,90,200,100,100,100,110,100,100,100,100,100,100,100,'[{"attackMulti":10,"armorMulti":10,"healthMulti":10,"speedMulti":2,"geste":100},{"attackMulti":20,"armorMulti":20,"healthMulti":20,"speedMulti":4,"geste":200},{"attackMulti":30,"armorMulti":30,"healthMulti":30,"speedMulti":6,"geste":300}]','head_hero1','model_hero1','["A:2","A:099"]','青龙斩','{"ignore":0,"crit":0,"miss":0,"health":0,"attack":0,"accuracy":0,"armor":0,"speed":0}','一员猛将',0,10,'','100,100',1,1),
 ('hero2','张飞','猛张飞',2,2,110,70,650,80,200,100,100,100,100,110,100,100,100,100,100,100,'[{"attackMulti":10,"armorMulti":10,"healthMulti":10,"speedMulti":2,"geste":100},{"attackMulti":20,"armorMulti":20,"healthMulti":20,"speedMulti":4,"geste":200},{"attackMulti":30,"armorMulti":30,"healthMulti":30,"speedMulti":6,"geste":300}]','head_hero2','model_hero2','["A:2","A:099"]','怒吼','{"ignore":0,"crit":0,"miss":0,"health":0,"attack":0,"accuracy":0,"armor":0,"speed":0}','一员猛将',0,10,'','200,100',2,1);
 CREATE TABLE sh_industrysample (id TEXT, item TEXT, costTime INTEGER, gold INTEGER, copper INTEGER, exp INTEGER, geste INTEGER, physical INTEGER, endurance INTEGER, des TEXT);
+INSERT INTO sh_industrysample VALUES
+('ind:1','""',60,0,1,0,0,0,0,'经营酒馆，产出%铜钱'),
+('ind:2','""',120,20,0,1,0,0,0,'训练水手，产出%经验'),
+('ind:3','""',30,0,1,0,0,0,0,'贩卖杂货，产出%铜钱');
 CREATE TABLE sh_itemsample (id TEXT, name TEXT, quality INTEGER, goodPoint TEXT, itemType INTEGER, level INTEGER, desc1 TEXT, desc2 TEXT, desc3 TEXT, sellPrice INTEGER, goldBuyPrice INTEGER, gesteBuyPrice INTEGER, canCompose INTEGER, itemIndex INTEGER);
 INSERT INTO sh_itemsample VALUES
 ('it:1','回春丹',1,'icon_it1',905,1,'恢复体力的丹药','副本掉落','',10,5,0,0,1),
 ('it:2','铁剑',1,'icon_it2',901,1,'普通的铁剑','商店购买','',20,10,0,0,2),
-('it:3','跳过卷',1,'icon_it3',905,1,'跳过战斗','商店购买','',1,2,0,0,3);
+('it:3','跳过卷',1,'icon_it3',905,1,'跳过战斗','商店购买','',1,2,0,0,3),
+('it:hp01','一品气血丹',1,'icon_hp01',105,1,'使用后增加气血','副本掉落','',5,0,0,1,4),
+('it:hp02','二品气血丹',2,'icon_hp02',105,1,'使用后增加更多气血','合成获得','',15,0,0,1,5),
+('it:juan1','青龙图谱',2,'icon_juan1',905,1,'套装合成图谱','副本掉落','',10,0,0,0,6),
+('it:juan2','白虎图谱',2,'icon_juan2',905,1,'套装合成图谱','副本掉落','',10,0,0,0,7),
+('it:juan3','朱雀图谱',2,'icon_juan3',905,1,'套装合成图谱','副本掉落','',10,0,0,0,8),
+('it:taozhuangcailiao','陨铁',2,'icon_yuntie',902,1,'套装合成材料','副本掉落','',5,0,0,0,9),
+('it:tz1','青龙剑',3,'icon_tz1',901,1,'青龙套装武器','套装合成','',50,0,0,0,10),
+('it:tz2','白虎剑',3,'icon_tz2',901,1,'白虎套装武器','套装合成','',50,0,0,0,11),
+('it:tz3','朱雀剑',3,'icon_tz3',901,1,'朱雀套装武器','套装合成','',50,0,0,0,12),
+('it:4','木盾',1,'icon_it4',902,1,'普通的木盾','商店购买','',20,12,0,0,6),
+('it:at01','一品攻击丹',1,'icon_at01',106,1,'使用后增加攻击','商店购买','',5,8,0,1,7),
+('it:5','铜钱袋',1,'icon_it5',905,1,'打开获得铜钱','商店购买','',1,20,0,0,8);
+INSERT INTO sh_itemsample VALUES
+('it:lvsexingjieshi','绿色星阶石',1,'icon_xjs1',101,1,'英雄升星的材料','副本掉落','',10,10,0,0,20),
+('it:lvsezizhidan','绿色资质丹',1,'icon_zzd1',102,1,'提升英雄资质','副本掉落','',10,10,0,0,21),
+('it:zizhibaohufu','资质保护符',1,'icon_zzbhf',104,1,'资质提升失败时不降低','商店购买','',10,10,0,0,22);
 CREATE TABLE sh_knightsample (id TEXT, name TEXT, desc TEXT, level INTEGER, point TEXT, module TEXT, texture TEXT, conditions TEXT, knightAttrs TEXT);
-CREATE TABLE sh_magicalweaponsample (id TEXT, level INTEGER);
+CREATE TABLE sh_magicalweaponsample (id TEXT, level INTEGER, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER, accuracy INTEGER, miss INTEGER, crit INTEGER, "ignore" INTEGER);
 CREATE TABLE sh_mainpormotconfig (id TEXT, pormot TEXT);
 CREATE TABLE sh_menu (id INTEGER);
-CREATE TABLE sh_mopupconfig (nodeId TEXT, level INTEGER, dropId TEXT);
+CREATE TABLE sh_mopupconfig (nodeId TEXT, level TEXT, dropId TEXT, probability TEXT, manual INTEGER, blood INTEGER, costTime INTEGER, exp INTEGER);
 CREATE TABLE sh_opentaskconfig (id TEXT, name TEXT, des TEXT, icon TEXT, tips TEXT, content TEXT);
+INSERT INTO sh_opentaskconfig VALUES ('tasktrunk:2','装备强化','完成任务开启了装备强化','icon_strengthen','完成任务后开启','[]');
 CREATE TABLE sh_playerlevelexp (level INTEGER, exp INTEGER);
 INSERT INTO sh_playerlevelexp VALUES
 (1,100),(2,160),(3,260),(4,400),(5,580),(6,800),(7,1060),(8,1360),
 (9,1700),(10,2080),(11,2500),(12,2960),(13,3460),(14,4000),(15,4580),(16,5200),
 (17,5860),(18,6560),(19,7300),(20,8080),(21,8900),(22,9760),(23,10660),(24,11600),
 (25,12580),(26,13600),(27,14660),(28,15760),(29,16900),(30,18080),(31,19300),(32,20560),
-(33,21860),(34,23200),(35,24580),(36,26000),(37,27460),(38,28960),(39,30500),(40,32080);
-CREATE TABLE sh_pointconfig (id TEXT, owner TEXT, name TEXT, cost INTEGER, unlock INTEGER, rewards TEXT, enemyGroups TEXT);
+(33,21860),(34,23200),(35,24580),(36,26000),(37,27460),(38,28960),(39,30500),(40,32080),(69,96000);
+CREATE TABLE sh_pointconfig (id TEXT, owner TEXT, name TEXT, cost INTEGER, unlock INTEGER, rewards TEXT, enemyGroups TEXT, idx INTEGER, dropIcon INTEGER, lineupRes TEXT);
 CREATE TABLE sh_post (id INTEGER, value TEXT, prior INTEGER);
-INSERT INTO sh_post VALUES (1,'[000000]$name$获得了$gem$',0);
+INSERT INTO sh_post VALUES (1,'[000000]$name$获得了$gem$',0),(2,'[000000]$notice$',1);
 CREATE TABLE sh_questionsample (id TEXT, question TEXT);
 CREATE TABLE sh_rewardconfig (id TEXT, fixed TEXT, randoms TEXT);
 CREATE TABLE sh_roulettesample (id TEXT, name TEXT, items TEXT, tips TEXT, gold INTEGER, copper INTEGER, copperLevelTime INTEGER);
-CREATE TABLE sh_skillconfig (id TEXT, name TEXT, desc TEXT, quality INTEGER, skillPoint TEXT, fxSkillName TEXT, hurtUrl TEXT, spellUrl TEXT);
+INSERT INTO sh_roulettesample VALUES ('rou:nor','普通纹身台','[{"id":"tt:ql1"},{"id":"tt:bh1"},{"id":"tt:zq1"},{"id":"shuangbei"}]','转动获得纹身',0,1000,50);
+CREATE TABLE sh_skillconfig (id TEXT, name TEXT, desc TEXT, quality INTEGER, skillPoint TEXT, fxSkillName TEXT, hurtUrl TEXT, spellUrl TEXT, targetPoint TEXT);
 INSERT INTO sh_skillconfig VALUES
-('A:1','破军','前排单体，造成150%伤害',1,'[]','fx_1','hurt_1','fx:1'),
-('A:2','青龙斩','前排单体，造成180%伤害',2,'[]','fx_1','hurt_1','fx:1'),
-('A:099','觉醒','自身，提升攻击',2,'[]','fx_1','hurt_1','fx:1');
+('A:1','破军','前排单体，造成150%伤害',1,'"skill_a1"','fx_1','hurt_1','fx:1','"target_front"'),
+('A:2','青龙斩','前排单体，造成180%伤害',2,'"skill_a2"','fx_1','hurt_1','fx:1','"target_front"'),
+('A:099','觉醒','自身，提升攻击',2,'"skill_a099"','fx_1','hurt_1','fx:1','"target_self"');
 CREATE TABLE sh_skillvoice (fxSkillName TEXT, voice TEXT);
 INSERT INTO sh_skillvoice VALUES ('fx_1','voice_1');
 CREATE TABLE sh_slavelogpost (id TEXT, type INTEGER, value TEXT);
@@ -115,14 +138,27 @@ INSERT INTO sh_soulsample VALUES ('XUANWU','model_xuanwu','[{"type":"LEVEL","com
 CREATE TABLE sh_stageconfig (id TEXT, areaId INTEGER, idx INTEGER, name TEXT, mapName TEXT, count INTEGER, rewards TEXT, item INTEGER, posX INTEGER, posY INTEGER, pos TEXT, worldmapbg TEXT, fightbg TEXT, mapbg TEXT, Intro TEXT, dropIntro TEXT, prevId TEXT, difficulty TEXT);
 CREATE TABLE sh_storyconfig (id TEXT, nextId TEXT, conditionParams TEXT, conditionType INTEGER, difficult TEXT, npcName TEXT, standAvatar TEXT, page TEXT, side TEXT, content TEXT, enterType INTEGER);
 CREATE TABLE sh_suitcompose (ownerSuit TEXT, srcCount INTEGER, srcSampleId TEXT, descSampleId TEXT, consumeMaterial TEXT, consumeScrollSampleId TEXT);
+INSERT INTO sh_suitcompose VALUES ('s1',1,'it:2','it:tz1','it:taozhuangcailiao:2','it:juan1'),('s2',1,'it:2','it:tz2','it:taozhuangcailiao:2','it:juan2'),('s3',1,'it:2','it:tz3','it:taozhuangcailiao:2','it:juan3');
 CREATE TABLE sh_suitpropery (id TEXT, suitId TEXT, suitPartsNum INTEGER, name TEXT, des TEXT, quality INTEGER, suitItems TEXT);
 CREATE TABLE sh_suppresspoint (id TEXT, owner TEXT, name TEXT, point TEXT, dropDesc TEXT, progress INTEGER);
+INSERT INTO sh_suppresspoint VALUES
+('suppresspoint:1','suppressstage:1','狱卒','head_1','铜钱x1000X经验x100',1),
+('suppresspoint:2','suppressstage:1','狱卒长','head_2','铜钱x1200X经验x120',2),
+('suppresspoint:3','suppressstage:1','典狱官','head_3','铜钱x1500X宝石x1',3);
 CREATE TABLE sh_suppressstage (id TEXT, areaId INTEGER, idx INTEGER, name TEXT);
+INSERT INTO sh_suppressstage VALUES ('suppressstage:1',1,1,'幽暗地牢'),('suppressstage:2',1,2,'深渊监牢');
 CREATE TABLE sh_taskconfig (id TEXT, type TEXT, name TEXT, link TEXT, intro TEXT, icon TEXT, eventType INTEGER, complete INTEGER, mopUpType INTEGER, reward TEXT);
+INSERT INTO sh_taskconfig VALUES ('tasktrunk:1','TRUNK','初出茅庐','让一名英雄上阵','','',3,1,-1,''),('tasktrunk:2','TRUNK','小试牛刀','穿戴一件装备','','',9,1,-1,'');
 CREATE TABLE sh_taskdailyconfig (id TEXT, goldCost INTEGER);
 CREATE TABLE sh_taskloopconfig (id TEXT, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType INTEGER, eventType INTEGER);
 CREATE TABLE sh_tattooshopsample (level INTEGER, tattooSampleId TEXT, points INTEGER, point_type TEXT);
+INSERT INTO sh_tattooshopsample VALUES (1,'tt:zq1',50,'GOLD_POINT'),(1,'tt:bh1',30,'COPPER_POINT');
 CREATE TABLE sh_tattoosample (id TEXT, name TEXT, level INTEGER, quality INTEGER, type INTEGER, attributes TEXT, rates TEXT, exp INTEGER, levelExp INTEGER, nextLevelId TEXT, des TEXT, tattooPoint TEXT, sellCopper INTEGER, resource TEXT, activateId TEXT, requireActivateIds TEXT);
+INSERT INTO sh_tattoosample VALUES
+('tt:ql1','青龙纹',1,2,1,'{"attack":10,"armor":0,"health":0,"speed":0,"accuracy":0,"miss":0,"crit":0,"ignore":0}','""',0,100,'tt:ql2','青龙之力','icon_ql',50,'tattoo_ql','""','[]'),
+('tt:ql2','青龙纹',2,2,1,'{"attack":20,"armor":0,"health":0,"speed":0,"accuracy":0,"miss":0,"crit":0,"ignore":0}','""',100,200,'""','青龙之力','icon_ql',80,'tattoo_ql','""','[]'),
+('tt:bh1','白虎纹',1,2,2,'{"attack":0,"armor":10,"health":0,"speed":0,"accuracy":0,"miss":0,"crit":0,"ignore":0}','""',0,100,'""','白虎之力','icon_bh',50,'tattoo_bh','""','[]'),
+('tt:zq1','朱雀纹',1,3,3,'{"attack":15,"armor":5,"health":0,"speed":0,"accuracy":0,"miss":0,"crit":0,"ignore":0}','""',0,100,'""','朱雀之力','icon_zq',60,'tattoo_zq','""','[]');
 CREATE TABLE sh_trusteeshipconfig (id INTEGER, name TEXT, memo TEXT, res TEXT);
 CREATE TABLE sh_vip (id INTEGER, vipValue REAL, needGold INTEGER, staminaBuyNum INTEGER, strengthBuyNum INTEGER);
 INSERT INTO sh_vip VALUES

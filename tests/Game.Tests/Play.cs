@@ -37,9 +37,7 @@ public sealed class Play : IDisposable
 	public void Restart(Action<Play> before = null)
 	{
 		Host.Reset();
-		GameStart.GameFirstIn = true;
-		GameStart.GameHasInit = false;
-		typeof(GameStart).GetField("DataFirstIn", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
+		foreach (var (field, value) in Initial) field.SetValue(null, value is System.Array a ? a.Clone() : value);
 		Settings settings = Settings.Load(Path.Combine(Root, "Player/settings.json"));
 		foreach (string host in settings.hosts.Keys.ToList()) settings.hosts[host] = "127.0.0.1:" + Server.HttpPort;
 		settings.dataPath = Path.Combine(Root, "Assets");
@@ -73,6 +71,13 @@ public sealed class Play : IDisposable
 		string line = Line("V_MainSceneTopInfo(Clone)/" + name);
 		return line == null ? "" : line.Substring(line.IndexOf("label=\"") + 7).TrimEnd('"');
 	}
+
+	/// <summary>The game's static fields as a new process has them (arrays copied: the code fills them in).</summary>
+	static readonly List<(FieldInfo, object)> Initial = typeof(GameStart).Assembly.GetTypes()
+		.Where(t => !t.ContainsGenericParameters)
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly)
+		.Select(f => (f, f.GetValue(null) is System.Array a ? a.Clone() : f.GetValue(null))).ToList();
 
 	/// <summary>Writes the reply the server gives for a Code (a name such as "3_1" or "after-1002_1/1002_3").</summary>
 	public void Reply(string name, string json)

@@ -16,6 +16,8 @@ namespace UnityEngine
         public static string PersistentDataPath = ".";
         public static string Account = "player1";
         public static bool QuitRequested;
+        // a prefab's array lengths where its code relies on more than 6 blank elements ("V_X.Field" -> n); the Player sets them
+        public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
 
         static List<GameObject> objects = new List<GameObject>();           // scene objects, creation order
         static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -464,7 +466,9 @@ namespace UnityEngine
                     {
                         var et = ft.GetElementType();
                         var a = v as Array;
-                        if (a == null) { a = Array.CreateInstance(et, Fillable(et) || Slot(et) ? 6 : 0); f.SetValue(o, a); }
+                        int n;
+                        if (!ArrayLengths.TryGetValue(o.GetType().Name + "." + f.Name, out n)) n = 6;
+                        if (a == null) { a = Array.CreateInstance(et, Fillable(et) || Slot(et) ? n : 0); f.SetValue(o, a); }
                         for (int i = 0; i < a.Length; i++)
                             if (Fillable(et)) { if (!Object.Alive(a.GetValue(i) as Object)) a.SetValue(Blank(name + i, owner, et, depth + 1), i); }
                             else if (Slot(et) && a.GetValue(i) == null) { var e = Activator.CreateInstance(et); a.SetValue(e, i); Fill(e, owner, name + i + ".", depth + 1); }
