@@ -22,7 +22,16 @@ public static class Scenes
 	{
 		foreach (string f in new[] { "RankingMenuClickEvents", "RankingMenuSprite", "RankingMenuBtn", "RankingMenuLabel" }) Host.ArrayLengths["V_Ranking." + f] = 8;
 		Host.ArrayLengths["V_ViewPlayerInfo.TattoosGroup"] = 8;
+		Host.ArrayLengths["V_GangFlag.ChooseChapterGangBtnClickEventx"] = 13;
+		Host.ArrayLengths["V_Chat.TabBtns"] = Host.ArrayLengths["V_Chat.TabLabel"] = 5;
 		Host.ArrayLengths["V_ActivityCommon.Btns"] = 9;
+		foreach (string f in new[] { "IconsSprite", "IconsLabel", "IconsBtn" }) Host.ArrayLengths["V_LuckyTurnTable." + f] = 28;
+		Host.ArrayLengths["V_TattooWear.EquipsGroup"] = 8;
+		foreach (string f in new[] { "EquipMenuClickEvents", "EquipMenuBtn", "EquipMenuSprite", "EquipMenuLabel" }) Host.ArrayLengths["V_Sweep." + f] = 7;
+		Host.LabelTexts["V_ExchangeTattoo.Amount"] = "1";
+		foreach (string f in new[] { "ChapterBtnMenu", "HeroGroupMenu", "PerfectGatherObjGroup", "ArrowRightObjGroup", "ArrowDownObjGroup", "ChapterSpriteGroup", "ProgressExpGroup", "ProgressBarGroup", "ProgressObjGroup" }) Host.ArrayLengths["V_GatherHero." + f] = 13;
+		Host.ArrayLengths["V_BattlePrepare.UserLineupObj"] = Host.ArrayLengths["V_BattlePrepare.EnemyLineupObj"] = Host.ArrayLengths["V_Lineup.HeroLineupObj"] = 9;
+		Host.ArrayLengths["V_Puppet2DInfo.BuffObj"] = Host.ArrayLengths["V_Puppet2DInfo.Buff"] = 7;
 	}
 
 	public static void Build(int scene)
@@ -137,6 +146,7 @@ public static class Scenes
 		GameObject loading = Host.Create("CommonLoading", parent, typeof(CommonLoading));
 		loading.GetComponent<CommonLoading>().normalLoading.SetActive(false);
 		loading.GetComponent<CommonLoading>().battleLoading.SetActive(false);
+		foreach (GameObject cover in new[] { loading.GetComponent<CommonLoading>().normalLoading, loading.GetComponent<CommonLoading>().battleLoading }) cover.AddComponent<UISprite>(); // the covers' art
 		loading.SetActive(true);
 		GameObject tips = Host.Create("CommonSystemTips", parent, typeof(CommonSystemTips));
 		tips.GetComponent<CommonSystemTips>().TipsText = Host.Prefab("TipsText", typeof(UILabel));

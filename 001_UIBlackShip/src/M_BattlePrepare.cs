@@ -339,7 +339,7 @@ public class M_BattlePrepare : MonoBehaviour
 	/// </summary>
 	private void  setHead(DynamicObject _info, bool _isUser)
 	{
-		int tableId = (int) (Reflect.field(_info, "TableId"));
+		int tableId = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(_info, "TableId"));
 		DynamicObject equipHeroInfo = ((DynamicObject) (Reflect.field(_info, "EquipHeroInfo")));
 		System.String quality = (Reflect.field(equipHeroInfo, "Quality")).ToString();
 		System.String headMap = ((System.String) (Reflect.field(equipHeroInfo, "HeadMap")));
@@ -384,7 +384,7 @@ public class M_BattlePrepare : MonoBehaviour
 		{
 			LineupDrop lineupDrop = ((LineupDrop) (head.GetComponent(typeof(LineupDrop))));
 			lineupDrop.SetParentPanel(Viewer.DragDropPanel);
-			int star = (int) (Reflect.field(equipHeroInfo, "HeroStarLevel"));
+			int star = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(equipHeroInfo, "HeroStarLevel"));
 			_temp.Career.text = ((System.String) (Reflect.field(equipHeroInfo, "Profession")));
 			int starIndex = default(int);
 			starIndex = 0;

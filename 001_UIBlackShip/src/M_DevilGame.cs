@@ -427,7 +427,7 @@ public class M_DevilGame : MonoBehaviour {
 			if (ac_len < count - 1) {
 				sql = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(sql, ("\"")), good_id), ("\"")), (","));
 			} else {
-				sql = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(sql, ("\" ")), good_id), ("\"")), (")"));
+				sql = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(sql, ("\"")), good_id), ("\"")), (")"));
 			}
 		}
 		StartCoroutine_Auto( selectWillGetPropInformation(sql,("selectPropInformation")));

@@ -61,7 +61,7 @@ public class M_Lineup : MonoBehaviour {
 	private void setHead(DynamicObject _info){
 			// TableId is used directly as a slot index and must lie within HeroLineupObj,
 			// otherwise the index throws.
-			int _teamPos = (int) Reflect.field(_info, "TableId");
+			int _teamPos = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(_info, "TableId"));
 			DynamicObject _equipHero = (DynamicObject)Reflect.field(_info, "EquipHeroInfo");
 			string _quality = Reflect.field(_equipHero, "Quality").ToString();		
 			string _heroHead = (string) Reflect.field(_equipHero, "HeadMap");
@@ -91,7 +91,7 @@ public class M_Lineup : MonoBehaviour {
 			LineupDrop _drop = (LineupDrop)_herotemp.GetComponent(typeof(LineupDrop));
 			_drop.SetParentPanel(Viewer.DragDropPanel);
 			
-		    int _heroStar = (int)Reflect.field(_equipHero, "HeroStarLevel");
+		    int _heroStar = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(_equipHero, "HeroStarLevel"));
 			_viewer.Career.text = (string)Reflect.field(_equipHero, "Profession");
 			// HeroStarLevel must not exceed Stars.Length, or indexing throws.
 			for(int i = 0; i< _heroStar; i++){

@@ -96,7 +96,7 @@ public class M_LoginTurntable : MonoBehaviour {
 							Viewer.TurnEffectClick.SetActive(true);
 							DynamicObject _data = (DynamicObject)Reflect.field(e.data, "EventParam");
 							// Index should be 0..9, since turnEffect wraps positions modulo 10.
-							endNum = (int)Reflect.field(_data, "Index");
+							endNum = System.Convert.ToInt32(Reflect.field(_data, "Index"));
 							Viewer.RewardTipsText.text = Reflect.field(_data, "Name").ToString();
 							StartCoroutine(turnEffect());
 							break;

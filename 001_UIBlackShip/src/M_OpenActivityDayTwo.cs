@@ -39,7 +39,7 @@ public class M_OpenActivityDayTwo : UnityEngine.MonoBehaviour {
         Id = (string)Reflect.field(data, "Id");
         State = (string)Reflect.field(data, "State");
         // Current and Total must arrive boxed as int, otherwise the unboxing cast throws.
-        var cur = (int)Reflect.field(data, "Current");
+        var cur = Convert.ToInt32(Reflect.field(data, "Current"));
         var total = (int)Reflect.field(data, "Total");
 
         Viewer.ActivityDes[0].text = dayContents + "\n" + contentText;

@@ -530,7 +530,7 @@ public class HxLineUp : global::haxe.lang.HxObject {
 				if ( global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true),"Hide")) {
 					// The formation sent back with "Hide" is applied first, and the window is
 					// hidden after that.
-					HxLineUp.LineUpControl.LineupChange(((Array<object>) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
+					HxLineUp.LineUpControl.LineupChange(((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ));
 					LineUpOut(new global::haxe.lang.Null<int>(4, true), null);
 				}
 				else {

@@ -1251,6 +1251,7 @@ public class HxPeopleProperty : global::haxe.lang.HxObject
 	public virtual void refreshPeopleProperty(global::haxe.lang.Null<int> __temp__selectedIndex252)
 	{
 		int _selectedIndex = ( (! __temp__selectedIndex252.hasValue) ? ( - 1 ) : (__temp__selectedIndex252.@value) );
+		this.InitHeros();
 		if (_selectedIndex != - 1)
 		{
 			global::HxPeopleProperty.selectedIndex = _selectedIndex;

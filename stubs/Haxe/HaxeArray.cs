@@ -29,6 +29,7 @@ public class Array<T> : haxe.lang.HxObject, global::Array, haxe.lang.IHxArray
 	}
 
 	public T __get(int idx) { return this[idx]; }
+	public T __set(int idx, T v) { return this[idx] = v; }
 
 	object global::Array.this[int key]
 	{

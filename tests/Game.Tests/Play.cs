@@ -72,6 +72,9 @@ public sealed class Play : IDisposable
 		return line == null ? "" : line.Substring(line.IndexOf("label=\"") + 7).TrimEnd('"');
 	}
 
+	// set first: the type initializers the snapshot runs read the text table (HxConstant, HxTattoo)
+	static readonly string DataPath = Host.DataPath = Path.Combine(Root, "Assets");
+
 	/// <summary>The game's static fields as a new process has them (arrays copied: the code fills them in).</summary>
 	static readonly List<(FieldInfo, object)> Initial = typeof(GameStart).Assembly.GetTypes()
 		.Where(t => !t.ContainsGenericParameters)

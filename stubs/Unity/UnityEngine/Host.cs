@@ -18,6 +18,8 @@ namespace UnityEngine
         public static bool QuitRequested;
         // a prefab's array lengths where its code relies on more than 6 blank elements ("V_X.Field" -> n); the Player sets them
         public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
+        // a prefab's label texts as set in the editor ("V_X.Field" -> text); the Player sets them
+        public static readonly Dictionary<string, string> LabelTexts = new Dictionary<string, string>();
 
         static List<GameObject> objects = new List<GameObject>();           // scene objects, creation order
         static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -458,9 +460,13 @@ namespace UnityEngine
                     var ft = f.FieldType;
                     object v = f.GetValue(o);
                     string name = prefix + f.Name;
+                    // screen logic (M_*) is added at run time by BuildModel, never part of a prefab: such a field stays empty
+                    if (ft.Name.StartsWith("M_")) continue;
                     if (Fillable(ft))
                     {
                         if (!Object.Alive(v as Object)) f.SetValue(o, Blank(name, owner, ft, depth + 1));
+                        string text;
+                        if (LabelTexts.TryGetValue(o.GetType().Name + "." + f.Name, out text)) ((UILabel)f.GetValue(o)).text = text;
                     }
                     else if (ft.IsArray && ft.GetArrayRank() == 1)
                     {
