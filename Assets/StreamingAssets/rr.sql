@@ -215,7 +215,7 @@ CREATE TABLE sh_suppressstage (id TEXT, areaId INTEGER, idx INTEGER, name TEXT);
 INSERT INTO sh_suppressstage VALUES ('suppressstage:1',1,1,'幽暗地牢'),('suppressstage:2',1,2,'深渊监牢');
 CREATE TABLE sh_taskconfig (id TEXT, type TEXT, name TEXT, link TEXT, intro TEXT, icon TEXT, eventType INTEGER, complete INTEGER, mopUpType INTEGER, reward TEXT);
 INSERT INTO sh_taskconfig VALUES ('tasktrunk:1','TRUNK','初出茅庐','查看英雄属性','','',3,1,-1,'');
-INSERT INTO sh_taskconfig VALUES ('tasktrunk:1500','TRUNK','扬帆起航','让一名英雄上阵','','',3,1,-1,''),('tasktrunk:1501','TRUNK','初战告捷','挑战第一个关卡','','',13,1,-1,''),('taskbranch:1','BRANCH','海上生意','经营一次海盗船','','',8,1,-1,''),('taskdaily:1','DAILY','每日竞技','在竞技场挑战','挑战3次竞技场','icon_arena',17,3,-1,'reward:daily1');
+INSERT INTO sh_taskconfig VALUES ('tasktrunk:1499','TRUNK','整装待发','招募一名伙伴','','',4,1,-1,''),('tasktrunk:1500','TRUNK','扬帆起航','让一名英雄上阵','','',3,1,-1,''),('tasktrunk:1501','TRUNK','初战告捷','挑战第一个关卡','','',13,1,-1,''),('taskbranch:1','BRANCH','海上生意','经营一次海盗船','','',8,1,-1,''),('taskdaily:1','DAILY','每日竞技','在竞技场挑战','挑战3次竞技场','icon_arena',17,3,-1,'reward:daily1');
 CREATE TABLE sh_taskdailyconfig (id TEXT, goldCost INTEGER);
 INSERT INTO sh_taskdailyconfig VALUES ('taskdaily:1',10);
 CREATE TABLE sh_taskloopconfig (id TEXT, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType INTEGER, eventType INTEGER);

@@ -36,7 +36,7 @@ public class ActivityPlayTests
 		Click(play, "V_Adventure(Clone)/" + button);
 	}
 
-	/// <summary>The daily activity list, then the entry with the given icon (or a tab of the activity bar).</summary>
+	/// <summary>The daily activity list, then the entry with the given icon.</summary>
 	static void Activity(Play play, string icon)
 	{
 		play.Commands.Click(Top + "ActivityBtn");

@@ -24,7 +24,7 @@ public class AdventureTests
 	{
 		Assert.True(play.Until(() => play.Line(button) != null && Idle()), button);
 		play.Commands.Wait(0.1f);
-		Click(play, button);
+		play.Commands.Click(button);
 	}
 
 	/// <summary>Clicks a button and waits for what it brings on screen.</summary>
@@ -87,7 +87,7 @@ public class AdventureTests
 	public void ArenaRefusesAChallengeWhileCoolingDown()
 	{
 		using var play = new Play();
-		play.Reply("12_1", Shipped("12_1").Replace("\"level\":1,\"attackTime\":0", "\"level\":1,\"attackTime\":600"));
+		play.Reply("12_1", Shipped("12_1").Replace("\"level\":1,\"attackTime\":0", "\"level\":1,\"attackTime\":600000"));
 		play.LogIn();
 		Open(play, Menu + "AdventureBtn", "V_Adventure(Clone)/ArenaBtn");
 		Open(play, Hub + "ArenaBtn", "V_ArenaItem(Clone)#4/NameText  label=\"红发\"");
@@ -161,7 +161,7 @@ public class AdventureTests
 	public void SweepStaysShutUntilItsTaskIsDone()
 	{
 		using var play = new Play();
-		play.Reply("9_1", Shipped("9_1").Replace("tasktrunk:1500", "tasktrunk:2"));
+		play.Reply("9_1", Shipped("9_1").Replace("tasktrunk:1500", "tasktrunk:1499"));
 		play.LogIn();
 		Open(play, Menu + "AdventureBtn", "V_Adventure(Clone)/SweepBtn");
 		Click(play, Hub + "SweepBtn");
@@ -188,7 +188,7 @@ public class AdventureTests
 	public void TasksShowTheServersRefusalOfAnUnfinishedTask()
 	{
 		using var play = new Play();
-		play.Reply("9_1", Shipped("9_1").Replace("\"state\":\"ACCEPT\"", "\"state\":\"COMPLETE\""));
+		play.Reply("9_1", Shipped("9_1").Replace("1500\",\"state\":\"ACCEPT", "1500\",\"state\":\"COMPLETE"));
 		play.Reply("9_3", "{\"Code\":\"9_3\",\"ServerData\":{\"code\":-1,\"content\":{}}}");
 		play.LogIn();
 		Open(play, Top + "MissionContentBtn", "MissionItem(Clone)/NameText  label=\"扬帆起航\"");

@@ -23,6 +23,10 @@ public class BagTests
 		var play = new Play();
 		play.Reply("5_1", Items.Replace("PILLS", pills.ToString()));
 		play.Reply("5_203", "{\"Code\":\"5_203\",\"ServerData\":{\"code\":0,\"content\":[{\"heroId\":\"h1\",\"equList\":[{\"id\":\"e2\",\"sampleId\":\"it:6\",\"heroId\":\"h1\",\"equipTypeCode\":2,\"strengthLevel\":2}]}]}}");
+		// a tattoo worn by the hero and a gem in his armour (the shipped login replies leave the hero bare)
+		play.Reply("10_9", "{\"Code\":\"10_9\",\"ServerData\":{\"code\":0,\"content\":{\"herotattoo\":[{\"heroId\":\"h1\",\"places\":[{\"location\":0,\"tattoo\":{\"sampleId\":\"tt:ql1\",\"exp\":40}}]}],"
+			+ "\"backpack\":{\"expPool\":120},\"changed\":{\"tattoos\":[{\"sampleId\":\"tt:xw0\",\"exp\":0,\"count\":1},{\"sampleId\":\"tt:bh1\",\"exp\":0,\"count\":1},{\"sampleId\":\"tt:zq1\",\"exp\":0,\"count\":2}]}}}}");
+		play.Reply("44_1", "{\"Code\":\"44_1\",\"ServerData\":{\"code\":0,\"content\":{\"gemEquips\":[{\"id\":\"e2\",\"gems\":[{\"id\":\"gm1\",\"sampleId\":\"gem:cs1\",\"attr\":[6,7,8]}]}]}}}");
 		replies?.Invoke(play);
 		play.LogIn();
 		return play;
@@ -56,10 +60,13 @@ public class BagTests
 		return line.Substring(0, line.LastIndexOf('/') + 1);
 	}
 
+	/// <summary>The bag from the top bar, once its grid is drawn.</summary>
+	static void OpenBag(Play play) => Open(play, Top + "BagBtn", "GoodName  label=\"铁剑\"");
+
 	/// <summary>The bag's prop tab, then the info of the named item.</summary>
 	static void PropInfo(Play play, string name)
 	{
-		Open(play, Top + "BagBtn", Bag + "BagCapacity");
+		OpenBag(play);
 		Open(play, Bag + "BagMenuClickEvents2", "GoodName  label=\"" + name + "\"");
 		Open(play, Slot(play, "GoodName", name) + "IconClickEvent", Info + "ItemNum");
 	}
@@ -88,8 +95,8 @@ public class BagTests
 	public void BagListsItemsShowsTheirInfoAndUsesAPill()
 	{
 		using var play = InGame();
-		Open(play, Top + "BagBtn", Bag + "BagCapacity  label=\"5/40\"");
-		Assert.True(play.Shows("GoodName  label=\"铁剑\""));
+		OpenBag(play);
+		Assert.True(play.Shows(Bag + "BagCapacity  label=\"5/40\""));
 		PropInfo(play, "一品气血丹");
 		Assert.True(play.Shows(Info + "ItemNum  label=\"7\"") && play.Shows(Info + "ItemType  label=\"一级\""));
 		Open(play, Info + "UseBtnClickEvent", L3 + "V_UseBagGoods(Clone)/UseNum  label=\"1\"");
@@ -118,7 +125,7 @@ public class BagTests
 	public void SuitSynthesisTurnsTheSwordAndItsScrollIntoASuitWeapon()
 	{
 		using var play = InGame();
-		Open(play, Top + "BagBtn", "GoodName  label=\"铁剑\"");
+		OpenBag(play);
 		Open(play, Slot(play, "GoodName", "铁剑") + "IconClickEvent", L4 + "V_EquipInfoContainer(Clone)/CombineClickEvent");
 		Open(play, L4 + "V_EquipInfoContainer(Clone)/CombineClickEvent", L4 + "V_BagReel(Clone)/ReelEquipName  label=\"青龙剑\"");
 		Assert.True(play.Shows("PicItems0.NumText  label=\"[ffff00]1/1\"") && play.Shows(L4 + "V_BagReel(Clone)/HasCaiLiao  label=\"[ffff00]3\""));
@@ -131,7 +138,7 @@ public class BagTests
 	public void BagRefusesSellingNothingAndCombiningTooFewPills()
 	{
 		using var play = InGame(2);
-		Open(play, Top + "BagBtn", Bag + "BagCapacity");
+		OpenBag(play);
 		Click(play, Bag + "BagSellGoodsClickEvent");
 		Click(play, Bag + "BagSellGoodsClickEvent");
 		Assert.True(Notice(play, "请先选择要出售的物品"));
@@ -163,9 +170,9 @@ public class BagTests
 	public void TattooBagActivatesATattooByEatingAnother()
 	{
 		using var play = InGame();
-		Open(play, Top + "BagBtn", Bag + "BagCapacity");
+		OpenBag(play);
 		Open(play, Bag + "BagMenuClickEvents3", Bag + "TattooExPool  label=\"120\"");
-		Assert.True(play.Shows("TattooNum  label=\"x2\""));
+		Assert.True(play.Until(() => play.Shows("TattooNum  label=\"x2\"")));
 		Open(play, Slot(play, "TattooName", "玄武纹") + "IconClickEvent", Tip + "ActiveBtnClickEvent");
 		Open(play, Tip + "ActiveBtnClickEvent", L3 + "V_ActiveTattoo(Clone)/ItemNeedIcon  sprite=icon_bh");
 		Click(play, L3 + "V_ActiveTattoo(Clone)/ActiveClickEvent");
@@ -209,21 +216,21 @@ public class BagTests
 	}
 
 	[Fact]
-	public void GemPanelInlaysAGemAndTheBagSellsOne()
+	public void TheBagSellsAGemAndTheGemPanelInlaysAnother()
 	{
 		using var play = InGame();
+		OpenBag(play);
+		Open(play, Bag + "BagMenuClickEvents4", Bag + "GemBagCapacity  label=\"2/144\"");
+		Click(play, Bag + "GemSellGoodsClickEvent");
+		Click(play, Slot(play, "GemName", "翠石") + "SelectGemClickEvent");
+		Click(play, Bag + "GemSellGoodsClickEvent");
+		Assert.True(Notice(play, "出售成功"));
+		Assert.True(play.Until(() => play.Shows(Bag + "GemBagCapacity  label=\"1/144\"") && play.Shows(Bag + "CopperValue  label=\"5080\"")));
 		GemPanel(play);
 		Open(play, Gems + "BlueCircleClickEvent", L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/GemName  label=\"青玉\"");
 		Click(play, L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/FillInBtnClickEvent");
 		Assert.True(Notice(play, "镶嵌成功"));
 		Assert.True(play.Until(() => play.Shows(Gems + "LabelBlue  label=\"攻*18\"")));
-		Open(play, Top + "BagBtn", Bag + "BagCapacity");
-		Open(play, Bag + "BagMenuClickEvents4", Bag + "GemBagCapacity  label=\"2/144\"");
-		Click(play, Bag + "GemSellGoodsClickEvent");
-		Click(play, Slot(play, "GemName", "青玉") + "SelectGemClickEvent");
-		Click(play, Bag + "GemSellGoodsClickEvent");
-		Assert.True(Notice(play, "出售成功"));
-		Assert.True(play.Until(() => play.Shows(Bag + "GemBagCapacity  label=\"1/144\"") && play.Shows(Bag + "CopperValue  label=\"5080\"")));
 	}
 
 	[Fact]
@@ -259,7 +266,7 @@ public class BagTests
 	public void GemsRefuseSellingNothingAndCondensingMorePillsThanHeld()
 	{
 		using var play = InGame();
-		Open(play, Top + "BagBtn", Bag + "BagCapacity");
+		OpenBag(play);
 		Open(play, Bag + "BagMenuClickEvents4", Bag + "GemBagCapacity");
 		Click(play, Bag + "GemSellGoodsClickEvent");
 		Click(play, Bag + "GemSellGoodsClickEvent");
@@ -283,7 +290,6 @@ public class BagTests
 		Click(play, L4 + "V_FruitInheritConfirmTips(Clone)/OkBtnClickEvent");
 		Assert.True(Notice(play, "传承成功"));
 		Assert.True(play.Until(() => play.Shows(Slot(play, "FruitName", "坚韧果") + "FruitLevel  label=\"Lv.2\"") && play.Shows(Slot(play, "FruitName", "勇武果") + "FruitLevel  label=\"Lv.1\"")));
-		Click(play, Inherit + "CloseBtnClickEvent");
 		Open(play, Fruit + "UpgradeBtnClickEvent", L4 + "V_FruitUpgrade(Clone)/SelectedFruitLevel2");
 		Click(play, L4 + "V_FruitUpgrade(Clone)/UpgradeBtnClickEvent");
 		Assert.True(Notice(play, "升级成功"));
@@ -304,8 +310,8 @@ public class BagTests
 	public void SoulChangeTakesTheShownSoul()
 	{
 		using var play = InGame();
-		int power = int.Parse(play.TopBar("PowerText"));
 		Open(play, Top + "SoulChangeBtn", Soul + "Condition  label=\"[00ff00]等级达到30级（已达成）\"");
+		int power = int.Parse(play.TopBar("PowerText"));
 		Assert.True(play.Shows(Soul + "Adds1  label=\"攻击+5\""));
 		Click(play, Soul + "ChangeBtn");
 		Assert.True(play.Until(() => int.Parse(play.TopBar("PowerText")) > power));
@@ -315,8 +321,8 @@ public class BagTests
 	public void SoulChangeKeepsTheButtonGreyForUnmetConditions()
 	{
 		using var play = InGame();
-		int power = int.Parse(play.TopBar("PowerText"));
 		Open(play, Top + "SoulChangeBtn", Soul + "Condition");
+		int power = int.Parse(play.TopBar("PowerText"));
 		play.Reply("54_1", "{\"Code\":\"54_1\",\"ServerData\":{\"code\":-1,\"content\":{\"souldId\":\"XUANWU\",\"souls\":{\"LEVEL\":1},\"condistions\":[{\"type\":\"LEVEL\",\"complete\":30}]}}}");
 		Open(play, Soul + "SetGrey/ButtonList2", Soul + "Condition  label=\"[ffffff]等级达到30级(1/30)\"");
 		Click(play, Soul + "ChangeBtn");
@@ -331,7 +337,8 @@ public class BagTests
 		string source = "UI Root/MainCore/Layer5#2/V_MagicSource(Clone)/";
 		HeroInfoMenu(play, 2, source + "CurrentProperty  label=\"攻击+20\"");
 		Assert.True(play.Shows(source + "ExpLine  label=\"10/300\"") && play.Shows(source + "CurrentLevel  label=\"Lv.2\""));
-		Open(play, source + "FruitBtn1Click", source + "CurrentProperty  label=\"生命+10\"");
+		Open(play, source + "FruitBtn3Click", source + "CurrentProperty  label=\"生命+10\"");
+		Assert.True(play.Shows(source + "FruitType  label=\"生命果实\""));
 		Assert.True(play.Shows(source + "ExpLine  label=\"30/200\""));
 	}
 

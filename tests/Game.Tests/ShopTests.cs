@@ -111,7 +111,7 @@ public class ShopTests
 		using Play play = InMain();
 		ActivityTab(play, 8);
 		Assert.True(Shows(play, "HeroItem(Clone)/Name  label=\"关羽\""));
-		Assert.True(play.Shows("V_Grouppurchase(Clone)/Accgold  label=\"150\""));
+		Assert.True(Shows(play, "V_Grouppurchase(Clone)/Accgold  label=\"150\""));
 		Click(play, "HeroItem(Clone)/activeStatusbtn");
 		Assert.True(Shows(play, "激活成功"));
 		Assert.True(Shows(play, "HeroItem(Clone)/buyStatus  label=\"已激活\""));
@@ -285,6 +285,7 @@ public class ShopTests
 		play.Commands.Click(Top + "OnlineRewardBtn");
 		string gift = Row(play, "GiftTitle  label=\"登陆奖励:5分钟\"");
 		Assert.True(play.Shows("GiftTitle  label=\"首次登陆奖励:30分钟\""));
+		Assert.Null(play.Line(Row(play, "GiftTitle  label=\"登陆奖励:10分钟\"") + "/RecieveBtn"));
 		Click(play, gift + "/RecieveBtn");
 		Assert.True(Shows(play, "1000铜钱"));
 		Assert.Equal("6000", play.TopBar("MoneyText"));
