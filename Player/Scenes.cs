@@ -17,7 +17,7 @@ public static class Scenes
 		Application.LoadLevel(Game_Scence_Info.LoadingScenceNum);
 	}
 
-	/// <summary>Array lengths of the prefabs whose code reads past the placeholder's 6 elements.</summary>
+	/// <summary>What prefabs hold where their code relies on it: array lengths past the placeholder's 6 elements, preset label texts.</summary>
 	static void Prefabs()
 	{
 		foreach (string f in new[] { "RankingMenuClickEvents", "RankingMenuSprite", "RankingMenuBtn", "RankingMenuLabel" }) Host.ArrayLengths["V_Ranking." + f] = 8;

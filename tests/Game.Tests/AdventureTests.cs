@@ -69,7 +69,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void ArenaListReportHelpAndTheChallengeAnimation()
+	public void ArenaListReportHelpAndTheChallengesFight()
 	{
 		using var play = new Play();
 		play.LogIn();
@@ -81,6 +81,7 @@ public class AdventureTests
 		Open(play, Arena + "ArenaBtn", "V_ArenaItem(Clone)#4/NameText");
 		Open(play, "UI Root/MainCore/Layer5#2/V_Arena(Clone)/ScrollNode/V_ArenaItem(Clone)#4/ChallengeBtn", "V_PVPAnim(Clone)/UpSprite  sprite=01");
 		Assert.True(play.Until(() => !play.Shows("V_PVPAnim(Clone)")));
+		Assert.True(play.Until(() => play.Line("V_You_WIN(Clone)/CloseBtn") != null));
 	}
 
 	[Fact]
@@ -117,7 +118,7 @@ public class AdventureTests
 	}
 
 	[Fact]
-	public void StagesMapPointsAndTheWayToThePointsFight()
+	public void StagesMapPointsAndThePointsFight()
 	{
 		using var play = new Play();
 		play.LogIn();
@@ -129,6 +130,8 @@ public class AdventureTests
 		Click(play, Point + "EsayBtn");
 		Assert.True(play.Until(() => Label(play, "PointItem(Clone)/EnemyName", "[00ff00]海盗喽啰")));
 		Open(play, Point + "PointList/PointItem(Clone)/AttackBtn", "V_BattlePrepare(Clone)/EnemyPower  label=\"215\"");
+		Open(play, "UI Root/MainCore/Layer4#2/V_BattlePrepare(Clone)/FightBtn", "V_Fight(Clone)/RoundText  label=\"Round: 1\"");
+		Assert.True(play.Until(() => play.Line("V_You_WIN(Clone)/CloseBtn") != null));
 	}
 
 	[Fact]
