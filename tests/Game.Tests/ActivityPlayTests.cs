@@ -26,8 +26,6 @@ public class ActivityPlayTests
 		play.Commands.Click(play.Line(tail).Split("  ")[0]);
 	}
 
-	static void Push(Play play, string json) => play.Server.Push("recal_form_server|" + Uri.EscapeDataString(json));
-
 	static void Level(Play play, int level) => play.Reply("3_1", File.ReadAllText(Path.Combine(Play.Root, "stubs/Server/replies/3_1.json")).Replace("\"level\":1,", "\"level\":" + level + ","));
 
 	static void Adventure(Play play, string button)
@@ -124,12 +122,12 @@ public class ActivityPlayTests
 	public void BossBattleOpensWhenTheServerStartsItAndClosesWhenItEnds()
 	{
 		using Play play = InMain();
-		Push(play, "{\"Code\":\"38_-1\",\"ServerData\":{\"code\":0,\"content\":{\"sampleId\":\"shiwengong:2\",\"hasBossFight\":true,\"vo\":[]}}}");
+		play.Push("{\"Code\":\"38_-1\",\"ServerData\":{\"code\":0,\"content\":{\"sampleId\":\"shiwengong:2\",\"hasBossFight\":true,\"vo\":[]}}}");
 		Activity(play, "icon_boss");
 		Assert.True(play.Until(() => play.Shows("V_BossBattle(Clone)/BossHp  label=\"80000/100000\"")));
 		Assert.True(play.Shows("V_BossBattle(Clone)/BossName  label=\"石文公\""));
 		Assert.True(play.Shows("RankingItemObj(Clone)/Name  label=\"[ff6400]赵云\""));
-		Push(play, "{\"Code\":\"38_-2\",\"ServerData\":{\"code\":0}}");
+		play.Push("{\"Code\":\"38_-2\",\"ServerData\":{\"code\":0}}");
 		Assert.True(play.Until(() => play.Line("V_BossBattle(Clone)/BossHp") == null));
 	}
 
@@ -137,7 +135,7 @@ public class ActivityPlayTests
 	public void BossChallengeInCooldownIsRefused()
 	{
 		using Play play = InMain(p => p.Reply("38_2", "{\"Code\":\"38_2\",\"ServerData\":{\"code\":-2}}"));
-		Push(play, "{\"Code\":\"38_-1\",\"ServerData\":{\"code\":0,\"content\":{\"sampleId\":\"shiwengong:2\",\"hasBossFight\":true,\"vo\":[]}}}");
+		play.Push("{\"Code\":\"38_-1\",\"ServerData\":{\"code\":0,\"content\":{\"sampleId\":\"shiwengong:2\",\"hasBossFight\":true,\"vo\":[]}}}");
 		Activity(play, "icon_boss");
 		Assert.True(play.Until(() => play.Shows("V_BossBattle(Clone)/BossHp  label=\"80000/100000\"")));
 		Click(play, "V_BossBattle(Clone)/FightingClickEvent");

@@ -32,23 +32,6 @@ public class BagTests
 		return play;
 	}
 
-	static bool Idle() => HxMessageManager.instance().isCanRequestQueue;
-
-	/// <summary>Clicks a button once it is on screen, started (a frame later) and the replies are in.</summary>
-	static void Click(Play play, string button)
-	{
-		Assert.True(play.Until(() => play.Line(button) != null && Idle()), button);
-		play.Commands.Wait(0.1f);
-		play.Commands.Click(button);
-	}
-
-	/// <summary>Clicks a button and waits for what it brings on screen.</summary>
-	static void Open(Play play, string button, string shows)
-	{
-		Click(play, button);
-		Assert.True(play.Until(() => play.Shows(shows) && Idle()), shows);
-	}
-
 	static bool Notice(Play play, string text) => play.Until(() => play.Shows("TipsText(Clone)  label=\"[ffff00]" + text + "\""));
 
 	/// <summary>The grid slot (path ending in "/") whose label field shows the given name.</summary>
@@ -61,34 +44,34 @@ public class BagTests
 	}
 
 	/// <summary>The bag from the top bar, once its grid is drawn.</summary>
-	static void OpenBag(Play play) => Open(play, Top + "BagBtn", "GoodName  label=\"铁剑\"");
+	static void OpenBag(Play play) => play.Open(Top + "BagBtn", "GoodName  label=\"铁剑\"");
 
 	/// <summary>The bag's prop tab, then the info of the named item.</summary>
 	static void PropInfo(Play play, string name)
 	{
 		OpenBag(play);
-		Open(play, Bag + "BagMenuClickEvents2", "GoodName  label=\"" + name + "\"");
-		Open(play, Slot(play, "GoodName", name) + "IconClickEvent", Info + "ItemNum");
+		play.Open(Bag + "BagMenuClickEvents2", "GoodName  label=\"" + name + "\"");
+		play.Open(Slot(play, "GoodName", name) + "IconClickEvent", Info + "ItemNum");
 	}
 
 	static void HeroTattoos(Play play)
 	{
-		Open(play, Menu + "PeopleProoertyBtn", Hero + "TattooWearClickEvent");
-		Open(play, Hero + "TattooWearClickEvent", Wear + "EquipsGroup0.EquipStrengthenLabel  label=\"LV.1\"");
+		play.Open(Menu + "PeopleProoertyBtn", Hero + "TattooWearClickEvent");
+		play.Open(Hero + "TattooWearClickEvent", Wear + "EquipsGroup0.EquipStrengthenLabel  label=\"LV.1\"");
 	}
 
 	static void GemPanel(Play play)
 	{
-		Open(play, Menu + "PeopleProoertyBtn", Hero + "EquipsGroup3.EquipStrengthenLabel");
-		Open(play, Hero + "EquipsGroup3.EquipIconClickEvent", L4 + "V_EquipInfoContainer(Clone)/DiamondClickEvent");
-		Open(play, L4 + "V_EquipInfoContainer(Clone)/DiamondClickEvent", Gems + "LabelGreen  label=\"防*21\"");
+		play.Open(Menu + "PeopleProoertyBtn", Hero + "EquipsGroup3.EquipStrengthenLabel");
+		play.Open(Hero + "EquipsGroup3.EquipIconClickEvent", L4 + "V_EquipInfoContainer(Clone)/DiamondClickEvent");
+		play.Open(L4 + "V_EquipInfoContainer(Clone)/DiamondClickEvent", Gems + "LabelGreen  label=\"防*21\"");
 	}
 
 	static void HeroInfoMenu(Play play, int button, string shows)
 	{
-		Open(play, Menu + "PeopleProoertyBtn", Hero + "HeroInfoClickEvent");
-		Open(play, Hero + "HeroInfoClickEvent", HeroInfo + "BtnMenus" + button + ".BtnClickEvent");
-		Open(play, HeroInfo + "BtnMenus" + button + ".BtnClickEvent", shows);
+		play.Open(Menu + "PeopleProoertyBtn", Hero + "HeroInfoClickEvent");
+		play.Open(Hero + "HeroInfoClickEvent", HeroInfo + "BtnMenus" + button + ".BtnClickEvent");
+		play.Open(HeroInfo + "BtnMenus" + button + ".BtnClickEvent", shows);
 	}
 
 	[Fact]
@@ -99,8 +82,8 @@ public class BagTests
 		Assert.True(play.Shows(Bag + "BagCapacity  label=\"5/40\""));
 		PropInfo(play, "一品气血丹");
 		Assert.True(play.Shows(Info + "ItemNum  label=\"7\"") && play.Shows(Info + "ItemType  label=\"一级\""));
-		Open(play, Info + "UseBtnClickEvent", L3 + "V_UseBagGoods(Clone)/UseNum  label=\"1\"");
-		Click(play, L3 + "V_UseBagGoods(Clone)/UseBtnClickEvent");
+		play.Open(Info + "UseBtnClickEvent", L3 + "V_UseBagGoods(Clone)/UseNum  label=\"1\"");
+		play.Click(L3 + "V_UseBagGoods(Clone)/UseBtnClickEvent");
 		Assert.True(Notice(play, "使用成功"));
 		Assert.True(play.Until(() => play.Shows(Slot(play, "GoodName", "一品气血丹") + "GoodNum  label=\"6\"")));
 	}
@@ -110,13 +93,13 @@ public class BagTests
 	{
 		using var play = InGame();
 		PropInfo(play, "跳过卷");
-		Open(play, Info + "SellBtnClickEvent", L3 + "V_SellBagGoods(Clone)/SellPrice");
-		Click(play, L3 + "V_SellBagGoods(Clone)/SellBtnClickEvent");
+		play.Open(Info + "SellBtnClickEvent", L3 + "V_SellBagGoods(Clone)/SellPrice");
+		play.Click(L3 + "V_SellBagGoods(Clone)/SellBtnClickEvent");
 		Assert.True(Notice(play, "出售成功"));
 		Assert.True(play.Until(() => play.Shows(Bag + "CopperValue  label=\"5001\"") && play.Shows(Slot(play, "GoodName", "跳过卷") + "GoodNum  label=\"1\"")));
-		Open(play, Slot(play, "GoodName", "一品气血丹") + "IconClickEvent", Info + "ItemNum  label=\"7\"");
-		Open(play, Info + "CombineBtnClickEvent", L3 + "V_CombineBagGoods(Clone)/ItemAfterName  label=\"[00c8ff]二品气血丹\"");
-		Click(play, L3 + "V_CombineBagGoods(Clone)/CombineBtnClickEvent");
+		play.Open(Slot(play, "GoodName", "一品气血丹") + "IconClickEvent", Info + "ItemNum  label=\"7\"");
+		play.Open(Info + "CombineBtnClickEvent", L3 + "V_CombineBagGoods(Clone)/ItemAfterName  label=\"[00c8ff]二品气血丹\"");
+		play.Click(L3 + "V_CombineBagGoods(Clone)/CombineBtnClickEvent");
 		Assert.True(Notice(play, "合成成功"));
 		Assert.True(play.Until(() => play.Shows(Slot(play, "GoodName", "二品气血丹") + "GoodNum  label=\"2\"") && play.Shows(Slot(play, "GoodName", "一品气血丹") + "GoodNum  label=\"1\"")));
 	}
@@ -126,10 +109,10 @@ public class BagTests
 	{
 		using var play = InGame();
 		OpenBag(play);
-		Open(play, Slot(play, "GoodName", "铁剑") + "IconClickEvent", L4 + "V_EquipInfoContainer(Clone)/CombineClickEvent");
-		Open(play, L4 + "V_EquipInfoContainer(Clone)/CombineClickEvent", L4 + "V_BagReel(Clone)/ReelEquipName  label=\"青龙剑\"");
+		play.Open(Slot(play, "GoodName", "铁剑") + "IconClickEvent", L4 + "V_EquipInfoContainer(Clone)/CombineClickEvent");
+		play.Open(L4 + "V_EquipInfoContainer(Clone)/CombineClickEvent", L4 + "V_BagReel(Clone)/ReelEquipName  label=\"青龙剑\"");
 		Assert.True(play.Shows("PicItems0.NumText  label=\"[ffff00]1/1\"") && play.Shows(L4 + "V_BagReel(Clone)/HasCaiLiao  label=\"[ffff00]3\""));
-		Click(play, L4 + "V_BagReel(Clone)/CombineClickEvent");
+		play.Click(L4 + "V_BagReel(Clone)/CombineClickEvent");
 		Assert.True(Notice(play, "套装合成成功"));
 		Assert.True(play.Until(() => play.Shows("GoodName  label=\"青龙剑\"") && !play.Shows("GoodName  label=\"铁剑\"")));
 	}
@@ -139,13 +122,13 @@ public class BagTests
 	{
 		using var play = InGame(2);
 		OpenBag(play);
-		Click(play, Bag + "BagSellGoodsClickEvent");
-		Click(play, Bag + "BagSellGoodsClickEvent");
+		play.Click(Bag + "BagSellGoodsClickEvent");
+		play.Click(Bag + "BagSellGoodsClickEvent");
 		Assert.True(Notice(play, "请先选择要出售的物品"));
 		PropInfo(play, "一品气血丹");
-		Open(play, Info + "CombineBtnClickEvent", L3 + "V_CombineBagGoods(Clone)/UseNum  label=\"1\"");
-		Open(play, L3 + "V_CombineBagGoods(Clone)/AddBtnClickEvent", L3 + "V_CombineBagGoods(Clone)/UseNum  label=\"0\"");
-		Click(play, L3 + "V_CombineBagGoods(Clone)/CombineBtnClickEvent");
+		play.Open(Info + "CombineBtnClickEvent", L3 + "V_CombineBagGoods(Clone)/UseNum  label=\"1\"");
+		play.Open(L3 + "V_CombineBagGoods(Clone)/AddBtnClickEvent", L3 + "V_CombineBagGoods(Clone)/UseNum  label=\"0\"");
+		play.Click(L3 + "V_CombineBagGoods(Clone)/CombineBtnClickEvent");
 		Assert.True(Notice(play, "合成失败！合成数目为0！"));
 	}
 
@@ -154,15 +137,15 @@ public class BagTests
 	{
 		using var play = InGame();
 		HeroTattoos(play);
-		Open(play, Wear + "EquipsGroup0.EquipIconClickEvent", Tip + "ItemName  label=\"[00c8ff]青龙纹\"");
-		Open(play, Tip + "UpgradeBtnEvent", L3 + "V_UpTattoo(Clone)/TattooNextLevel  label=\"Lv.2\"");
-		Click(play, L3 + "V_UpTattoo(Clone)/UpgradeClickEvent");
+		play.Open(Wear + "EquipsGroup0.EquipIconClickEvent", Tip + "ItemName  label=\"[00c8ff]青龙纹\"");
+		play.Open(Tip + "UpgradeBtnEvent", L3 + "V_UpTattoo(Clone)/TattooNextLevel  label=\"Lv.2\"");
+		play.Click(L3 + "V_UpTattoo(Clone)/UpgradeClickEvent");
 		Assert.True(Notice(play, "青龙纹升级成功，当前等级2"));
 		Assert.True(play.Until(() => play.Shows(L3 + "V_UpTattoo(Clone)/TattooLevel  label=\"Lv.2\"") && play.Shows("攻击： [00ff00]30")));
-		Click(play, L3 + "V_UpTattoo(Clone)/HideClickEvent");
-		Click(play, Tip + "HideClickEvent");
-		Open(play, Wear + "EquipsGroup1.AddEquipClickEvent", "EquipName  label=\"白虎纹\"");
-		Click(play, Slot(play, "EquipName", "白虎纹") + "ReplaceClickEvent");
+		play.Click(L3 + "V_UpTattoo(Clone)/HideClickEvent");
+		play.Click(Tip + "HideClickEvent");
+		play.Open(Wear + "EquipsGroup1.AddEquipClickEvent", "EquipName  label=\"白虎纹\"");
+		play.Click(Slot(play, "EquipName", "白虎纹") + "ReplaceClickEvent");
 		Assert.True(play.Until(() => play.Shows(Wear + "EquipsGroup1.OtherBouns  label=\"防御\"")));
 	}
 
@@ -171,11 +154,11 @@ public class BagTests
 	{
 		using var play = InGame();
 		OpenBag(play);
-		Open(play, Bag + "BagMenuClickEvents3", Bag + "TattooExPool  label=\"120\"");
+		play.Open(Bag + "BagMenuClickEvents3", Bag + "TattooExPool  label=\"120\"");
 		Assert.True(play.Until(() => play.Shows("TattooNum  label=\"x2\"")));
-		Open(play, Slot(play, "TattooName", "玄武纹") + "IconClickEvent", Tip + "ActiveBtnClickEvent");
-		Open(play, Tip + "ActiveBtnClickEvent", L3 + "V_ActiveTattoo(Clone)/ItemNeedIcon  sprite=icon_bh");
-		Click(play, L3 + "V_ActiveTattoo(Clone)/ActiveClickEvent");
+		play.Open(Slot(play, "TattooName", "玄武纹") + "IconClickEvent", Tip + "ActiveBtnClickEvent");
+		play.Open(Tip + "ActiveBtnClickEvent", L3 + "V_ActiveTattoo(Clone)/ItemNeedIcon  sprite=icon_bh");
+		play.Click(L3 + "V_ActiveTattoo(Clone)/ActiveClickEvent");
 		Assert.True(Notice(play, "激活成功"));
 		Assert.True(play.Until(() => !play.Shows("TattooName  label=\"白虎纹\"") && play.Shows(Slot(play, "TattooName", "玄武纹") + "TattooLevel  label=\"LV.1\"")));
 	}
@@ -184,14 +167,14 @@ public class BagTests
 	public void TattooBoxSpinsAWheelAndItsShopExchangesPoints()
 	{
 		using var play = InGame();
-		Open(play, Top + "ActivityBtn", "V_ActivityCommon(Clone)/Btns5");
-		Open(play, "UI Root/MainCore/Layer6/V_ActivityCommon(Clone)/Btns5", Box + "TattooTips  label=\"转动获得纹身\"");
+		play.Open(Top + "ActivityBtn", "V_ActivityCommon(Clone)/Btns5");
+		play.Open("UI Root/MainCore/Layer6/V_ActivityCommon(Clone)/Btns5", Box + "TattooTips  label=\"转动获得纹身\"");
 		Assert.True(play.Shows(Box + "CostText  label=\"2000\"") && play.Shows("TattooIconSprite  sprite=icon_zq"));
-		Open(play, Box + "TurnTattoo", Box + "RewardName  label=\"[ff46e7]朱雀纹\"");
-		Open(play, Box + "ExchangeBtn", Shop + "GemPoint  label=\"金币积分:12\"");
-		Open(play, Shop + "GemExchangeTattooEvent", Shop + "GemPoint  label=\"钻石积分:61\"");
-		Open(play, Shop + "TattooListPanel/TattooList(Clone)/ExchangeBtnClick", L4 + "V_ExchangeTattoo(Clone)/Point  label=\"兑换钻石积分：50\"");
-		Click(play, L4 + "V_ExchangeTattoo(Clone)/Confirm");
+		play.Open(Box + "TurnTattoo", Box + "RewardName  label=\"[ff46e7]朱雀纹\"");
+		play.Open(Box + "ExchangeBtn", Shop + "GemPoint  label=\"金币积分:12\"");
+		play.Open(Shop + "GemExchangeTattooEvent", Shop + "GemPoint  label=\"钻石积分:61\"");
+		play.Open(Shop + "TattooListPanel/TattooList(Clone)/ExchangeBtnClick", L4 + "V_ExchangeTattoo(Clone)/Point  label=\"兑换钻石积分：50\"");
+		play.Click(L4 + "V_ExchangeTattoo(Clone)/Confirm");
 		Assert.True(Notice(play, "兑换成功"));
 		Assert.True(play.Until(() => play.Shows(Shop + "GemPoint  label=\"钻石积分:10\"")));
 	}
@@ -201,17 +184,17 @@ public class BagTests
 	{
 		using var play = InGame(replies: p => p.Reply("10_9", "{\"Code\":\"10_9\",\"ServerData\":{\"code\":0,\"content\":{\"herotattoo\":[{\"heroId\":\"h1\",\"places\":[{\"location\":0,\"tattoo\":{\"sampleId\":\"tt:ql1\",\"exp\":40}}]}],\"backpack\":{\"expPool\":0},\"changed\":{\"tattoos\":[]}}}}"));
 		HeroTattoos(play);
-		Open(play, Wear + "EquipsGroup0.EquipIconClickEvent", Tip + "UpgradeBtnEvent");
-		Open(play, Tip + "UpgradeBtnEvent", L3 + "V_UpTattoo(Clone)/UpgradeClickEvent");
-		Click(play, L3 + "V_UpTattoo(Clone)/UpgradeClickEvent");
+		play.Open(Wear + "EquipsGroup0.EquipIconClickEvent", Tip + "UpgradeBtnEvent");
+		play.Open(Tip + "UpgradeBtnEvent", L3 + "V_UpTattoo(Clone)/UpgradeClickEvent");
+		play.Click(L3 + "V_UpTattoo(Clone)/UpgradeClickEvent");
 		Assert.True(Notice(play, "经验池为空，无法升级"));
-		Open(play, Top + "ActivityBtn", "V_ActivityCommon(Clone)/Btns5");
-		Open(play, "UI Root/MainCore/Layer6/V_ActivityCommon(Clone)/Btns5", Box + "TurnTattoo");
-		Click(play, Box + "NumBtn1");
-		Click(play, Box + "TurnTattoo");
+		play.Open(Top + "ActivityBtn", "V_ActivityCommon(Clone)/Btns5");
+		play.Open("UI Root/MainCore/Layer6/V_ActivityCommon(Clone)/Btns5", Box + "TurnTattoo");
+		play.Click(Box + "NumBtn1");
+		play.Click(Box + "TurnTattoo");
 		Assert.True(Notice(play, "Vip3及以上才能一次转动10次"));
-		Open(play, Box + "ExchangeBtn", Shop + "TattooListPanel/TattooList(Clone)/CostGem  label=\"金币积分：30\"");
-		Click(play, Shop + "TattooListPanel/TattooList(Clone)/ExchangeBtnClick");
+		play.Open(Box + "ExchangeBtn", Shop + "TattooListPanel/TattooList(Clone)/CostGem  label=\"金币积分：30\"");
+		play.Click(Shop + "TattooListPanel/TattooList(Clone)/ExchangeBtnClick");
 		Assert.True(Notice(play, "兑换纹身所需积分不足"));
 	}
 
@@ -220,15 +203,15 @@ public class BagTests
 	{
 		using var play = InGame();
 		OpenBag(play);
-		Open(play, Bag + "BagMenuClickEvents4", Bag + "GemBagCapacity  label=\"2/144\"");
-		Click(play, Bag + "GemSellGoodsClickEvent");
-		Click(play, Slot(play, "GemName", "翠石") + "SelectGemClickEvent");
-		Click(play, Bag + "GemSellGoodsClickEvent");
+		play.Open(Bag + "BagMenuClickEvents4", Bag + "GemBagCapacity  label=\"2/144\"");
+		play.Click(Bag + "GemSellGoodsClickEvent");
+		play.Click(Slot(play, "GemName", "翠石") + "SelectGemClickEvent");
+		play.Click(Bag + "GemSellGoodsClickEvent");
 		Assert.True(Notice(play, "出售成功"));
 		Assert.True(play.Until(() => play.Shows(Bag + "GemBagCapacity  label=\"1/144\"") && play.Shows(Bag + "CopperValue  label=\"5080\"")));
 		GemPanel(play);
-		Open(play, Gems + "BlueCircleClickEvent", L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/GemName  label=\"青玉\"");
-		Click(play, L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/FillInBtnClickEvent");
+		play.Open(Gems + "BlueCircleClickEvent", L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/GemName  label=\"青玉\"");
+		play.Click(L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/FillInBtnClickEvent");
 		Assert.True(Notice(play, "镶嵌成功"));
 		Assert.True(play.Until(() => play.Shows(Gems + "LabelBlue  label=\"攻*18\"")));
 	}
@@ -238,12 +221,12 @@ public class BagTests
 	{
 		using var play = InGame();
 		GemPanel(play);
-		Open(play, Gems + "XilianGreenGemBtnClickEvent", Wash + "GemBouns  label=\"防*21\"");
+		play.Open(Gems + "XilianGreenGemBtnClickEvent", Wash + "GemBouns  label=\"防*21\"");
 		Assert.True(play.Shows(Wash + "WashCost  label=\"[ffff00]消耗金币：[ffffff]8\""));
-		Click(play, Wash + "WashBtnClickEvent");
+		play.Click(Wash + "WashBtnClickEvent");
 		Assert.True(play.Until(() => play.Shows(Wash + "GemBouns  label=\"防*27\"") && play.Shows(Wash + "AnimationNums2  label=\"10\"")));
-		Open(play, Wash + "RuneTogglesEvent1", Wash + "GemWashScope  label=\"[ffff00]洗炼范围：[ff0000][2,5]\"");
-		Click(play, Wash + "WashBtnClickEvent");
+		play.Open(Wash + "RuneTogglesEvent1", Wash + "GemWashScope  label=\"[ffff00]洗炼范围：[ff0000][2,5]\"");
+		play.Click(Wash + "WashBtnClickEvent");
 		Assert.True(Notice(play, "锁定符数量不足"));
 	}
 
@@ -252,12 +235,12 @@ public class BagTests
 	{
 		using var play = InGame();
 		GemPanel(play);
-		Open(play, Gems + "TianmingBtnClickEvent", Condense + "ExpPercent  label=\"60/100\"");
+		play.Open(Gems + "TianmingBtnClickEvent", Condense + "ExpPercent  label=\"60/100\"");
 		Assert.True(play.Shows(Condense + "CurrentPill  label=\"5\"") && play.Shows(Condense + "Level  label=\"当前凝练等级：0级\""));
-		Click(play, Condense + "Plus");
-		Click(play, Condense + "Plus");
-		Click(play, Condense + "Plus");
-		Click(play, Condense + "Condense");
+		play.Click(Condense + "Plus");
+		play.Click(Condense + "Plus");
+		play.Click(Condense + "Plus");
+		play.Click(Condense + "Condense");
 		Assert.True(play.Until(() => play.Shows(Condense + "Level  label=\"当前凝练等级：1级\"") && play.Shows(Condense + "CurrentPill  label=\"2\"")));
 		Assert.True(play.Shows(Condense + "CurrentProperty  label=\"当前等级：宝石属性效果+1%\""));
 	}
@@ -267,14 +250,14 @@ public class BagTests
 	{
 		using var play = InGame();
 		OpenBag(play);
-		Open(play, Bag + "BagMenuClickEvents4", Bag + "GemBagCapacity");
-		Click(play, Bag + "GemSellGoodsClickEvent");
-		Click(play, Bag + "GemSellGoodsClickEvent");
+		play.Open(Bag + "BagMenuClickEvents4", Bag + "GemBagCapacity");
+		play.Click(Bag + "GemSellGoodsClickEvent");
+		play.Click(Bag + "GemSellGoodsClickEvent");
 		Assert.True(Notice(play, "请先选择要出售的物品"));
 		GemPanel(play);
-		Open(play, Gems + "TianmingBtnClickEvent", Condense + "CurrentPill  label=\"5\"");
+		play.Open(Gems + "TianmingBtnClickEvent", Condense + "CurrentPill  label=\"5\"");
 		play.Commands.Type(Condense + "UsedPillInput", "9");
-		Click(play, Condense + "Condense");
+		play.Click(Condense + "Condense");
 		Assert.True(Notice(play, "使用的凝练丹数量大于拥有的数量，请重新输入！"));
 	}
 
@@ -282,16 +265,16 @@ public class BagTests
 	public void FruitsInheritThroughTheConfirmTipsAndUpgrade()
 	{
 		using var play = InGame();
-		Open(play, Top + "SobriquetBtn", Fruit + "SelectedFruitName  label=\"勇武果\"");
+		play.Open(Top + "SobriquetBtn", Fruit + "SelectedFruitName  label=\"勇武果\"");
 		Assert.True(play.Shows(Slot(play, "FruitName", "坚韧果") + "FruitLevel  label=\"Lv.1\"") && play.Shows(Fruit + "GetCondition  label=\"[00ff00]【1/1】已完成\""));
-		Open(play, Fruit + "InheritBtnClickEvent", Inherit + "Fruitname  label=\"勇武果\"");
-		Open(play, Inherit + "ShowAcceptInheritFruit/InheritFruitItem(Clone)#2/ClickEvent", Inherit + "InheritName  label=\"坚韧果\"");
-		Open(play, Inherit + "InheritBtnClickEvent", "V_FruitInheritConfirmTips(Clone)/Exp  label=\"[ffffff]传承经验值为[00ff00]75[ffffff]点，确定传承吗?\"");
-		Click(play, L4 + "V_FruitInheritConfirmTips(Clone)/OkBtnClickEvent");
+		play.Open(Fruit + "InheritBtnClickEvent", Inherit + "Fruitname  label=\"勇武果\"");
+		play.Open(Inherit + "ShowAcceptInheritFruit/InheritFruitItem(Clone)#2/ClickEvent", Inherit + "InheritName  label=\"坚韧果\"");
+		play.Open(Inherit + "InheritBtnClickEvent", "V_FruitInheritConfirmTips(Clone)/Exp  label=\"[ffffff]传承经验值为[00ff00]75[ffffff]点，确定传承吗?\"");
+		play.Click(L4 + "V_FruitInheritConfirmTips(Clone)/OkBtnClickEvent");
 		Assert.True(Notice(play, "传承成功"));
 		Assert.True(play.Until(() => play.Shows(Slot(play, "FruitName", "坚韧果") + "FruitLevel  label=\"Lv.2\"") && play.Shows(Slot(play, "FruitName", "勇武果") + "FruitLevel  label=\"Lv.1\"")));
-		Open(play, Fruit + "UpgradeBtnClickEvent", L4 + "V_FruitUpgrade(Clone)/SelectedFruitLevel2");
-		Click(play, L4 + "V_FruitUpgrade(Clone)/UpgradeBtnClickEvent");
+		play.Open(Fruit + "UpgradeBtnClickEvent", L4 + "V_FruitUpgrade(Clone)/SelectedFruitLevel2");
+		play.Click(L4 + "V_FruitUpgrade(Clone)/UpgradeBtnClickEvent");
 		Assert.True(Notice(play, "升级成功"));
 		Assert.True(play.Until(() => play.Shows(Slot(play, "FruitName", "勇武果") + "FruitLevel  label=\"Lv.3\"")));
 	}
@@ -300,9 +283,9 @@ public class BagTests
 	public void FruitsRefuseInheritingIntoTheSameFruit()
 	{
 		using var play = InGame();
-		Open(play, Top + "SobriquetBtn", Fruit + "SelectedFruitName  label=\"勇武果\"");
-		Open(play, Fruit + "InheritBtnClickEvent", Inherit + "InheritName  label=\"勇武果\"");
-		Click(play, Inherit + "InheritBtnClickEvent");
+		play.Open(Top + "SobriquetBtn", Fruit + "SelectedFruitName  label=\"勇武果\"");
+		play.Open(Fruit + "InheritBtnClickEvent", Inherit + "InheritName  label=\"勇武果\"");
+		play.Click(Inherit + "InheritBtnClickEvent");
 		Assert.True(Notice(play, "不能传承给同一个果实"));
 	}
 
@@ -310,10 +293,10 @@ public class BagTests
 	public void SoulChangeTakesTheShownSoul()
 	{
 		using var play = InGame();
-		Open(play, Top + "SoulChangeBtn", Soul + "Condition  label=\"[00ff00]等级达到30级（已达成）\"");
+		play.Open(Top + "SoulChangeBtn", Soul + "Condition  label=\"[00ff00]等级达到30级（已达成）\"");
 		int power = int.Parse(play.TopBar("PowerText"));
 		Assert.True(play.Shows(Soul + "Adds1  label=\"攻击+5\""));
-		Click(play, Soul + "ChangeBtn");
+		play.Click(Soul + "ChangeBtn");
 		Assert.True(play.Until(() => int.Parse(play.TopBar("PowerText")) > power));
 	}
 
@@ -321,11 +304,11 @@ public class BagTests
 	public void SoulChangeKeepsTheButtonGreyForUnmetConditions()
 	{
 		using var play = InGame();
-		Open(play, Top + "SoulChangeBtn", Soul + "Condition");
+		play.Open(Top + "SoulChangeBtn", Soul + "Condition");
 		int power = int.Parse(play.TopBar("PowerText"));
 		play.Reply("54_1", "{\"Code\":\"54_1\",\"ServerData\":{\"code\":-1,\"content\":{\"souldId\":\"XUANWU\",\"souls\":{\"LEVEL\":1},\"condistions\":[{\"type\":\"LEVEL\",\"complete\":30}]}}}");
-		Open(play, Soul + "SetGrey/ButtonList2", Soul + "Condition  label=\"[ffffff]等级达到30级(1/30)\"");
-		Click(play, Soul + "ChangeBtn");
+		play.Open(Soul + "SetGrey/ButtonList2", Soul + "Condition  label=\"[ffffff]等级达到30级(1/30)\"");
+		play.Click(Soul + "ChangeBtn");
 		play.Commands.Wait(1);
 		Assert.Equal(power, int.Parse(play.TopBar("PowerText")));
 	}
@@ -337,7 +320,7 @@ public class BagTests
 		string source = "UI Root/MainCore/Layer5#2/V_MagicSource(Clone)/";
 		HeroInfoMenu(play, 2, source + "CurrentProperty  label=\"攻击+20\"");
 		Assert.True(play.Shows(source + "ExpLine  label=\"10/300\"") && play.Shows(source + "CurrentLevel  label=\"Lv.2\""));
-		Open(play, source + "FruitBtn3Click", source + "CurrentProperty  label=\"生命+10\"");
+		play.Open(source + "FruitBtn3Click", source + "CurrentProperty  label=\"生命+10\"");
 		Assert.True(play.Shows(source + "FruitType  label=\"生命果实\""));
 		Assert.True(play.Shows(source + "ExpLine  label=\"30/200\""));
 	}
@@ -349,12 +332,12 @@ public class BagTests
 		string strength = "UI Root/MainCore/Layer5#2/V_MagicStrength(Clone)/";
 		HeroInfoMenu(play, 3, strength + "ExpPercent  label=\"80/100\"");
 		Assert.True(play.Shows(strength + "CurrentPill  label=\"4\"") && play.Shows(strength + "Level  label=\"魔力强化等级：0级\""));
-		Click(play, strength + "Strength");
+		play.Click(strength + "Strength");
 		play.Commands.Wait(1);
 		Assert.True(play.Shows(strength + "Level  label=\"魔力强化等级：0级\""));
-		Click(play, strength + "Plus");
-		Click(play, strength + "Plus");
-		Click(play, strength + "Strength");
+		play.Click(strength + "Plus");
+		play.Click(strength + "Plus");
+		play.Click(strength + "Strength");
 		Assert.True(play.Until(() => play.Shows(strength + "Level  label=\"魔力强化等级：1级\"") && play.Shows(strength + "CurrentPill  label=\"2\"")));
 		Assert.True(play.Shows(strength + "CurrentProperty  label=\"当前等级：魔力效果+5\""));
 	}

@@ -14,27 +14,6 @@ public class HeroTests
 	const string Heroes = "UI Root/MainCore/Layer5#2/V_GatherHero(Clone)/HeroGroupMenu0/", Prepare = "UI Root/MainCore/Layer4#2/V_BattlePrepare(Clone)/";
 	const string Fight = "UI Root/MainCore/Layer5#2/", Lineup = "UI Root/MainCore/Layer3#2/V_Lineup(Clone)/";
 
-	static string Shipped(string code) => File.ReadAllText(Path.Combine(Play.Root, "stubs/Server/replies", code + ".json"));
-
-	static bool Label(Play play, string path, string text) => play.Shows(path + "  label=\"" + text + "\"");
-
-	static bool Idle() => HxMessageManager.instance().isCanRequestQueue;
-
-	/// <summary>Clicks a button once it is on screen, started (a frame later) and the replies are in.</summary>
-	static void Click(Play play, string button)
-	{
-		Assert.True(play.Until(() => play.Line(button) != null && Idle()), button);
-		play.Commands.Wait(0.1f);
-		play.Commands.Click(button);
-	}
-
-	/// <summary>Clicks a button and waits for what it brings on screen.</summary>
-	static void Open(Play play, string button, string shows)
-	{
-		Click(play, button);
-		Assert.True(play.Until(() => play.Shows(shows) && Idle()), shows);
-	}
-
 	static Play InGame(string replyCode = null, string reply = null)
 	{
 		var play = new Play();
@@ -46,22 +25,22 @@ public class HeroTests
 	/// <summary>The recruit screen from the top bar, then the detail of its n-th hero (1 关羽, 2 张飞, 3 赵云).</summary>
 	static void RecruitHero(Play play, int n)
 	{
-		Open(play, Top + "CardBtn", "HeroItemView(Clone)#3/HeroName  label=\"[00c8ff]赵云\"");
-		Open(play, Heroes + "HeroItemView(Clone)" + (n > 1 ? "#" + n : "") + "/IconClickEvent", Info + "HeroNameLabel");
+		play.Open(Top + "CardBtn", "HeroItemView(Clone)#3/HeroName  label=\"[00c8ff]赵云\"");
+		play.Open(Heroes + "HeroItemView(Clone)" + (n > 1 ? "#" + n : "") + "/IconClickEvent", Info + "HeroNameLabel");
 	}
 
 	[Fact]
 	public void HeroScreenShowsTheHeroAndItsDollAndUpStarsIt()
 	{
 		using var play = InGame();
-		Open(play, Menu + "PeopleProoertyBtn", Panel + "AttackValue  label=\"173\"");
-		Assert.True(Label(play, Panel + "HeroName", "勇者") && Label(play, Panel + "HPValue", "866"));
-		Open(play, Panel + "HeroInfoClickEvent", Info + "Skill1Name  label=\"破军\"");
+		play.Open(Menu + "PeopleProoertyBtn", Panel + "AttackValue  label=\"173\"");
+		Assert.True(play.Label(Panel + "HeroName", "勇者") && play.Label(Panel + "HPValue", "866"));
+		play.Open(Panel + "HeroInfoClickEvent", Info + "Skill1Name  label=\"破军\"");
 		Assert.NotNull(GameObject.Find("model_hero101(Clone)").GetComponent<V_PeopleDoll>());
-		Open(play, Info + "BtnMenus1.BtnClickEvent", Star + "UseStoneNum  label=\"4/4\"");
-		Open(play, Star + "UpStarClickEvent", "label=\"[ffff00]升星成功，激活觉醒技能\"");
-		Assert.True(play.Until(() => Label(play, Star + "SkillName", "觉醒")));
-		Click(play, Star + "UpStarSuccessConfirmClickEvent");
+		play.Open(Info + "BtnMenus1.BtnClickEvent", Star + "UseStoneNum  label=\"4/4\"");
+		play.Open(Star + "UpStarClickEvent", "label=\"[ffff00]升星成功，激活觉醒技能\"");
+		Assert.True(play.Until(() => play.Label(Star + "SkillName", "觉醒")));
+		play.Click(Star + "UpStarSuccessConfirmClickEvent");
 		Assert.True(play.Until(() => play.Shows(Info + "Stars1  sprite=b_0002_bigstar")));
 	}
 
@@ -69,30 +48,30 @@ public class HeroTests
 	public void HeroScreenRaisesQualityWearsEquipmentAndTakesAHero()
 	{
 		using var play = InGame();
-		Open(play, Menu + "PeopleProoertyBtn", Panel + "DefenseValue  label=\"181\"");
-		Open(play, Panel + "HeroInfoClickEvent", Info + "BtnMenus0.BtnClickEvent");
+		play.Open(Menu + "PeopleProoertyBtn", Panel + "DefenseValue  label=\"181\"");
+		play.Open(Panel + "HeroInfoClickEvent", Info + "BtnMenus0.BtnClickEvent");
 		string quality = "UI Root/MainCore/Layer4#2/V_UpQualityContainer(Clone)/";
-		Open(play, Info + "BtnMenus0.BtnClickEvent", quality + "MedicineNum  label=\"2/1\"");
-		Open(play, quality + "UpgradeClickEvent", "label=\"[ffff00]资质提升成功，当前资质22!\"");
-		Assert.True(Label(play, quality + "HeroQuality", "22") && Label(play, quality + "MedicineNum", "1/1"));
+		play.Open(Info + "BtnMenus0.BtnClickEvent", quality + "MedicineNum  label=\"2/1\"");
+		play.Open(quality + "UpgradeClickEvent", "label=\"[ffff00]资质提升成功，当前资质22!\"");
+		Assert.True(play.Label(quality + "HeroQuality", "22") && play.Label(quality + "MedicineNum", "1/1"));
 		play.Commands.Click(quality + "HideClickEvent");
 		play.Commands.Click(Info + "HeroInfoHideClickEvent");
 		string change = "UI Root/MainCore/Layer4#2/V_ChangeEquipContainer(Clone)/EquipItemGroupObj/EquipItem(Clone)/";
-		Open(play, Panel + "EquipsGroup1.AddEquipClickEvent", change + "EquipName  label=\"铁剑\"");
-		Open(play, change + "ReplaceClickEvent", Panel + "AttackValue  label=\"208\"");
-		Open(play, Icons + "HeroHead1.AddHeroClickEvent2", "HeroHeadBmpSprite  sprite=head_hero1");
+		play.Open(Panel + "EquipsGroup1.AddEquipClickEvent", change + "EquipName  label=\"铁剑\"");
+		play.Open(change + "ReplaceClickEvent", Panel + "AttackValue  label=\"208\"");
+		play.Open(Icons + "HeroHead1.AddHeroClickEvent2", "HeroHeadBmpSprite  sprite=head_hero1");
 		string hero = play.Screen().Find(l => l.Contains("V_ChangeHeroContainer") && l.EndsWith("sprite=head_hero1")).Split("  ")[0];
-		Open(play, hero.Replace("HeroHeadBmpSprite", "ReplaceClickEvent"), Panel + "HeroName  label=\"关羽\"");
+		play.Open(hero.Replace("HeroHeadBmpSprite", "ReplaceClickEvent"), Panel + "HeroName  label=\"关羽\"");
 		Assert.True(play.Shows(Icons + "HeroHead1.HeroHeadBmpSprite  sprite=head_hero1"));
 	}
 
 	[Fact]
 	public void UpStarAtTheMaximumStarGivesTheNotice()
 	{
-		using var play = InGame("2_4", Shipped("2_4").Replace("\"hero101\",\"playerId\":10001,\"star\":1", "\"hero101\",\"playerId\":10001,\"star\":3"));
-		Open(play, Menu + "PeopleProoertyBtn", Panel + "HeroInfoClickEvent");
-		Open(play, Panel + "HeroInfoClickEvent", Info + "Stars2  sprite=b_0002_bigstar");
-		Open(play, Info + "BtnMenus1.BtnClickEvent", "label=\"[ffff00]伙伴星阶已提升到最大！\"");
+		using var play = InGame("2_4", Play.Shipped("2_4").Replace("\"hero101\",\"playerId\":10001,\"star\":1", "\"hero101\",\"playerId\":10001,\"star\":3"));
+		play.Open(Menu + "PeopleProoertyBtn", Panel + "HeroInfoClickEvent");
+		play.Open(Panel + "HeroInfoClickEvent", Info + "Stars2  sprite=b_0002_bigstar");
+		play.Open(Info + "BtnMenus1.BtnClickEvent", "label=\"[ffff00]伙伴星阶已提升到最大！\"");
 		Assert.Null(play.Line("V_UpStarContainer(Clone)/UpStarClickEvent"));
 	}
 
@@ -100,12 +79,12 @@ public class HeroTests
 	public void StrengthenRefinesTheWornArmourAndStartsItsCooldown()
 	{
 		using var play = InGame();
-		Open(play, Menu + "PeopleProoertyBtn", Panel + "EquipsGroup3.EquipStrengthenLabel  label=\"[00ff00]+2\"");
-		Open(play, Panel + "EquipsGroup3.EquipIconClickEvent", "V_EquipInfoContainer(Clone)/EquipName  label=\"布甲\"");
+		play.Open(Menu + "PeopleProoertyBtn", Panel + "EquipsGroup3.EquipStrengthenLabel  label=\"[00ff00]+2\"");
+		play.Open(Panel + "EquipsGroup3.EquipIconClickEvent", "V_EquipInfoContainer(Clone)/EquipName  label=\"布甲\"");
 		string refine = "UI Root/MainCore/Layer4#2/V_EquipStrengthen(Clone)/";
-		Open(play, "UI Root/MainCore/Layer4#2/V_EquipInfoContainer(Clone)/StrengthenClickEvent", refine + "StrengthenLevel2  label=\"+2\"");
+		play.Open("UI Root/MainCore/Layer4#2/V_EquipInfoContainer(Clone)/StrengthenClickEvent", refine + "StrengthenLevel2  label=\"+2\"");
 		Assert.EndsWith("[FFFF00]+80\"", play.Line(refine + "NextLevelProperty"));
-		Open(play, refine + "OneTimesClickEvent", refine + "StrengthenLevel2  label=\"+3\"");
+		play.Open(refine + "OneTimesClickEvent", refine + "StrengthenLevel2  label=\"+3\"");
 		Assert.EndsWith("[FFFF00]+80\"", play.Line(refine + "CurrentLevelProperty"));
 		Assert.True(play.Until(() => play.Shows(refine + "CoolingTime  label=\"[ff0000]冷却时间：[ffffff]00:00:5")));
 	}
@@ -115,9 +94,9 @@ public class HeroTests
 	{
 		using var play = InGame();
 		RecruitHero(play, 2);
-		Assert.True(Label(play, Info + "HeroNameLabel", "张飞") && Label(play, Info + "NeedGest", "10"));
-		Open(play, Info + "BuyHeroClickEvent", "V_BuyHero(Clone)/DesHeroName  label=\"[ffffff]购买【[00c8ff]张飞[ffffff]】需要消耗[00ff00]10[ffffff]声望\"");
-		Open(play, "UI Root/MainCore/Layer3#2/V_BuyHero(Clone)/BuyClickEvent", "BuysuccessItem(Clone)/HeroName  label=\"[00c8ff]【张飞】\"");
+		Assert.True(play.Label(Info + "HeroNameLabel", "张飞") && play.Label(Info + "NeedGest", "10"));
+		play.Open(Info + "BuyHeroClickEvent", "V_BuyHero(Clone)/DesHeroName  label=\"[ffffff]购买【[00c8ff]张飞[ffffff]】需要消耗[00ff00]10[ffffff]声望\"");
+		play.Open("UI Root/MainCore/Layer3#2/V_BuyHero(Clone)/BuyClickEvent", "BuysuccessItem(Clone)/HeroName  label=\"[00c8ff]【张飞】\"");
 	}
 
 	[Fact]
@@ -125,30 +104,30 @@ public class HeroTests
 	{
 		using var play = InGame();
 		RecruitHero(play, 1);
-		Open(play, Info + "BtnMenus1.BtnClickEvent", Prepare + "EnemyLineupObj1/en:p1/Name  label=\"[00ff00]海盗喽啰\"");
-		Assert.True(Label(play, Prepare + "UserLineupObj1/h1/Name", "[00ff00]勇者") && Label(play, Prepare + "EnemyPower", "215"));
-		Open(play, Prepare + "FightBtn", "V_GatherHeroAnim(Clone)/WinPanel.EnemyName  label=\"[00c8ff]关羽\"");
-		Assert.True(play.Until(() => Label(play, "V_GatherHeroSuccess(Clone)/HeroNickName", "[00c8ff]【武圣*关羽】"), 20));
+		play.Open(Info + "BtnMenus1.BtnClickEvent", Prepare + "EnemyLineupObj1/en:p1/Name  label=\"[00ff00]海盗喽啰\"");
+		Assert.True(play.Label(Prepare + "UserLineupObj1/h1/Name", "[00ff00]勇者") && play.Label(Prepare + "EnemyPower", "215"));
+		play.Open(Prepare + "FightBtn", "V_GatherHeroAnim(Clone)/WinPanel.EnemyName  label=\"[00c8ff]关羽\"");
+		Assert.True(play.Until(() => play.Label("V_GatherHeroSuccess(Clone)/HeroNickName", "[00c8ff]【武圣*关羽】"), 20));
 	}
 
 	[Fact]
 	public void LineupShowsTheServersLineupAndSavesIt()
 	{
-		using var play = InGame("4_105", Shipped("4_105").Replace("\\\"site\\\":1", "\\\"site\\\":4"));
-		Open(play, Menu + "PeopleProoertyBtn", Icons + "BattleArrayClickEvent");
-		Open(play, Icons + "BattleArrayClickEvent", Lineup + "HeroLineupObj1/h1/Name  label=\"[00ff00]勇者\"");
-		Click(play, Lineup + "CloseBtn");
-		Assert.True(play.Until(() => play.Line("V_Lineup(Clone)/CloseBtn") == null && Idle()));
-		Open(play, Icons + "BattleArrayClickEvent", Lineup + "HeroLineupObj4/h1/Name  label=\"[00ff00]勇者\"");
+		using var play = InGame("4_105", Play.Shipped("4_105").Replace("\\\"site\\\":1", "\\\"site\\\":4"));
+		play.Open(Menu + "PeopleProoertyBtn", Icons + "BattleArrayClickEvent");
+		play.Open(Icons + "BattleArrayClickEvent", Lineup + "HeroLineupObj1/h1/Name  label=\"[00ff00]勇者\"");
+		play.Click(Lineup + "CloseBtn");
+		Assert.True(play.Until(() => play.Line("V_Lineup(Clone)/CloseBtn") == null && Play.Idle()));
+		play.Open(Icons + "BattleArrayClickEvent", Lineup + "HeroLineupObj4/h1/Name  label=\"[00ff00]勇者\"");
 	}
 
 	/// <summary>From the recruit screen: 赵云's strengthen challenge, the battle prepare screen and its confirm.</summary>
 	static void StartStrengthenFight(Play play)
 	{
 		RecruitHero(play, 3);
-		Open(play, Info + "BtnMenus0.BtnClickEvent", Prepare + "EnemyLineupObj1/en:p1/HeadMap  sprite=head_1");
-		Click(play, Prepare + "FightBtn");
-		Open(play, Prepare + "StrengthFightTipsBtn", Fight + "V_FightSkipBtn(Clone)/SkipBtn");
+		play.Open(Info + "BtnMenus0.BtnClickEvent", Prepare + "EnemyLineupObj1/en:p1/HeadMap  sprite=head_1");
+		play.Click(Prepare + "FightBtn");
+		play.Open(Prepare + "StrengthFightTipsBtn", Fight + "V_FightSkipBtn(Clone)/SkipBtn");
 	}
 
 	[Fact]
@@ -156,20 +135,20 @@ public class HeroTests
 	{
 		using var play = InGame();
 		StartStrengthenFight(play);
-		Open(play, Fight + "V_FightSpeed2xBtn(Clone)/SpeedBtn", "SpeedBtnSprite  sprite=bu_0001_x2-2");
-		Assert.True(play.Until(() => play.Shows("V_Puppet2DInfo(Clone)/Name  label=\"[00ff00]海盗喽啰\"") && Label(play, "V_Fight(Clone)/RoundText", "Round: 1")));
-		Open(play, Fight + "V_FightSkipBtn(Clone)/SkipBtn", "label=\"[ffff00]使用跳过卷，跳过战斗\"");
-		Open(play, "UI Root/MainCore/Layer3#2/V_You_WIN(Clone)/CloseBtn", "StrengthenHeroSuccessItem(Clone)/HeroName  label=\"强化伙伴【[00c8ff]赵云[ffffff]】挑战成功。\"");
+		play.Open(Fight + "V_FightSpeed2xBtn(Clone)/SpeedBtn", "SpeedBtnSprite  sprite=bu_0001_x2-2");
+		Assert.True(play.Until(() => play.Shows("V_Puppet2DInfo(Clone)/Name  label=\"[00ff00]海盗喽啰\"") && play.Label("V_Fight(Clone)/RoundText", "Round: 1")));
+		play.Open(Fight + "V_FightSkipBtn(Clone)/SkipBtn", "label=\"[ffff00]使用跳过卷，跳过战斗\"");
+		play.Open("UI Root/MainCore/Layer3#2/V_You_WIN(Clone)/CloseBtn", "StrengthenHeroSuccessItem(Clone)/HeroName  label=\"强化伙伴【[00c8ff]赵云[ffffff]】挑战成功。\"");
 	}
 
 	[Fact]
 	public void SkipWithoutAScrollGivesTheNoticeAndTheFightPlaysOn()
 	{
-		using var play = InGame("5_1", Shipped("5_1").Replace(",{\"id\":\"g4\",\"sampleId\":\"it:3\",\"count\":2}", ""));
+		using var play = InGame("5_1", Play.Shipped("5_1").Replace(",{\"id\":\"g4\",\"sampleId\":\"it:3\",\"count\":2}", ""));
 		StartStrengthenFight(play);
-		Assert.True(play.Until(() => Label(play, "V_Fight(Clone)/RoundText", "Round: 1")));
-		Open(play, Fight + "V_FightSkipBtn(Clone)/SkipBtn", "label=\"[ffff00]没有跳过卷，不能跳过战斗\"");
-		Assert.True(play.Until(() => Label(play, "V_Fight(Clone)/RoundText", "Round: 2")));
+		Assert.True(play.Until(() => play.Label("V_Fight(Clone)/RoundText", "Round: 1")));
+		play.Open(Fight + "V_FightSkipBtn(Clone)/SkipBtn", "label=\"[ffff00]没有跳过卷，不能跳过战斗\"");
+		Assert.True(play.Until(() => play.Label("V_Fight(Clone)/RoundText", "Round: 2")));
 		Assert.True(play.Until(() => play.Line("V_You_WIN(Clone)/CloseBtn") != null));
 	}
 }

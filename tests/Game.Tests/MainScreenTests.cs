@@ -10,12 +10,6 @@ public class MainScreenTests
 	const string Top = "UI Root/MainCore/Layer7/V_MainSceneTopInfo(Clone)/", Menu = "UI Root/MainCore/Layer7/V_GameMenu(Clone)/";
 	const string Setting = "UI Root/MainCore/Layer5#2/V_SettingPage(Clone)/", Done = "UI Root/MainCore/Layer6/V_MissionCompleteEffect(Clone)/";
 
-	static void Push(Play play, string json) => play.Server.Push("recal_form_server|" + Uri.EscapeDataString(json));
-
-	static string Shipped(string code) => File.ReadAllText(Path.Combine(Play.Root, "stubs/Server/replies", code + ".json"));
-
-	static bool Label(Play play, string path, string text) => play.Shows(path + "  label=\"" + text + "\"");
-
 	/// <summary>Logs in and waits for the end of the game's start (the login burst answered).</summary>
 	static void InGame(Play play)
 	{
@@ -33,8 +27,8 @@ public class MainScreenTests
 	/// <summary>The task the shipped 9_1 gives is done (push 9_-1): its hint comes up on the main screen.</summary>
 	static void TaskDone(Play play)
 	{
-		Push(play, "{\"Code\":\"9_-1\",\"ServerData\":[{\"id\":1,\"state\":\"COMPLETE\",\"content\":{}}]}");
-		Assert.True(play.Until(() => Label(play, "V_MissionCompleteEffect(Clone)/MissionName", "扬帆起航")));
+		play.Push("{\"Code\":\"9_-1\",\"ServerData\":[{\"id\":1,\"state\":\"COMPLETE\",\"content\":{}}]}");
+		Assert.True(play.Until(() => play.Label("V_MissionCompleteEffect(Clone)/MissionName", "扬帆起航")));
 		play.Commands.Click(Done + "ReciveBtn");
 	}
 
@@ -53,12 +47,12 @@ public class MainScreenTests
 			Assert.True(play.Until(() => !play.Shows(view + "(Clone)/")), button);
 		}
 		play.Commands.Click(Top + "BuyHpBtn");
-		Assert.True(play.Until(() => Label(play, "V_BuyHP(Clone)/GoldPrice", "10")));
+		Assert.True(play.Until(() => play.Label("V_BuyHP(Clone)/GoldPrice", "10")));
 		ClickNew(play, "UI Root/MainCore/Layer3#2/V_BuyHP(Clone)/BuyClickEvent");
 		Assert.True(play.Until(() => play.TopBar("HpText") == "1000"));
 		Assert.Equal("90", play.TopBar("GoldText"));
 		Assert.True(play.Until(() => play.Shows("购买成功")));
-		Push(play, "{\"Code\":\"7_-3\",\"ServerData\":{\"id\":2,\"channel\":1,\"content\":{\"notice\":\"服务器将于今晚维护\"}}}");
+		play.Push("{\"Code\":\"7_-3\",\"ServerData\":{\"id\":2,\"channel\":1,\"content\":{\"notice\":\"服务器将于今晚维护\"}}}");
 		Assert.True(play.Until(() => play.Shows("V_SystemNotice(Clone)/FlyNoticeText  label=\"【系统】[ffffff]服务器将于今晚维护\"")));
 	}
 
@@ -66,12 +60,12 @@ public class MainScreenTests
 	public void BuyingStaminaWithTooFewDiamondsGivesTheNotice()
 	{
 		using var play = new Play();
-		play.Reply("15_1", Shipped("15_1").Replace("\"vipLevel\":0", "\"vipLevel\":2"));
+		play.Reply("15_1", Play.Shipped("15_1").Replace("\"vipLevel\":0", "\"vipLevel\":2"));
 		play.Reply("4_204", "{\"Code\":\"4_204\",\"ServerData\":{\"code\":-1,\"content\":{}}}");
 		InGame(play);
 		Assert.True(play.Until(() => play.TopBar("VipText") == "VIP2"));
 		play.Commands.Click(Top + "BuyStaminaBtn");
-		Assert.True(play.Until(() => Label(play, "V_BuyStamina(Clone)/Des", "[ffffff]是否花费[00ff00]10钻石购买20点耐力")));
+		Assert.True(play.Until(() => play.Label("V_BuyStamina(Clone)/Des", "[ffffff]是否花费[00ff00]10钻石购买20点耐力")));
 		ClickNew(play, "UI Root/MainCore/Layer3#2/V_BuyStamina(Clone)/ConfirmClickEvent");
 		Assert.True(play.Until(() => play.Shows("钻石不足")));
 		Assert.Equal("60/60", play.TopBar("StaminaText"));
@@ -81,12 +75,12 @@ public class MainScreenTests
 	public void AFinishedTaskShowsItsRewardTheLevelUpAndTheNewSystem()
 	{
 		using var play = new Play();
-		play.Reply("9_3", Shipped("9_3").Replace("\"level\":1,\"exp\":50", "\"level\":2,\"exp\":0"));
+		play.Reply("9_3", Play.Shipped("9_3").Replace("\"level\":1,\"exp\":50", "\"level\":2,\"exp\":0"));
 		InGame(play);
 		TaskDone(play);
-		Assert.True(play.Until(() => Label(play, "V_LevelUp(Clone)/NowLevel", "Lv.2")));
-		Assert.True(Label(play, "V_OpenSystem(Clone)/Title", "装备强化"));
-		Assert.True(Label(play, "V_TaskReward(Clone)/Title", "获得装备[00ff00]铁剑，可强化至10级"));
+		Assert.True(play.Until(() => play.Label("V_LevelUp(Clone)/NowLevel", "Lv.2")));
+		Assert.True(play.Label("V_OpenSystem(Clone)/Title", "装备强化"));
+		Assert.True(play.Label("V_TaskReward(Clone)/Title", "获得装备[00ff00]铁剑，可强化至10级"));
 		Assert.Equal("勇者  Lv.2", play.TopBar("NameLevleText"));
 	}
 
@@ -106,16 +100,16 @@ public class MainScreenTests
 	public void CommonPopupsOpenFromWhatTriggersThem()
 	{
 		using var play = new Play();
-		play.Reply("3_1", Shipped("3_1").Replace("\"level\":1,", "\"level\":30,"));
+		play.Reply("3_1", Play.Shipped("3_1").Replace("\"level\":1,", "\"level\":30,"));
 		InGame(play);
-		Push(play, "{\"Code\":\"42_-1\",\"ServerData\":{\"2\":0}}");
-		Assert.True(play.Until(() => Label(play, "V_ActivityStartTips(Clone)/Tips1", "海鲜炒饭开始领取了")));
+		play.Push("{\"Code\":\"42_-1\",\"ServerData\":{\"2\":0}}");
+		Assert.True(play.Until(() => play.Label("V_ActivityStartTips(Clone)/Tips1", "海鲜炒饭开始领取了")));
 		play.Commands.Click(Top + "ActivityBtn");
 		Assert.True(play.Until(() => play.Line("V_ActivityCommon(Clone)/Btns8") != null));
 		ClickNew(play, "UI Root/MainCore/Layer6/V_ActivityCommon(Clone)/Btns8");
 		Assert.True(play.Until(() => play.Line("HeroItem(Clone)/HeroInstructionbtn") != null));
 		ClickNew(play, "UI Root/MainCore/Layer1#2/V_Grouppurchase(Clone)/ScrollView/HeroItem(Clone)/HeroInstructionbtn");
-		Assert.True(play.Until(() => Label(play, "V_explainInfo(Clone)/heroName", "关羽")));
+		Assert.True(play.Until(() => play.Label("V_explainInfo(Clone)/heroName", "关羽")));
 		play.Commands.Click(Menu + "MainPageBtn");
 		play.Commands.Click(Top + "MailBtn");
 		Assert.True(play.Until(() => play.Line("EmailItem(Clone)/LookBtn") != null));
@@ -124,7 +118,7 @@ public class MainScreenTests
 		play.Commands.Click("UI Root/MainCore/Layer6/V_EmailDetail(Clone)/RewardList/RewardItem(Clone)/IconBtn");
 		Assert.True(play.Until(() => play.Shows("V_ItemDes(Clone)/Des  label=\"[00ff00]回春丹")));
 		play.Commands.Click(Menu + "ShopBtn");
-		Assert.True(play.Until(() => Label(play, "V_GiftCommon(Clone)/Gold", "100")));
+		Assert.True(play.Until(() => play.Label("V_GiftCommon(Clone)/Gold", "100")));
 		play.Commands.Click(Menu + "AdventureBtn");
 		Assert.True(play.Until(() => play.Line("V_Adventure(Clone)/TreasureBtn") != null));
 		play.Commands.Click("UI Root/MainCore/Layer5#2/V_Adventure(Clone)/TreasureBtn");
@@ -138,11 +132,11 @@ public class MainScreenTests
 	public void SettingsPageShowsThePlayerSavesTheVolumeTakesFeedbackAndSwitchesServer()
 	{
 		using var play = new Play();
-		play.Reply("after-1002_1/1002_3", Shipped("after-1002_1/1002_3").Replace("]}]}}}", "]},{\"id\":\"iostgame:2\",\"name\":\"2\",\"state\":\"new\",\"url\":\"http://cmt.example/api/\",\"host\":\"127.0.0.1:8402\",\"roles\":[{\"user_id\":10002,\"nickname\":\"侠客\",\"level\":5,\"sex\":1,\"pf\":\"iostgame\",\"openid\":\"player1\"}]}]}}}"));
+		play.Reply("after-1002_1/1002_3", Play.Shipped("after-1002_1/1002_3").Replace("]}]}}}", "]},{\"id\":\"iostgame:2\",\"name\":\"2\",\"state\":\"new\",\"url\":\"http://cmt.example/api/\",\"host\":\"127.0.0.1:8402\",\"roles\":[{\"user_id\":10002,\"nickname\":\"侠客\",\"level\":5,\"sex\":1,\"pf\":\"iostgame\",\"openid\":\"player1\"}]}]}}}"));
 		InGame(play);
 		play.Commands.Click(Top + "SettingBtn");
-		Assert.True(play.Until(() => Label(play, Setting + "HeroName", "[00ff00]勇者")));
-		Assert.True(Label(play, Setting + "VipLevel", "VIP0") && Label(play, Setting + "StaminaText", "60/60"));
+		Assert.True(play.Until(() => play.Label(Setting + "HeroName", "[00ff00]勇者")));
+		Assert.True(play.Label(Setting + "VipLevel", "VIP0") && play.Label(Setting + "StaminaText", "60/60"));
 		play.Commands.Click(Setting + "Btns1");
 		play.Commands.Type(Setting + "SoundVolumn", "0.4");
 		Assert.Equal("0.4", File.ReadAllLines(Path.Combine(play.Persistent, "selfConfig.txt"))[2]);
@@ -153,10 +147,10 @@ public class MainScreenTests
 		play.Commands.Click(Setting + "SubmitBtn");
 		Assert.True(play.Until(() => play.Shows("提交成功，感谢您的反馈！")));
 		play.Commands.Click(Setting + "CheckTabBtn");
-		Assert.True(play.Until(() => Label(play, "QuestionItem(Clone)/Question", "[00ff00]【BUG】[ffffff]打不开背包")));
+		Assert.True(play.Until(() => play.Label("QuestionItem(Clone)/Question", "[00ff00]【BUG】[ffffff]打不开背包")));
 		play.Commands.Click(Setting + "ServerList/ServerListParent/ServerItemT(Clone)#2/Btn");
-		Assert.True(play.Until(() => Label(play, "ServerList/HeroName0", "侠客")));
-		play.Reply("3_1", Shipped("3_1").Replace("勇者", "侠客").Replace("\"level\":1,", "\"level\":5,"));
+		Assert.True(play.Until(() => play.Label("ServerList/HeroName0", "侠客")));
+		play.Reply("3_1", Play.Shipped("3_1").Replace("勇者", "侠客").Replace("\"level\":1,", "\"level\":5,"));
 		play.Commands.Click(Setting + "ServerList/HeroIconBtn0");
 		Assert.True(play.Until(() => play.TopBar("NameLevleText") == "侠客  Lv.5"));
 		Assert.Equal("2", SHUserInfo.ServerName);
@@ -167,17 +161,17 @@ public class MainScreenTests
 	{
 		const string Stages = "UI Root/MainCore/Layer5#2/V_Tollgate(Clone)/StageList/", Talk = "UI Root/MainCore/Layer5#2/V_Dialogue(Clone)/";
 		using var play = new Play();
-		play.Reply("3_1", Shipped("3_1").Replace("\"storyId\":\"null\"", "\"storyId\":\"story:1\""));
+		play.Reply("3_1", Play.Shipped("3_1").Replace("\"storyId\":\"null\"", "\"storyId\":\"story:1\""));
 		play.Reply("11_1", "{\"Code\":\"11_1\",\"ServerData\":{\"code\":0,\"content\":{\"progress\":[{\"stageId\":\"stage:1\",\"awards\":[],\"difficulties\":[\"EASY\"]}],\"chapterstar\":[{\"chapter\":\"chapter:1\",\"stars\":0,\"rewards\":[]}]}}}");
 		InGame(play);
 		play.Commands.Click(Menu + "DuplicateBtn");
-		Assert.True(play.Until(() => Label(play, "TollgateStage(Clone)#2/StageName", "新手海湾")));
+		Assert.True(play.Until(() => play.Label("TollgateStage(Clone)#2/StageName", "新手海湾")));
 		ClickNew(play, Stages + "TollgateStage(Clone)#2/BgBtn");
-		Assert.True(play.Until(() => Label(play, "PointItem(Clone)#2/EnemyName", "[00ff00]海盗水手")));
+		Assert.True(play.Until(() => play.Label("PointItem(Clone)#2/EnemyName", "[00ff00]海盗水手")));
 		ClickNew(play, "UI Root/MainCore/Layer5#2/V_TollgatePoint(Clone)/PointList/PointItem(Clone)#2/AttackBtn");
-		Assert.True(play.Until(() => Label(play, Talk + "LeftText", "小子，这片海湾是我们的地盘！")));
+		Assert.True(play.Until(() => play.Label(Talk + "LeftText", "小子，这片海湾是我们的地盘！")));
 		ClickNew(play, Talk + "SkipBtn");
-		Assert.True(play.Until(() => Label(play, Talk + "RightText", "【勇者】在此，看招！")));
+		Assert.True(play.Until(() => play.Label(Talk + "RightText", "【勇者】在此，看招！")));
 		play.Commands.Click(Talk + "SkipBtn");
 		Assert.True(play.Until(() => !play.Shows("V_Dialogue(Clone)/") && play.Shows("V_BattlePrepare(Clone)/")));
 	}
@@ -186,10 +180,10 @@ public class MainScreenTests
 	public void TheNewPlayersGuideFrom3_1PointsAtItsButtonAndOpensIt()
 	{
 		using var play = new Play();
-		play.Reply("3_1", Shipped("3_1").Replace("\"guideId\":\"\"", "\"guideId\":\"guide:2\""));
+		play.Reply("3_1", Play.Shipped("3_1").Replace("\"guideId\":\"\"", "\"guideId\":\"guide:2\""));
 		play.Reply("9_1", "{\"Code\":\"9_1\",\"ServerData\":{\"code\":0,\"currents\":[{\"id\":1,\"taskId\":\"tasktrunk:1\",\"state\":\"ACCEPT\",\"content\":{},\"keys\":[]}],\"finisheds\":{},\"count\":0}}");
 		InGame(play);
-		Assert.True(play.Until(() => Label(play, "V_NewGuide(Clone)/Tips", "点击进入冒险")));
+		Assert.True(play.Until(() => play.Label("V_NewGuide(Clone)/Tips", "点击进入冒险")));
 		ClickNew(play, "UI Root/MainCore/Layer1#2/V_NewGuide(Clone)/BgBtn");
 		Assert.True(play.Until(() => play.Line("V_Adventure(Clone)/TreasureBtn") != null));
 		Assert.True(play.Until(() => !play.Shows("V_NewGuide(Clone)")));

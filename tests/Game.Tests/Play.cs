@@ -65,6 +65,33 @@ public sealed class Play : IDisposable
 		Assert.True(Until(() => TopBar("NameLevleText").Length > 0));
 	}
 
+	/// <summary>The shipped reply file for a Code.</summary>
+	public static string Shipped(string code) => File.ReadAllText(Path.Combine(Root, "stubs/Server/replies", code + ".json"));
+
+	/// <summary>The label at a path ending so shows this text.</summary>
+	public bool Label(string path, string text) => Shows(path + "  label=\"" + text + "\"");
+
+	/// <summary>No request waits for its reply (the game keeps one in flight).</summary>
+	public static bool Idle() => HxMessageManager.instance().isCanRequestQueue;
+
+	/// <summary>Clicks a button once it is on screen, started (a frame later) and the replies are in.</summary>
+	public void Click(string button)
+	{
+		Assert.True(Until(() => Line(button) != null && Idle()), button);
+		Commands.Wait(0.1f);
+		Commands.Click(button);
+	}
+
+	/// <summary>Clicks a button and waits for what it brings on screen.</summary>
+	public void Open(string button, string shows)
+	{
+		Click(button);
+		Assert.True(Until(() => Shows(shows) && Idle()), shows);
+	}
+
+	/// <summary>A push of the server: recal_form_server with the URL-escaped JSON.</summary>
+	public void Push(string json) => Server.Push("recal_form_server|" + Uri.EscapeDataString(json));
+
 	/// <summary>A label's text on the main screen's top bar.</summary>
 	public string TopBar(string name)
 	{

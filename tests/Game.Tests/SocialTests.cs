@@ -18,7 +18,6 @@ public class SocialTests
 	}
 
 	/// <summary>A server push: the socket line the server sends for a message of its own.</summary>
-	static void Push(Play play, string json) => play.Server.Push("recal_form_server|" + Uri.EscapeDataString(json));
 
 	/// <summary>Waits for a button to show, then a moment for its screen to wire it (in Start, the next frame).</summary>
 	static void Ready(Play play, string path)
@@ -83,14 +82,14 @@ public class SocialTests
 		play.Commands.Type(Chat + "ChatInput", "大家好");
 		play.Commands.Click(Chat + "SendBtn");
 		Assert.True(play.Shows("ChatInput  input=\"\""));
-		Push(play, "{\"Code\":\"7_-1\",\"ServerData\":{\"channel\":1,\"sendId\":10001,\"sendName\":\"勇者\",\"sendSex\":0,\"sendVip\":0,\"content\":\"大家好\"}}");
+		play.Push("{\"Code\":\"7_-1\",\"ServerData\":{\"channel\":1,\"sendId\":10001,\"sendName\":\"勇者\",\"sendSex\":0,\"sendVip\":0,\"content\":\"大家好\"}}");
 		Assert.True(play.Until(() => play.Shows("ChatItem_right(Clone)/Content  label=\"[000000]大家好\"")));
-		Push(play, "{\"Code\":\"7_-1\",\"ServerData\":{\"channel\":1,\"sendId\":20001,\"sendName\":\"张三\",\"sendSex\":0,\"sendVip\":2,\"content\":\"你好\"}}");
+		play.Push("{\"Code\":\"7_-1\",\"ServerData\":{\"channel\":1,\"sendId\":20001,\"sendName\":\"张三\",\"sendSex\":0,\"sendVip\":2,\"content\":\"你好\"}}");
 		Assert.True(play.Until(() => play.Shows("ChatItem_Left(Clone)/Name  label=\"张三\"")));
 		Assert.True(play.Shows("ChatItem_Left(Clone)/Vip  label=\"VIP2\""));
-		Push(play, "{\"Code\":\"7_-3\",\"ServerData\":{\"id\":2,\"channel\":1,\"content\":{\"notice\":\"服务器将在十分钟后维护\"}}}");
+		play.Push("{\"Code\":\"7_-3\",\"ServerData\":{\"id\":2,\"channel\":1,\"content\":{\"notice\":\"服务器将在十分钟后维护\"}}}");
 		Assert.True(play.Until(() => play.Shows("【系统】[ffffff]服务器将在十分钟后维护")));
-		Push(play, "{\"Code\":\"7_-4\",\"ServerData\":{\"content\":\"发言过快\"}}");
+		play.Push("{\"Code\":\"7_-4\",\"ServerData\":{\"content\":\"发言过快\"}}");
 		Assert.True(play.Until(() => play.Shows("发言过快")));
 	}
 
@@ -132,7 +131,7 @@ public class SocialTests
 		Assert.Null(play.Line("V_EmailDetail(Clone)/Content"));
 
 		play.Reply("21_2102", "{\"Code\":\"21_2102\",\"ServerData\":{\"code\":0,\"content\":[{\"id\":\"m2\",\"type\":2,\"sender\":\"张三\",\"title\":\"你好\",\"time\":1700000000,\"read\":false,\"attach\":false}]}}");
-		Push(play, "{\"Code\":\"21_-1\",\"ServerData\":{}}");
+		play.Push("{\"Code\":\"21_-1\",\"ServerData\":{}}");
 		Assert.True(play.Until(() => play.Shows("消息：你好")));
 	}
 
@@ -227,7 +226,7 @@ public class SocialTests
 	public void AGangInvitationFromTheServerIsAnswered()
 	{
 		using Play play = InMain();
-		Push(play, "{\"Code\":\"26_-1\",\"ServerData\":{\"content\":{\"gangId\":\"g1\"}}}");
+		play.Push("{\"Code\":\"26_-1\",\"ServerData\":{\"content\":{\"gangId\":\"g1\"}}}");
 		Ready(play, "V_GangInvite(Clone)/ConfirmClickEvent");
 		play.Commands.Click(play.Line("V_GangInvite(Clone)/ConfirmClickEvent").Split("  ")[0]);
 		Assert.True(play.Until(() => play.Line("V_GangInvite(Clone)/ConfirmClickEvent") == null));
