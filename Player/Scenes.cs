@@ -20,6 +20,8 @@ public static class Scenes
 	/// <summary>What prefabs hold where their code relies on it: array lengths past the placeholder's 6 elements, preset label texts.</summary>
 	static void Prefabs()
 	{
+		// screen logic (M_*) is added at run time by ControlBase.BuildModel, never part of a prefab
+		Host.InPrefabs = t => !t.Name.StartsWith("M_");
 		foreach (string f in new[] { "RankingMenuClickEvents", "RankingMenuSprite", "RankingMenuBtn", "RankingMenuLabel" }) Host.ArrayLengths["V_Ranking." + f] = 8;
 		Host.ArrayLengths["V_ViewPlayerInfo.TattoosGroup"] = 8;
 		Host.ArrayLengths["V_GangFlag.ChooseChapterGangBtnClickEventx"] = 13;

@@ -20,6 +20,8 @@ namespace UnityEngine
         public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
         // a prefab's label texts as set in the editor ("V_X.Field" -> text); the Player sets them
         public static readonly Dictionary<string, string> LabelTexts = new Dictionary<string, string>();
+        // whether a component type is ever part of a prefab (a field of a type that is not stays empty); the Player sets it
+        public static Predicate<Type> InPrefabs = t => true;
 
         static List<GameObject> objects = new List<GameObject>();           // scene objects, creation order
         static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -460,8 +462,7 @@ namespace UnityEngine
                     var ft = f.FieldType;
                     object v = f.GetValue(o);
                     string name = prefix + f.Name;
-                    // screen logic (M_*) is added at run time by BuildModel, never part of a prefab: such a field stays empty
-                    if (ft.Name.StartsWith("M_")) continue;
+                    if (!InPrefabs(ft)) continue;
                     if (Fillable(ft))
                     {
                         if (!Object.Alive(v as Object)) f.SetValue(o, Blank(name, owner, ft, depth + 1));
