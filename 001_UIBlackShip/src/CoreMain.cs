@@ -53,6 +53,8 @@ public class CoreMain : MonoBehaviour
     	main.MainMc = this;
     	Login_in();
    		main.init();
+   		foreach(object v in early_events) main.event_in(v);
+   		early_events.Clear();
    		// Events posted through event_out_asyn stay synchronous during this first second after
    		// init.
    		yield return new WaitForSeconds(1);
@@ -70,8 +72,10 @@ public class CoreMain : MonoBehaviour
 	}
 	
 	// 加载方式
+	// Events the screens post before main_init has made main are held and handed on once it has run.
+	private ArrayList early_events = new ArrayList();
 	public  void main_on_event(Notification e) {
-		// Throws if an event arrives before main_init has run, since main is still null.
+		if(main == null){ early_events.Add(e.data); return; }
 		main.event_in(e.data);
 	}
 	

@@ -95,8 +95,13 @@ namespace UnityEngine
                 pendingLoads.Remove(op);
             }
 
-            foreach (var b in behaviours.ToList())
-                if (!b.started && b.awoken && !b.destroyed && b.isActiveAndEnabled) { b.started = true; CallHook(b, "Start"); }
+            // as in the engine, a behaviour added during another's Start is started in the same frame, before any Update
+            for (bool any = true; any;)
+            {
+                any = false;
+                foreach (var b in behaviours.ToList())
+                    if (!b.started && b.awoken && !b.destroyed && b.isActiveAndEnabled) { any = b.started = true; CallHook(b, "Start"); }
+            }
             while (Time.timeScale > 0 && fixedTime + Time.fixedDeltaTime <= Time.time)
             {
                 fixedTime += Time.fixedDeltaTime;
