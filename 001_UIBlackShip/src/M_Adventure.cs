@@ -211,8 +211,6 @@ public class M_Adventure : MonoBehaviour
 
 	public virtual void InitView()
 	{
-		// On open, the label shows fight power; later player-info updates fill it from the
-		// "Exploit" field.
 		Viewer.ForceText.text = RuntimeServices.op_Addition("总战力:", HxAdventure.instance().GetFightPower());
 		Viewer.DiamondText.text = RuntimeServices.op_Addition(string.Empty, UtilTools.GetUserGold());
 		Viewer.MoneyText.text = RuntimeServices.op_Addition(string.Empty, UtilTools.GetUserCopper());
@@ -224,8 +222,8 @@ public class M_Adventure : MonoBehaviour
 		object param = Reflect.field(data, "EventParam");
 		object money = Reflect.field(param, "Money");
 		object gold = Reflect.field(param, "Gold");
-		object exploit = Reflect.field(param, "Exploit");
-		Viewer.ForceText.text = RuntimeServices.op_Addition("总战力:", exploit);
+		object power = Reflect.field(param, "Power");
+		Viewer.ForceText.text = RuntimeServices.op_Addition("总战力:", power);
 		// Adding an empty string turns the boxed value into text.
 		Viewer.DiamondText.text = RuntimeServices.op_Addition(gold, string.Empty);
 		Viewer.MoneyText.text = RuntimeServices.op_Addition(money, string.Empty);

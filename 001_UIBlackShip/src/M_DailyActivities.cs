@@ -100,8 +100,6 @@ public class M_DailyActivities : MonoBehaviour
                 d = activityList[e] as C_DailyActivityItem;
                 // Rows are 260 units apart. For example, row 2 sits at y = -520.
                 d.SetPosition(new Vector3(0, -260 * e, 0));
-                // If _param is not an object[], this cast gives null, so the item data is read
-                // through a different cast than the length.
                 Array arrayA = _param as Array;
                 d.SetInfo(HxArray.getChildByIndex(arrayA, e));
             }

@@ -204,16 +204,12 @@ public class M_FruitSystem : global::UnityEngine.MonoBehaviour
         m_FruitSystem.sendMessage(dynamicObject, "Sobriquet", "UISobriquet", "FruitInit");
     }
 
-    /// <summary>
-    /// Power and Gold are shown with their labels as sent, but Gold is written into the Money field
-    /// and Money into the Gold field.
-    /// </summary>
     private void on_HxPlayer_Info(Notification e)
     {
         object playerInfo = Reflect.field(e.data, "EventParam");
         Viewer.Power.text = RuntimeServices.op_Addition("总战力：", Reflect.field(playerInfo, "Power").ToString());
-        Viewer.Money.text = Reflect.field(playerInfo, "Gold").ToString();
-        Viewer.Gold.text = Reflect.field(playerInfo, "Money").ToString();
+        Viewer.Money.text = Reflect.field(playerInfo, "Money").ToString();
+        Viewer.Gold.text = Reflect.field(playerInfo, "Gold").ToString();
     }
 
     /// <summary>

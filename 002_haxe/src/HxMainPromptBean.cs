@@ -1122,6 +1122,18 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	
 	
 	/// <summary>
+	/// HxTimer's once-a-second tick (registered in init): the marked idle and shop ticks, then the
+	/// strengthen and fire-fighting counts.
+	/// </summary>
+	public virtual void TimeRunning(int _time)
+	{
+		this.initLeftInfo();
+		this.strength();
+		this.fireFighting();
+	}
+	
+	
+	/// <summary>
 	/// Acts only on a SlaveClick from UILeft_Info_Box during Main_Scence_Init. When slaveOpen is
 	/// false it shows text 41 instead of calling initGrip.
 	/// </summary>
@@ -1212,6 +1224,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 		// isSetFlash is reset to match the new state, so the first boatFlash(true) reaches the
 		// menu.
 		this.isSetFlash = false;
+		global::HxTimer.Register(this);
 	}
 	
 	

@@ -82,6 +82,9 @@ public class AdventureTests
 		play.LogIn();
 		play.Open(Menu + "AdventureBtn", "V_Adventure(Clone)/DiamondText  label=\"100\"");
 		Assert.True(play.Label("V_Adventure(Clone)/MoneyText", "5000"));
+		play.Click(Top + "BuyHpBtn");
+		play.Click("UI Root/MainCore/Layer3#2/V_BuyHP(Clone)/BuyClickEvent");
+		Assert.True(play.Until(() => play.Label(Hub + "DiamondText", "90")) && play.Label(Hub + "ForceText", "总战力:493"));
 		play.Open(Hub + "SweepBtn", "V_Sweep(Clone)/Physical  label=\"60/60\"");
 	}
 

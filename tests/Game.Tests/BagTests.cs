@@ -266,6 +266,7 @@ public class BagTests
 	{
 		using var play = InGame();
 		play.Open(Top + "SobriquetBtn", Fruit + "SelectedFruitName  label=\"勇武果\"");
+		Assert.True(play.Label(Fruit + "Gold", "100") && play.Label(Fruit + "Money", "5000"));
 		Assert.True(play.Shows(Slot(play, "FruitName", "坚韧果") + "FruitLevel  label=\"Lv.1\"") && play.Shows(Fruit + "GetCondition  label=\"[00ff00]【1/1】已完成\""));
 		play.Open(Fruit + "InheritBtnClickEvent", Inherit + "Fruitname  label=\"勇武果\"");
 		play.Open(Inherit + "ShowAcceptInheritFruit/InheritFruitItem(Clone)#2/ClickEvent", Inherit + "InheritName  label=\"坚韧果\"");
@@ -303,11 +304,11 @@ public class BagTests
 	[Fact]
 	public void SoulChangeKeepsTheButtonGreyForUnmetConditions()
 	{
-		using var play = InGame();
-		play.Open(Top + "SoulChangeBtn", Soul + "Condition");
+		using var play = InGame(replies: p => p.Reply("54_1", Play.Shipped("54_1").Replace("XUANWU", "SIMING")));
+		play.Open(Top + "SoulChangeBtn", Soul + "Condition  label=\"无\"");
 		int power = int.Parse(play.TopBar("PowerText"));
 		play.Reply("54_1", "{\"Code\":\"54_1\",\"ServerData\":{\"code\":-1,\"content\":{\"souldId\":\"XUANWU\",\"souls\":{\"LEVEL\":1},\"condistions\":[{\"type\":\"LEVEL\",\"complete\":30}]}}}");
-		play.Open(Soul + "SetGrey/ButtonList2", Soul + "Condition  label=\"[ffffff]等级达到30级(1/30)\"");
+		play.Open(Soul + "Map1", Soul + "Condition  label=\"[ffffff]等级达到30级(1/30)\"");
 		play.Click(Soul + "ChangeBtn");
 		play.Commands.Wait(1);
 		Assert.Equal(power, int.Parse(play.TopBar("PowerText")));

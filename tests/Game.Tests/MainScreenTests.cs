@@ -39,6 +39,7 @@ public class MainScreenTests
 		play.Reply("19_1", "{\"Code\":\"19_1\",\"ServerData\":{\"code\":0,\"activitylist\":[],\"activitygroup\":[],\"toClinetNextTime\":600000}}");
 		InGame(play);
 		Assert.True(play.Until(() => play.TopBar("OnlineTime").StartsWith("00:09:")));
+		Assert.True(play.Until(() => play.TopBar("BoatTips") == "00:59:57"));
 		foreach (var (button, view) in new[] { ("PeopleProoertyBtn", "V_PeoplePropertyContainer"), ("DuplicateBtn", "V_Tollgate"), ("AdventureBtn", "V_Adventure"), ("ShopBtn", "V_GiftCommon"), ("GangBtn", "V_GangCreate") })
 		{
 			play.Commands.Click(Menu + button);

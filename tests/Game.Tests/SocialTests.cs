@@ -130,7 +130,7 @@ public class SocialTests
 		Assert.True(play.Until(() => play.TopBar("MoneyText") == "6000"));
 		Assert.Null(play.Line("V_EmailDetail(Clone)/Content"));
 
-		play.Reply("21_2102", "{\"Code\":\"21_2102\",\"ServerData\":{\"code\":0,\"content\":[{\"id\":\"m2\",\"type\":2,\"sender\":\"张三\",\"title\":\"你好\",\"time\":1700000000,\"read\":false,\"attach\":false}]}}");
+		play.Reply("21_2102", "{\"Code\":\"21_2102\",\"ServerData\":{\"code\":0,\"content\":[{\"id\":\"m2\",\"type\":2,\"sender\":\"张三\",\"title\":\"你好\",\"time\":1700000000000,\"read\":false,\"attach\":false}]}}");
 		play.Push("{\"Code\":\"21_-1\",\"ServerData\":{}}");
 		Assert.True(play.Until(() => play.Shows("消息：你好")));
 	}
