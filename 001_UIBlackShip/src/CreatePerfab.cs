@@ -282,6 +282,10 @@ public class CreatePerfab : MonoBehaviour
         currState = new GangFightState();
 
         stateList[88] = currState;
+
+        currState = new ArtifactState();
+
+        stateList[71] = currState;
     }
 
     /// <summary>

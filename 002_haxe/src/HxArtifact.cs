@@ -2,9 +2,9 @@ using System;
 using haxe.lang;
 
 /// <summary>
-/// Artifact ("magical"; logic only, the first commit has no view). 64_1 / 64_3 give content
-/// {level}; the sh_magicalweaponsample rows up to that level add up, column by hero attribute
-/// (attack, armor, health, speed, accuracy, miss, crit, ignore), to artifactAddAttrArr.
+/// Artifact ("magical", window 71). 64_1 / 64_3 give content {level}; the sh_magicalweaponsample
+/// rows up to that level add up, column by hero attribute (attack, armor, health, speed, accuracy,
+/// miss, crit, ignore), to artifactAddAttrArr.
 /// </summary>
 public class HxArtifact : haxe.lang.HxObject
 {
@@ -78,7 +78,15 @@ public class HxArtifact : haxe.lang.HxObject
 	
 	public object root;
 	
+	/// <summary>
+	/// The window is open: set by UICreated, cleared by Hide.
+	/// </summary>
 	public bool isShow;
+	
+	/// <summary>
+	/// The menu asked for the window: the next data opens it.
+	/// </summary>
+	public bool isOpen;
 	
 	public bool autoSuppress;
 	
@@ -91,6 +99,7 @@ public class HxArtifact : haxe.lang.HxObject
 		unchecked
 		{
 			this.isShow = false;
+			this.isOpen = false;
 			this.autoSuppress = false;
 			this.level = 0;
 			this.attrs = null;
@@ -108,11 +117,11 @@ public class HxArtifact : haxe.lang.HxObject
 	}
 	
 	
-	public virtual void initArtifact(bool isShow)
+	public virtual void initArtifact(bool isOpen)
 	{
 		unchecked
 		{
-			this.isShow = isShow;
+			this.isOpen = isOpen;
 			global::HxMessage msg = new global::HxMessage();
 			msg.code = global::HxMessageCode.U_ARTIFACT_INIT;
 			global::HxMessageManager.instance().sendMessage(msg.gcontent(), default(global::haxe.lang.Null<bool>));
@@ -210,15 +219,40 @@ public class HxArtifact : haxe.lang.HxObject
 			
 			this.attrs = sum;
 			global::HxSobriquet.setHeroAddAttr(sum, global::HxArtifact.artifactAddAttrArr);
-			if (this.isShow)
+			if (this.isOpen)
 			{
-				object obj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-				global::haxe.lang.Runtime.setField(obj, "Level", 93357412, this.level);
-				global::haxe.lang.Runtime.setField(obj, "Attrs", 974183938, this.attrs);
-				global::haxe.lang.Runtime.setField(obj, "AutoSuppress", 1289205220, this.autoSuppress);
-				this.ArtifactOut(1, obj);
+				this.isOpen = false;
+				object Mark = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (global::HxWinIds.WIN_Artifact) )}));
+				global::HxCreate.Create(Mark, default(global::haxe.lang.Null<bool>));
+			}
+			else if (this.isShow)
+			{
+				this.ArtifactOut(1, this.getInfo());
 			}
 			
+		}
+	}
+	
+	
+	public virtual void UICreated(object Mark)
+	{
+		unchecked
+		{
+			this.isShow = true;
+			this.ArtifactOut(1, this.getInfo());
+		}
+	}
+	
+	
+	public virtual object getInfo()
+	{
+		unchecked
+		{
+			object obj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+			global::haxe.lang.Runtime.setField(obj, "Level", 93357412, this.level);
+			global::haxe.lang.Runtime.setField(obj, "Attrs", 974183938, this.attrs);
+			global::haxe.lang.Runtime.setField(obj, "AutoSuppress", 1289205220, this.autoSuppress);
+			return obj;
 		}
 	}
 	
@@ -284,6 +318,7 @@ public class HxArtifact : haxe.lang.HxObject
 			{
 				case 1269755426: { return this.root = ((object) (value) ); }
 				case 1773771271: { return this.isShow = global::haxe.lang.Runtime.toBool(value); }
+				case 1729808596: { return this.isOpen = global::haxe.lang.Runtime.toBool(value); }
 				case 80046532: { return this.autoSuppress = global::haxe.lang.Runtime.toBool(value); }
 				case 1919096196: { return this.level = global::haxe.lang.Runtime.toInt(value); }
 				case 652439074: { return this.attrs = ((object) (value) ); }
@@ -302,6 +337,7 @@ public class HxArtifact : haxe.lang.HxObject
 			{
 				case 1269755426: { return this.root; }
 				case 1773771271: { return this.isShow; }
+				case 1729808596: { return this.isOpen; }
 				case 80046532: { return this.autoSuppress; }
 				case 1919096196: { return this.level; }
 				case 652439074: { return this.attrs; }
@@ -314,6 +350,8 @@ public class HxArtifact : haxe.lang.HxObject
 				case 1383657802: { return ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "DupgradeArtifact", 1383657802)) ); }
 				case 9928322: { return ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "setLevel", 9928322)) ); }
 				case 1316815289: { return ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "DataReady", 1316815289)) ); }
+				case 944129524: { return ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "UICreated", 944129524)) ); }
+				case 406710308: { return ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "getInfo", 406710308)) ); }
 				case 1088435754: { return ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "event_in", 1088435754)) ); }
 				case 209114940: { return ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "ArtifactOut", 209114940)) ); }
 				default: { return base.__hx_getField(field, hash, throwErrors, isCheck, handleProperties); }
@@ -352,6 +390,8 @@ public class HxArtifact : haxe.lang.HxObject
 				case 1383657802: { this.DupgradeArtifact(dynargs[0]); break; }
 				case 9928322: { this.setLevel(dynargs[0]); break; }
 				case 1316815289: { this.DataReady(dynargs[0]); break; }
+				case 944129524: { this.UICreated(dynargs[0]); break; }
+				case 406710308: { return this.getInfo(); }
 				case 1088435754: { this.event_in(dynargs[0]); break; }
 				case 209114940: { this.ArtifactOut(global::haxe.lang.Runtime.toInt(dynargs[0]), dynargs[1]); break; }
 				default: { return base.__hx_invokeField(field, hash, dynargs); }
@@ -369,6 +409,7 @@ public class HxArtifact : haxe.lang.HxObject
 			baseArr.push("attrs");
 			baseArr.push("level");
 			baseArr.push("autoSuppress");
+			baseArr.push("isOpen");
 			baseArr.push("isShow");
 			baseArr.push("root");
 			base.__hx_getFields(baseArr);

@@ -188,4 +188,20 @@ public class MainScreenTests
 		Assert.True(play.Until(() => play.Line("V_Adventure(Clone)/TreasureBtn") != null));
 		Assert.True(play.Until(() => !play.Shows("V_NewGuide(Clone)")));
 	}
+
+	[Fact]
+	public void ArtifactOpensFrom64_1UpgradesBy64_3AndShowsTheServersRefusal()
+	{
+		const string Art = "UI Root/MainCore/Layer5#2/V_Artifact(Clone)/";
+		using var play = new Play();
+		InGame(play);
+		play.Open(Top + "ArtifactBtn", Art + "Level  label=\"仙器等级：0级\"");
+		play.Open(Art + "UpgradeBtn", Art + "Property  label=\"攻击+20 防御+10 生命+100 速度+5 命中+2 闪避+2 暴击+1 破击+1\"");
+		Assert.True(play.Label(Art + "Level", "仙器等级：1级"));
+		play.Reply("64_3", "{\"Code\":\"64_3\",\"ServerData\":{\"code\":-9999,\"content\":\"仙器已达最高等级\"}}");
+		play.Click(Art + "UpgradeBtn");
+		Assert.True(play.Until(() => play.Shows("TipsText(Clone)  label=\"[ffff00]仙器已达最高等级\"")));
+		play.Commands.Click(Art + "CloseBtn");
+		Assert.True(play.Until(() => !play.Shows("V_Artifact(Clone)/")));
+	}
 }
