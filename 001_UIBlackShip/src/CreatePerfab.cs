@@ -183,6 +183,10 @@ public class CreatePerfab : MonoBehaviour
 
         stateList[82] = currState;
 
+        currState = new GhostlandsState();
+
+        stateList[73] = currState;
+
         currState = new ArenaState();
 
         stateList[6] = currState;

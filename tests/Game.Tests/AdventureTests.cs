@@ -177,4 +177,21 @@ public class AdventureTests
 		Assert.True(play.Until(() => play.Shows("[ffff00]任务尚未完成")));
 		Assert.True(play.Label("MissionItem(Clone)/NameText", "扬帆起航"));
 	}
+
+	[Fact]
+	public void GhostlandsShowsTheChapterBuysAnEntryAndIsRefusedTheChapterReward()
+	{
+		const string Ghost = "UI Root/MainCore/Layer5#2/V_Ghostlands(Clone)/", Tips = "UI Root/MainCore/Layer1#2/V_GoldTips(Clone)/ConfirmBtn";
+		using var play = new Play();
+		play.LogIn();
+		play.Open(Menu + "AdventureBtn", "V_Adventure(Clone)/BestAnemyBtn");
+		play.Open(Hub + "BestAnemyBtn", "V_Ghostlands(Clone)/PassName0  label=\"幽魂谷  3星\"");
+		Assert.True(play.Label("V_Ghostlands(Clone)/Chapter", "第1层") && play.Label("V_Ghostlands(Clone)/EnterCount", "剩余次数：3"));
+		play.Open(Ghost + "BuyBtn", Tips);
+		play.Click(Tips);
+		Assert.True(play.Until(() => play.Label("V_Ghostlands(Clone)/EnterCount", "剩余次数：4") && play.TopBar("GoldText") == "50"));
+		play.Open(Ghost + "LayerRewardBtn", Tips);
+		play.Click(Tips);
+		Assert.True(play.Until(() => play.Shows("[ffff00]条件未达成，无法领取")));
+	}
 }
