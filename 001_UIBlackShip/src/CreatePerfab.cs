@@ -122,6 +122,10 @@ public class CreatePerfab : MonoBehaviour
 
         stateList[69] = currState;
 
+        currState = new PointGiftState();
+
+        stateList[66] = currState;
+
         currState = new BagState();
 
         stateList[7] = currState;

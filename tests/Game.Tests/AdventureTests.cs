@@ -177,4 +177,22 @@ public class AdventureTests
 		Assert.True(play.Until(() => play.Shows("[ffff00]任务尚未完成")));
 		Assert.True(play.Label("MissionItem(Clone)/NameText", "扬帆起航"));
 	}
+
+	[Fact]
+	public void PointGiftAfterAWonFightListsItsGiftsAndAnItemsTips()
+	{
+		const string Gift = "UI Root/MainCore/Layer4#2/V_PointGift(Clone)/";
+		using var play = new Play();
+		play.LogIn();
+		play.Open(Menu + "DuplicateBtn", "TollgateStage(Clone)#2/StageName");
+		play.Open("UI Root/MainCore/Layer5#2/V_Tollgate(Clone)/StageList/TollgateStage(Clone)#2/BgBtn", "PointItem(Clone)/EnemyName");
+		play.Open(Point + "PointList/PointItem(Clone)/AttackBtn", "V_BattlePrepare(Clone)/EnemyPower");
+		play.Push(Play.Shipped("11_-2"));
+		play.Open("UI Root/MainCore/Layer4#2/V_BattlePrepare(Clone)/FightBtn", "V_You_WIN(Clone)/CloseBtn");
+		play.Open("UI Root/MainCore/Layer3#2/V_You_WIN(Clone)/CloseBtn", "V_PointGift(Clone)/GiftName0  label=\"<s:0.05><c:ffd700>300\"");
+		Assert.True(play.Label("GiftName1", "<s:0.05>[00ff00]铁剑") && play.Shows("GiftIcon1  sprite=icon_it2"));
+		play.Open(Gift + "GiftBtn1", "V_ItemDes(Clone)/Des  label=\"[00ff00]铁剑");
+		play.Click(Gift + "DoneBtn");
+		Assert.True(play.Until(() => !play.Shows("V_PointGift(Clone)")) && play.Label("V_TollgatePoint(Clone)/StageName", "新手海湾"));
+	}
 }
