@@ -28,7 +28,7 @@ public class AdventureTests
 		Assert.True(play.Until(() => play.Line("StudyRoom.OperationBtn") != null && play.TopBar("MoneyText") == "4000"));
 		play.Open(Ship + "TrainingRoom.ReapBtn", "V_BlackShipExpMain(Clone)/CurExpLabelDes  label=\"12 经验/分钟\"");
 		play.Open(Tab + "PlunderBtn", "V_BlackShipPlunderItem(Clone)/NameText  label=\"船主: 海盗王\"");
-		Assert.Contains("被 [ff0000]海盗王 [ffffff]抢走了铜钱：120", play.Line("V_BlackShipPlunder(Clone)/NewsText"));
+		Assert.Contains("被 [ff0000]海盗王 [ffffff]抢走了你的铜钱：120", play.Line("V_BlackShipPlunder(Clone)/NewsText"));
 		play.Open(Tab + "CaptureBtn", "V_BlackShipCapture(Clone)/CaptureNumText  label=\"[ffcc00]今日可俘虏数: [ffffff]3[ffcc00]/5\"");
 		play.Open("UI Root/MainCore/Layer5#2/V_BlackShipCapture(Clone)/ListBtn", "V_BlackShipCaptureItem(Clone)/Name  label=\"海盗王\"");
 	}

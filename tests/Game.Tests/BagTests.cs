@@ -169,7 +169,7 @@ public class BagTests
 		using var play = InGame();
 		play.Open(Top + "ActivityBtn", "V_ActivityCommon(Clone)/Btns5");
 		play.Open("UI Root/MainCore/Layer6/V_ActivityCommon(Clone)/Btns5", Box + "TattooTips  label=\"转动获得纹身\"");
-		Assert.True(play.Shows(Box + "CostText  label=\"2000\"") && play.Shows("TattooIconSprite  sprite=icon_zq"));
+		Assert.True(play.Shows(Box + "CostText  label=\"消耗：2000铜钱\"") && play.Shows("TattooIconSprite  sprite=icon_zq"));
 		play.Open(Box + "TurnTattoo", Box + "RewardName  label=\"[ff46e7]朱雀纹\"");
 		play.Open(Box + "ExchangeBtn", Shop + "GemPoint  label=\"金币积分:12\"");
 		play.Open(Shop + "GemExchangeTattooEvent", Shop + "GemPoint  label=\"钻石积分:61\"");

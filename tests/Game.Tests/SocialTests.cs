@@ -171,7 +171,7 @@ public class SocialTests
 		play.Commands.Click(Index + "BtnMenuClickEvent0");
 		Assert.True(play.Until(() => play.Shows("V_GangInfo(Clone)/LeaderName  label=\"盟主：勇者\"")));
 		Assert.True(play.Shows("NoticeInfo  label=\"欢迎加入飞鹰帮\""));
-		Assert.True(play.Shows("DynamicInfo  label=\"[ffffff]01-21 10:00"));
+		Assert.True(play.Until(() => play.Shows("DynamicInfo  label=\"[ffffff]01-21 10:00")));
 		play.Commands.Click(Info + "MemberListBtnClickEvent");
 		Assert.True(play.Until(() => play.Shows("MemberItem(Clone)#2/HeroName  label=\"张三\"")));
 		Assert.True(play.Shows("MemberItem(Clone)#2/LateLogin  label=\"2小时前\""));
