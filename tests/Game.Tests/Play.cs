@@ -48,7 +48,7 @@ public sealed class Play : IDisposable
 		Scenes.Start();
 	}
 
-	/// <summary>From the start through server select and log-in to the main screen, making the role when asked.</summary>
+	/// <summary>From the start through server select and log-in to the main screen (the loading screen gone), making the role when asked.</summary>
 	public void LogIn()
 	{
 		Assert.True(Until(() => Line("MainLogin/ServerBtn") != null));
@@ -62,7 +62,7 @@ public sealed class Play : IDisposable
 			Commands.Click("CreateRole/RoleBtns1");
 			Commands.Click("CreateRole/EnterGameBtn");
 		}
-		Assert.True(Until(() => TopBar("NameLevleText").Length > 0));
+		Assert.True(Until(() => TopBar("NameLevleText").Length > 0 && Line("GameStart/ProgressText") == null));
 	}
 
 	/// <summary>The shipped reply file for a Code.</summary>
