@@ -93,7 +93,7 @@ public static class Scenes
 		go.SetActive(true);
 	}
 
-	/// <summary>The main scene: the UI root with its layers, the logic's host, the socket, the fight.</summary>
+	/// <summary>The main scene: the UI root with its layers, the logic's host, the socket, the fight, the task scene.</summary>
 	static void MainScene()
 	{
 		GameObject root = Host.Create("UI Root", null, typeof(UIRoot));
@@ -115,12 +115,14 @@ public static class Scenes
 		GameObject logic = Host.Create("CoreMain", null, typeof(CoreMain), typeof(CreatePerfab), typeof(EventOut), typeof(DataOut));
 		GameObject socket = Host.Create("Socket", null, typeof(ModulesSocketIn), typeof(SynServerTime), typeof(SocketClient));
 		GameObject fight = Host.Create("Fight", null, typeof(AnimaitonMain), typeof(FightMain));
+		GameObject task = Host.Create("MainTaskScence", null, typeof(UIDuplicate));
 		cam.SetActive(true);
 		core.SetActive(true);
 		root.SetActive(true);
 		logic.SetActive(true);
 		socket.SetActive(true);
 		fight.SetActive(true);
+		task.SetActive(true);
 	}
 
 	static void LowMem()

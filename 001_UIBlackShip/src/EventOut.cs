@@ -423,6 +423,8 @@ public class EventOut : UnityEngine.MonoBehaviour {
                 Post("on_HxGhostlandsShowClose", args);
                 Post("on_HxGhostlands_Init", args);
             }
+        } else if (Is(node, "MainTaskScence")) {
+            if (Is(from, "HxDuplicate")) Post("on_MainTaskScence", args);
         } else if (Is(node, "GhostlandScene")) {
             if (Is(from, "HxGhostlandScene")) Post("on_HxGhostScence_Init_Init", args);
         } else if (Is(node, "Artifact")) {

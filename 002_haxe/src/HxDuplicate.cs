@@ -2019,6 +2019,16 @@ public class HxDuplicate : haxe.lang.HxObject
 	
 	public virtual void CreatMainScene(haxe.lang.Null<int> __temp_isMainScence102)
 	{
+		// With no flavour the task scene is left for the main one; 1 (gang fight) or 2 (ghostlands)
+		// sets the flavour that init_finish builds.
+		if (!__temp_isMainScence102.hasValue)
+		{
+			this.CloseDuplicate();
+			return ;
+		}
+		
+		this.isDuplicate = __temp_isMainScence102.value;
+		this.data_init();
 	}
 	
 	
