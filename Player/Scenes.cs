@@ -17,7 +17,7 @@ public static class Scenes
 		Application.LoadLevel(Game_Scence_Info.LoadingScenceNum);
 	}
 
-	/// <summary>What prefabs hold where their code relies on it: array lengths past the placeholder's 6 elements, preset label texts.</summary>
+	/// <summary>What prefabs hold where their code relies on it: array lengths past the placeholder's 6 elements, preset label texts, objects inside others.</summary>
 	static void Prefabs()
 	{
 		// screen logic (M_*) is added at run time by ControlBase.BuildModel, never part of a prefab
@@ -31,6 +31,7 @@ public static class Scenes
 		Host.ArrayLengths["V_TattooWear.EquipsGroup"] = 8;
 		foreach (string f in new[] { "EquipMenuClickEvents", "EquipMenuBtn", "EquipMenuSprite", "EquipMenuLabel" }) Host.ArrayLengths["V_Sweep." + f] = 7;
 		Host.LabelTexts["V_ExchangeTattoo.Amount"] = "1";
+		Host.Parents["V_EquipStrengthen.CoolingTime"] = "V_EquipStrengthen.CoolTimeObj";
 		foreach (string f in new[] { "ChapterBtnMenu", "HeroGroupMenu", "PerfectGatherObjGroup", "ArrowRightObjGroup", "ArrowDownObjGroup", "ChapterSpriteGroup", "ProgressExpGroup", "ProgressBarGroup", "ProgressObjGroup" }) Host.ArrayLengths["V_GatherHero." + f] = 13;
 		Host.ArrayLengths["V_BattlePrepare.UserLineupObj"] = Host.ArrayLengths["V_BattlePrepare.EnemyLineupObj"] = Host.ArrayLengths["V_Lineup.HeroLineupObj"] = 9;
 		Host.ArrayLengths["V_Puppet2DInfo.BuffObj"] = Host.ArrayLengths["V_Puppet2DInfo.Buff"] = 7;

@@ -105,9 +105,11 @@ public class M_Ghostlands : MonoBehaviour {
 
 	/// <summary>
 	/// The chapter and its passes, one name and star count a row; rows past the passes are hidden.
+	/// The chapter reward button shows while the page carries a chapter reward (rewardVo).
 	/// </summary>
 	private void ShowPage(object param) {
 		Viewer.Chapter.text = "第" + Reflect.field(param, "chapter") + "层";
+		Viewer.LayerRewardBtn.gameObject.SetActive(Reflect.field(param, "rewardVo") != null);
 		passInfos = (Array)Reflect.field(param, "passInfos");
 		for (int i = 0; i < Viewer.PassName.Length; i++) {
 			bool has = i < HxArray.getLength(passInfos);

@@ -318,9 +318,6 @@ public class HxDataManager : global::haxe.lang.HxObject
 							break;
 						}
 						
-						// LOAD_HEROSAMPLE_AREAID and LOAD_ChapterReward both hold 54. Replies
-						// carrying 54 are taken by this branch, not by the ChapterReward one
-						// further down.
 						if (global::haxe.lang.Runtime.eq(b, ((object) (global::HxDataManager.LOAD_HEROSAMPLE_AREAID) )))
 						{
 							{
@@ -4546,10 +4543,9 @@ public class HxDataManager : global::haxe.lang.HxObject
 			global::HxDataManager.LOAD_Generalpatternsample = 50;
 			global::HxDataManager.LOAD_Ghostspacenodeconfig = 51;
 			global::HxDataManager.LOAD_Ghostspacepassconfig = 52;
-			global::HxDataManager.LOAD_ChapterReward = 54;
+			global::HxDataManager.LOAD_ChapterReward = 57;
 			global::HxDataManager.LOAD_FightNameSample = 56;
 			global::HxDataManager.LOAD_Taskdailyconfig = 53;
-			// Shares the value 54 with LOAD_ChapterReward above.
 			global::HxDataManager.LOAD_HEROSAMPLE_AREAID = 54;
 			global::HxDataManager.LOAD_ChapterStar = 58;
 			global::HxDataManager.LOAD_SkillConfig_ID = 59;

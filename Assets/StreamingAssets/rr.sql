@@ -29,6 +29,7 @@ INSERT INTO sh_activitysample VALUES
 CREATE TABLE sh_breakformationtaskconfig (id TEXT, name TEXT, link TEXT, type TEXT, complete INTEGER, mopUpType INTEGER, eventType INTEGER);
 CREATE TABLE sh_buffconfig (id TEXT, icon TEXT);
 CREATE TABLE sh_chapterrewardconfig (id TEXT, content TEXT);
+INSERT INTO sh_chapterrewardconfig VALUES ('chapter:1','通关第1层：元宝x50');
 CREATE TABLE sh_chapterstar (id TEXT, starRewards TEXT, stageMax INTEGER);
 INSERT INTO sh_chapterstar VALUES ('chapter:1','{"4":"reward:star4","12":"reward:star12"}',18);
 CREATE TABLE sh_configvalue (id TEXT, content TEXT);

@@ -194,6 +194,7 @@ public class AdventureTests
 		play.Click(Tips);
 		Assert.True(play.Until(() => play.Label("V_Ghostlands(Clone)/EnterCount", "剩余次数：4") && play.TopBar("GoldText") == "50"));
 		play.Open(Ghost + "LayerRewardBtn", Tips);
+		Assert.True(play.Label("V_GoldTips(Clone)/Tips", "通关第1层：元宝x50"));
 		play.Click(Tips);
 		Assert.True(play.Until(() => play.Shows("[ffff00]条件未达成，无法领取")));
 	}

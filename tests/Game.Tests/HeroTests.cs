@@ -86,7 +86,7 @@ public class HeroTests
 		Assert.EndsWith("[FFFF00]+80\"", play.Line(refine + "NextLevelProperty"));
 		play.Open(refine + "OneTimesClickEvent", refine + "StrengthenLevel2  label=\"+3\"");
 		Assert.EndsWith("[FFFF00]+80\"", play.Line(refine + "CurrentLevelProperty"));
-		Assert.True(play.Until(() => play.Shows(refine + "CoolingTime  label=\"[ff0000]冷却时间：[ffffff]00:00:5")));
+		Assert.True(play.Until(() => play.Shows(refine + "CoolTimeObj/CoolingTime  label=\"[ff0000]冷却时间：[ffffff]00:00:5")));
 	}
 
 	[Fact]

@@ -20,6 +20,8 @@ namespace UnityEngine
         public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
         // a prefab's label texts as set in the editor ("V_X.Field" -> text); the Player sets them
         public static readonly Dictionary<string, string> LabelTexts = new Dictionary<string, string>();
+        // a prefab's objects that sit under another field's object ("V_X.Field" -> "V_X.ParentField"); the Player sets them
+        public static readonly Dictionary<string, string> Parents = new Dictionary<string, string>();
         // whether a component type is ever part of a prefab (a field of a type that is not stays empty); the Player sets it
         public static Predicate<Type> InPrefabs = t => true;
 
@@ -455,7 +457,15 @@ namespace UnityEngine
         // strings "", and [Serializable] classes a blank instance filled the same way.
         internal static void Fill(Component c, int depth)
         {
-            if (c.GetType().Assembly != typeof(Host).Assembly) Fill(c, c.transform, "", depth);
+            if (c.GetType().Assembly == typeof(Host).Assembly) return;
+            Fill(c, c.transform, "", depth);
+            foreach (var p in Parents)
+                if (p.Key.StartsWith(c.GetType().Name + ".")) Reparent(FieldTransform(c, p.Key), FieldTransform(c, p.Value));
+        }
+        static Transform FieldTransform(Component c, string key)
+        {
+            object v = c.GetType().GetField(key.Substring(key.IndexOf('.') + 1)).GetValue(c);
+            return v is GameObject g ? g.transform : ((Component)v).transform;
         }
         static void Fill(object o, Transform owner, string prefix, int depth)
         {
