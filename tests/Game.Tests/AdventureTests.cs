@@ -199,6 +199,21 @@ public class AdventureTests
 	}
 
 	[Fact]
+	public void GhostlandsNodeFightWinsAndOpensTheNextNode()
+	{
+		using var play = new Play();
+		play.LogIn();
+		play.Open(Menu + "AdventureBtn", "V_Adventure(Clone)/BestAnemyBtn");
+		play.Open(Hub + "BestAnemyBtn", "V_Ghostlands(Clone)/EnterBtn0");
+		play.Open("UI Root/MainCore/Layer5#2/V_Ghostlands(Clone)/EnterBtn0", "MainTaskScence/People/node:1");
+		play.Open("MainTaskScence/People/node:1", "V_BattlePrepare(Clone)/FightBtn");
+		play.Open("UI Root/MainCore/Layer4#2/V_BattlePrepare(Clone)/FightBtn", "V_You_WIN(Clone)/CopperText  label=\"100\"");
+		play.Click("UI Root/MainCore/Layer3#2/V_You_WIN(Clone)/CloseBtn");
+		Assert.True(play.Until(() => !play.Shows("V_You_WIN(Clone)")) && play.Shows("MainTaskScence/People/node:2"));
+		play.Open("MainTaskScence/People/node:2", "V_BattlePrepare(Clone)/FightBtn");
+	}
+
+	[Fact]
 	public void PointGiftAfterAWonFightListsItsGiftsAndAnItemsTips()
 	{
 		const string Gift = "UI Root/MainCore/Layer4#2/V_PointGift(Clone)/";
