@@ -93,7 +93,7 @@ public static class Scenes
 		go.SetActive(true);
 	}
 
-	/// <summary>The main scene: the UI root with its layers, the logic's host, the socket, the fight, the task scene.</summary>
+	/// <summary>The main scene: the UI root with its layers, the logic's host, the socket, the fight, the task scene and the ghostlands pass screen over it.</summary>
 	static void MainScene()
 	{
 		GameObject root = Host.Create("UI Root", null, typeof(UIRoot));
@@ -116,6 +116,11 @@ public static class Scenes
 		GameObject socket = Host.Create("Socket", null, typeof(ModulesSocketIn), typeof(SynServerTime), typeof(SocketClient));
 		GameObject fight = Host.Create("Fight", null, typeof(AnimaitonMain), typeof(FightMain));
 		GameObject task = Host.Create("MainTaskScence", null, typeof(UIDuplicate));
+		GameObject ghost = Host.Create("GhostlandScene", root.transform, typeof(UIGhostlandScene));
+		UIGhostlandScene pass = ghost.GetComponent<UIGhostlandScene>();
+		Under(pass.Panel, pass.PassName, pass.StarDown, pass.FiveStarDown, pass.CurrentNode, pass.FreeCount, pass.QuitBtn, pass.RefreshBtn, pass.FiveStarBtn);
+		Under(pass.Panel, pass.NodeStar);
+		pass.Panel.SetActive(false);
 		cam.SetActive(true);
 		core.SetActive(true);
 		root.SetActive(true);
@@ -123,6 +128,7 @@ public static class Scenes
 		socket.SetActive(true);
 		fight.SetActive(true);
 		task.SetActive(true);
+		ghost.SetActive(true);
 	}
 
 	static void LowMem()

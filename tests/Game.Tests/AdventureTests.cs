@@ -199,6 +199,25 @@ public class AdventureTests
 	}
 
 	[Fact]
+	public void GhostlandsPassShowsItsStarsBuysFiveStarsIsRefusedARefreshAndQuitsToTheMenu()
+	{
+		const string Pass = "UI Root/GhostlandScene/Panel/", Tips = "UI Root/MainCore/Layer1#2/V_GoldTips(Clone)/ConfirmBtn";
+		using var play = new Play();
+		play.LogIn();
+		play.Open(Menu + "AdventureBtn", "V_Adventure(Clone)/BestAnemyBtn");
+		play.Open(Hub + "BestAnemyBtn", "V_Ghostlands(Clone)/EnterBtn0");
+		play.Open("UI Root/MainCore/Layer5#2/V_Ghostlands(Clone)/EnterBtn0", "Panel/PassName  label=\"幽魂谷\"");
+		Assert.True(play.Label("Panel/NodeStar0", "节点1：1星") && play.Label("Panel/NodeStar1", "节点2：1星") && play.Label("Panel/FreeCount", "剩余免费次数：1"));
+		play.Open(Pass + "FiveStarBtn", "V_GoldTips(Clone)/Tips  label=\"是否花费50钻石直接刷新为五星关卡？\"");
+		play.Click(Tips);
+		Assert.True(play.Until(() => play.Label("Panel/NodeStar1", "节点2：5星") && play.TopBar("GoldText") == "50"));
+		play.Click(Pass + "RefreshBtn");
+		Assert.True(play.Until(() => play.Shows("[ffff00]已是五星关卡，无需刷新")));
+		play.Click(Pass + "QuitBtn");
+		Assert.True(play.Until(() => play.Label("V_Ghostlands(Clone)/EnterCount", "剩余次数：2") && !play.Shows("GhostlandScene/Panel") && !play.Shows("MainTaskScence/People/")));
+	}
+
+	[Fact]
 	public void PointGiftAfterAWonFightListsItsGiftsAndAnItemsTips()
 	{
 		const string Gift = "UI Root/MainCore/Layer4#2/V_PointGift(Clone)/";
