@@ -83,7 +83,7 @@ INSERT INTO sh_gemsample VALUES ('gem:qy1','QINGYU','ATTACK',100,10,'gem_qy','ge
 CREATE TABLE sh_generalpatternsample (id TEXT);
 CREATE TABLE sh_generalsample (id TEXT);
 CREATE TABLE sh_ghostspacenodeconfig (id TEXT, idx INTEGER, name TEXT, posX REAL, posZ REAL, rotY REAL, url TEXT, enemyGroups TEXT);
-INSERT INTO sh_ghostspacenodeconfig VALUES ('node:1',1,'游魂',1,2,0,'{"EASY":"run_a"}','{"EASY":"eg:p1"}'),('node:2',2,'鬼将',3,4,90,'{"EASY":"run_a"}','{"EASY":"eg:p1"}');
+INSERT INTO sh_ghostspacenodeconfig VALUES ('node:1',1,'游魂',1,2,0,'{"EASY":"run_a"}','{"EASY":"eg:p1","NORMAL":"eg:p1","HARD":"eg:p1","DIFFICULT":"eg:p1","NIGHTMARE":"eg:p1"}'),('node:2',2,'鬼将',3,4,90,'{"EASY":"run_a"}','{"EASY":"eg:p1","NORMAL":"eg:p1","HARD":"eg:p1","DIFFICULT":"eg:p1","NIGHTMARE":"eg:p1"}');
 CREATE TABLE sh_ghostspacepassconfig (id TEXT, idx INTEGER, name TEXT);
 INSERT INTO sh_ghostspacepassconfig VALUES ('pass:1',1,'幽魂谷'),('pass:2',2,'白骨洞'),('pass:3',3,'鬼门关');
 CREATE TABLE sh_growvalue (level INTEGER, attack INTEGER, armor INTEGER, health INTEGER, speed INTEGER);

@@ -229,6 +229,9 @@ public class AdventureTests
 		play.Open(Pass + "FiveStarBtn", "V_GoldTips(Clone)/Tips  label=\"是否花费50钻石直接刷新为五星关卡？\"");
 		play.Click(Tips);
 		Assert.True(play.Until(() => play.Label("Panel/NodeStar1", "节点2：5星") && play.TopBar("GoldText") == "50"));
+		play.Open("MainTaskScence/People/node:1", "V_BattlePrepare(Clone)/EnemyPower  label=\"215\"");
+		play.Click("UI Root/MainCore/Layer4#2/V_BattlePrepare(Clone)/CloseBtn");
+		Assert.True(play.Until(() => !play.Shows("V_BattlePrepare(Clone)/")));
 		play.Click(Pass + "RefreshBtn");
 		Assert.True(play.Until(() => play.Shows("[ffff00]已是五星关卡，无需刷新")));
 		play.Click(Pass + "QuitBtn");
