@@ -186,7 +186,7 @@ public class AutoFixScreen : UnityEngine.MonoBehaviour
         }
         // Depth is the camera-to-object z distance, so the object keeps its current depth while x
         // and y follow the screen point.
-        UnityEngine.Vector3 worldPos = this.cam.ScreenToWorldPoint(new UnityEngine.Vector3(_scr_loc.x,_scr_loc.y,this.cam.transform.position.z - this.transform.position.z));
+        UnityEngine.Vector3 worldPos = this.cam.ScreenToWorldPoint(new UnityEngine.Vector3(_scr_loc.x,_scr_loc.y,this.transform.position.z - this.cam.transform.position.z));
         this.transform.position = worldPos;
     }
 }
