@@ -31,7 +31,10 @@ public class ChangeRenderQueue : UnityEngine.MonoBehaviour
             UnityEngine.Transform child = ((UnityEngine.Transform)(RuntimeServices.Coerce( current, typeof(UnityEngine.Transform))));
             // Places each child's material right after the widget's draw call, offset by Depth, so
             // it draws in front of or behind that panel.
-            child.renderer.material.renderQueue = this.TargetWidget.drawCall.finalRenderQueue + this.Depth;
+            if (child.renderer != (UnityEngine.Object)null)
+            {
+                child.renderer.material.renderQueue = this.TargetWidget.drawCall.finalRenderQueue + this.Depth;
+            }
             UnityRuntimeServices.Update(childEnumerator, child);
         }
     }
