@@ -161,7 +161,7 @@ public partial class ColorText{
 					_ling_width = letterPos.x+length;
 					// The icon wraps when it reaches MaxWidth, not only when it passes it, unlike
 					// character wrapping in print.
-					if(!(_ling_width<MaxWidth)){
+					if(MaxWidth==0?false: !(_ling_width<MaxWidth)){
 						_ling_width = 0;
 						self.new_line();
 					}
