@@ -144,13 +144,9 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 			id = BooL.RuntimeServices.Coerce(id, typeof(string));
 		}
 		self.equipId = (string)id;
-		// An index of -1 leaves the previous equipIndex in place, so a sale can target the last
-		// real index shown.
+		// An index of -1 is stored as well, so a sale never targets a gem shown earlier.
 		int index = BooL.RuntimeServices.UnboxInt32(Reflect.@field(Reflect.@field(_param, "Identity"), "Index"));
-		if (-1 != index)
-		{
-			equipIndex = index;
-		}
+		equipIndex = index;
 		bool isPerfect = BooL.RuntimeServices.UnboxBoolean(Reflect.@field(_param, "isPerfect"));
 		((UnityEngine.Component)Viewer.PerfectGem).active = false;
 		if (isPerfect)
