@@ -457,8 +457,8 @@ public class M_Bag : MonoBehaviour {
 		}
 		else if ("GemSellGoodsClick" == _v.name)
 		{
-			// The gem sell button sends bagSaleOfState rather than gemSaleOfState.
-			self.sendMessage(bagSaleOfState, "GemPanel", "UIGemPanel", "SellBtn");
+			// The gem sell button sends gemSaleOfState.
+			self.sendMessage(gemSaleOfState, "GemPanel", "UIGemPanel", "SellBtn");
 		}
 		else if ("BagMenuClick0" == _v.name)
 		{
