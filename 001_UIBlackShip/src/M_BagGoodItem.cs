@@ -117,7 +117,8 @@ public class M_BagGoodItem : MonoBehaviour
     /// <param name="_param"></param>
     public virtual void SetInfo(object _param, bool _flag)
     {
-        // The sell section is hidden on every refresh, but saleStatus is left as it is.
+        // The sell section is hidden on every refresh, and saleStatus is cleared with it.
+        saleStatus = false;
         Viewer.GoodSellSectionObj.active = false;
         if (_flag)
         {
