@@ -157,7 +157,7 @@ public class M_Baoshi : MonoBehaviour
 
     /// <summary>
     /// Asks the gem panel to refine the gem in one slot. The id comes from the ids stored by
-    /// On_ClickedEquipInfo. If a slot has held no gem since the panel opened, its id is null. An
+    /// On_ClickedEquipInfo. If a slot holds no gem on the selected equipment, its id is null. An
     /// unknown button name leaves GemId unset, but the request is still sent.
     /// </summary>
     public virtual void xilian_gem(MVCPassObject _v)
@@ -551,9 +551,10 @@ public class M_Baoshi : MonoBehaviour
             EquipIconSpriteName = Reflect.field(_equipInfo, "Map") as string;
             EquipId = Reflect.field(_equipInfo, "Id") as string;
             object _gemInfo = Reflect.field(_param, "Gems");
+            // Every slot is emptied first, so slots with no gem in this list show as empty.
+            this.clearEquipGem();
             // Each gem's colour code picks its slot. A gem with an unknown code is skipped. If two
-            // gems share a code, the later one wins. Slots with no gem in this list keep the id
-            // they had before, because nothing here clears them.
+            // gems share a code, the later one wins.
             for (int i = 0; i < HxArray.getLength(_gemInfo as Array); i++)
             {
                 object _GemArray = HxArray.getChildByIndex(_gemInfo as Array, i);
@@ -593,8 +594,7 @@ public class M_Baoshi : MonoBehaviour
             }
             this.Viewer.SelectedEquip.spriteName = this.EquipIconSpriteName;
             this.Viewer.Rank.text = RuntimeServices.op_Addition("+", Reflect.field(_equipInfo, "StrenthLevel").ToString());
-            // Only slots that appear in the gem list are redrawn. Slots not listed keep their
-            // current look.
+            // Slots that appear in the gem list are redrawn. Slots not listed stay empty.
             this.showEquipGem(_gemInfo);
         }
         else if ("Hero" == _eventType)
@@ -638,6 +638,54 @@ public class M_Baoshi : MonoBehaviour
         this.Viewer.AdditionalListPink.active = false;
         this.Viewer.AdditionalListOrange.active = false;
         this.Viewer.AdditionalListCyanGreen.active = false;
+    }
+
+    /// <summary>
+    /// Shows every slot as empty and clears the stored gem ids.
+    /// </summary>
+    private void clearEquipGem()
+    {
+        this.setPlusListActive();
+        this.gemIdRed = null;
+        this.gemIdGreen = null;
+        this.gemIdBlue = null;
+        this.gemIdPink = null;
+        this.gemIdPurple = null;
+        this.gemIdCyanGreen = null;
+        this.gemIdOrange = null;
+        this.gemIdYellow = null;
+        this.Viewer.LabelRed.active = false;
+        this.Viewer.SpriteRed.active = false;
+        this.Viewer.SpriteRedPlus.active = true;
+        this.Viewer.PerfectRed.active = false;
+        this.Viewer.LabelGreen.active = false;
+        this.Viewer.SpriteGreen.active = false;
+        this.Viewer.SpriteGreenPlus.active = true;
+        this.Viewer.PerfectGreen.active = false;
+        this.Viewer.LabelBlue.active = false;
+        this.Viewer.SpriteBlue.active = false;
+        this.Viewer.SpriteBluePlus.active = true;
+        this.Viewer.PerfectBlue.active = false;
+        this.Viewer.LabelPink.active = false;
+        this.Viewer.SpritePink.active = false;
+        this.Viewer.SpritePinkPlus.active = true;
+        this.Viewer.PerfectPink.active = false;
+        this.Viewer.LabelPurple.active = false;
+        this.Viewer.SpritePurple.active = false;
+        this.Viewer.SpritePurplePlus.active = true;
+        this.Viewer.PerfectPurple.active = false;
+        this.Viewer.LabelCyanGreen.active = false;
+        this.Viewer.SpriteCyanGreen.active = false;
+        this.Viewer.SpriteCyanGreenPlus.active = true;
+        this.Viewer.PerfectCyanGreen.active = false;
+        this.Viewer.LabelOrange.active = false;
+        this.Viewer.SpriteOrange.active = false;
+        this.Viewer.SpriteOrangePlus.active = true;
+        this.Viewer.PerfectOrange.active = false;
+        this.Viewer.LabelYellow.active = false;
+        this.Viewer.SpriteYellow.active = false;
+        this.Viewer.SpriteYellowPlus.active = true;
+        this.Viewer.PerfectYellow.active = false;
     }
 
     /// <summary>
@@ -833,7 +881,7 @@ public class M_Baoshi : MonoBehaviour
     private C_GemList c_GemList;
     /// <summary>
     /// Per-colour slot indexes and gem ids, filled from the gem list sent with the "GemEquip"
-    /// event. They are never cleared, so a value can outlive the gem it came from.
+    /// event. Gem ids are cleared on each such event; an index is used only while its slot shows a gem.
     /// </summary>
     private int GemIndexGreen;
     private int GemIndexRed;
