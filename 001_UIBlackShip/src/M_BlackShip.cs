@@ -56,7 +56,7 @@ public class M_BlackShip : MonoBehaviour
         if (null != C_StoreMain) C_StoreMain.Destroy();
         if (null != C_ConfirmTips) C_ConfirmTips.Destroy();
         if (null != C_ExpMain) C_ExpMain.Destroy();
-        if (null != C_GoldenTips) C_GoldenTips.Destroy();
+        if (null != C_TrainingRoom) C_TrainingRoom.Destroy();
     }
 
     private void getGuidePos(Notification e)
