@@ -148,6 +148,7 @@ public class M_BlackShipCapture : MonoBehaviour
 				if (isCivy)
 				{
 					this.Viewer.CurIdState.text = "[cfa972]当前身份：[ffff00]自由身";
+					this.CancelInvoke("timer_down");
 				}
 				else
 				{
@@ -155,6 +156,7 @@ public class M_BlackShipCapture : MonoBehaviour
 					if (isKing)
 					{
 						this.Viewer.CurIdState.text = "[cfa972]当前身份：[ffff00]主人";
+						this.CancelInvoke("timer_down");
 					}
 					else
 					{
@@ -163,7 +165,7 @@ public class M_BlackShipCapture : MonoBehaviour
 						{
 							this.Viewer.CurIdState.text = "[cfa972]当前身份：[ffff00]俘虏";
 							// Only a captive gets the countdown. For free players and masters the
-							// interval from an earlier captive state is never cancelled here.
+							// interval from an earlier captive state is cancelled above.
 							double resistTime = RuntimeServices.UnboxDouble(Reflect.field(Reflect.field(e.data, "EventParam"), "ResistTime"));
 							this.LeaveTimer = resistTime;
 							// At zero or below no timer starts, so the cooldown label keeps its
