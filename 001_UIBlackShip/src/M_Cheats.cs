@@ -186,12 +186,12 @@ public class M_Cheats : MonoBehaviour{
 		// text was set last.
 		Viewer.Contents.localPosition = new Vector3(0f, 0f, 0f);
 		Viewer.Contents.gameObject.SetActive(true);
-		// The link goes one line height below the top of the text.
+		// The link goes just below the text; lineHeight is the label's whole height, all lines.
 		float dy = Viewer.Des.gameObject.transform.localPosition.y - Viewer.Des.lineHeight;
 		Vector3 btnPosition = Viewer.DesBtnText.gameObject.transform.localPosition;
 		btnPosition.y = dy;
 		Viewer.DesBtnText.gameObject.transform.localPosition = btnPosition;
-		// The background is sized to one line of text plus one link line plus 10.
+		// The background is sized to the text plus the link text plus 10.
 		Viewer.DesBg.SetDimensions(Viewer.DesBg.width, Viewer.Des.lineHeight + Viewer.DesBtnText.lineHeight + 10);
 		// Asks the table to re-lay out its children now that the detail panel has moved and
 		// changed size.
