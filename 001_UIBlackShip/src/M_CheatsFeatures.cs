@@ -56,7 +56,7 @@ public class M_CheatsFeatures : MonoBehaviour
         }
         object c = Reflect.field(a, "EventParam");
         Viewer.ItemContentText.text = "\n" + c + "\n";
-        // The background height is sized to one line height plus 10.
+        // The background height is the text's height (lineHeight covers all its lines) plus 10.
         Viewer.ItemContentBg.SetDimensions(Viewer.ItemContentBg.width, Viewer.ItemContentText.lineHeight + 10);
         // This moves the single explanation panel under the content node of the clicked row.
         // clickId must be a valid index into ModelArr, which means CheatsFeaturesInit must have
