@@ -103,7 +103,7 @@ public class M_ExchangeTattoo : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads one shop entry into the dialog; the amount label is not reset here, while the points
+    /// Loads one shop entry into the dialog; the amount label is reset to one, and the points
     /// text is reset to cover a single item.
     /// </summary>
     private void on_HxTattooShopInfo(Notification e)
@@ -115,6 +115,7 @@ public class M_ExchangeTattoo : MonoBehaviour
         Viewer.Name.text = (string)Reflect.field(_info, "Name");
         type = Reflect.field(_info, "Type");
         eachPoint = Convert.ToInt32(Reflect.field(_info, "Point"));
+        Viewer.Amount.text = "1";
         if (object.Equals("兑换钻石积分", type))
             Viewer.Point.text = "兑换钻石积分：" + (eachPoint * 1);
         else
