@@ -220,9 +220,8 @@ public class M_FruitInherit : MonoBehaviour
 		object tempnext = null;
 		object tempcache = null;
 		UnityEngine.Transform acceptFruitItem = null;
-		// On the first list, matching entries are appended. Later lists overwrite by index only up
-		// to the first list's count, so extra incoming entries are dropped and the count never
-		// changes.
+		// On the first list, matching entries are appended. Later lists replace the stored entries
+		// with their own matching entries.
 		if (this.refreshTime == 0)
 		{
 			for (int i = 0; i < count; i++)
@@ -257,14 +256,15 @@ public class M_FruitInherit : MonoBehaviour
 		}
 		else
 		{
-			for (int i = 0; i < this.allAcceptFruit.Count; i++)
+			this.allAcceptFruit.Clear();
+			for (int i = 0; i < count; i++)
 			{
 				Array list = (_param as Array) ?? ((Array) Boo.Lang.Runtime.RuntimeServices.Coerce(_param, typeof(Array)));
 				object tempAcceptFruitData = HxArray.getChildByIndex(list, i);
 				string conditions = Reflect.field(tempAcceptFruitData, "Conditions").ToString();
 				if (conditions.IndexOf(this.levelFlow) <= - 1)
 				{
-					this.allAcceptFruit[i] = tempAcceptFruitData;
+					this.allAcceptFruit.Add(tempAcceptFruitData);
 				}
 			}
 			for (int i = 0; i < this.allAcceptFruit.Count - 1; i++)
@@ -285,6 +285,10 @@ public class M_FruitInherit : MonoBehaviour
 		}
 		// An empty list shows the NoneFruit hint and builds no item views.
 		int allAcceptFruitCount = this.allAcceptFruit.Count;
+		for (int v = allAcceptFruitCount; v < this.allAcceptFruitV.Count; v++)
+		{
+			(this.allAcceptFruitV[v] as C_FruitInheritItem).SetViewerActive(false);
+		}
 		if (allAcceptFruitCount == 0)
 		{
 			this.Viewer.NoneFruit.active = true;
@@ -302,6 +306,7 @@ public class M_FruitInherit : MonoBehaviour
 				if (prevId < this.allAcceptFruitV.Count)
 				{
 					this.c_FruitInheritItem = (this.allAcceptFruitV[prevId] as C_FruitInheritItem);
+					this.c_FruitInheritItem.SetViewerActive(true);
 					this.c_FruitInheritItem.SetInfo(index, tempAcceptFruitData);
 				}
 				else
