@@ -169,7 +169,10 @@ public class M_FruitItem : MonoBehaviour
 		// The texture name's numeric tail from character 8 onward becomes a zero-based index, so a
 		// tail of 3 gives index 2. The name needs at least 8 characters, and the tail must be
 		// numeric.
-		this.selectIndex = int.Parse(fruitId.Substring(8))  - 1;
+		if (null != fruitId)
+		{
+			this.selectIndex = int.Parse(fruitId.Substring(8))  - 1;
+		}
 	}
 	
 	public virtual int GetActiveState()
