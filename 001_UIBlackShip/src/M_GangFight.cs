@@ -176,9 +176,9 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 		{
 			Viewer.BattleInfoPanel.SetActive(true);
             Reflect.setField(dictObj, "EventThingsName", "record");
-            // Opening the battle info panel always requests tab 1, although BattleInfoState is
-            // left unchanged here.
+            // Opening the battle info panel always requests tab 1, and BattleInfoState follows it.
             Reflect.setField(dictObj, "EventParam", (int)1);
+			BattleInfoState = 1;
 		}
 		if (_v.name == "MyGangList")
 		{
@@ -439,6 +439,7 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 					((ControlBase)c_item).Destroy();
 				}
 			}
+			rankList.Clear();
 			for (i = 0; i < length; i++)
 			{
                 object rankInfo = HxArray.getChildByIndex((Array)RuntimeServices.Coerce(obj, typeof(Array)), i);
@@ -533,6 +534,7 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 					((ControlBase)c_enemy_item).Destroy();
 				}
 			}
+			attackList.Clear();
 			for (i = 0; i < length; i++)
 			{
                 object attackInfo = HxArray.getChildByIndex((Array)RuntimeServices.Coerce(obj, typeof(Array)), i);
@@ -545,9 +547,8 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 			Viewer.RewardPanel.gameObject.SetActive(true);
             Viewer.BoxRemainNum.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("剩余宝箱数量", Reflect.field(obj, "count")), string.Empty);
 			object obj2 = Reflect.field(obj, "gangList");
-			// The length is read before the null check. It is read again inside the guarded block,
-			// where the loop actually uses it.
-			int length2 = HxArray.getLength((Array)RuntimeServices.Coerce(obj2, typeof(Array)));
+			// The length is read inside the guarded block, where the loop actually uses it.
+			int length2 = default(int);
 			if (rewardList.Count > 0)
 			{
 				for (j = 0; j < rewardList.Count; j++)
@@ -556,6 +557,7 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 					((ControlBase)c_reward_item).Destroy();
 				}
 			}
+			rewardList.Clear();
             // A missing gangList leaves the reward list with no new rows after the old ones are
             // destroyed.
             if (!RuntimeServices.EqualityOperator(obj2, null))
@@ -876,6 +878,7 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 				((ControlBase)c_item).Destroy();
 			}
 		}
+		rankList.Clear();
 	}
 	
 	public virtual void destroyAttackList()
@@ -912,6 +915,7 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 			c_result_item = (overPlayerList[num] as C_GangOverItem);
 			((ControlBase)c_result_item).Destroy();
 		}
+		overPlayerList.Clear();
 	}
 	
 	public virtual void destroyOverGangList()
@@ -922,6 +926,7 @@ public class M_GangFight : UnityEngine.MonoBehaviour
 			c_result_item = (overGangList[num] as C_GangOverItem);
 			((ControlBase)c_result_item).Destroy();
 		}
+		overGangList.Clear();
 	}
 	
 	/// <summary>
