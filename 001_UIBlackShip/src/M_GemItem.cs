@@ -81,11 +81,14 @@ public class M_GemItem : MonoBehaviour
 			Viewer.GemIconSprite.gameObject.active = true;
 			Viewer.GemEffect.text = (string) Boo.Lang.Runtime.RuntimeServices.Coerce(Reflect.field(_param, "Property"), typeof(string));
 			Viewer.GemName.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("", Reflect.field(_param, "Name"));
-			// PerfectEffect is only switched on here, never off, so a reused slot keeps it from an
-			// earlier perfect gem.
+			// PerfectEffect follows the current gem's perfect state.
 			if (perfectFlag == isPerfect)
 			{
 				Viewer.PerfectEffect.active = true;
+			}
+			else
+			{
+				Viewer.PerfectEffect.active = false;
 			}
 		}
 		else
