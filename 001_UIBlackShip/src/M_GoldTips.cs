@@ -12,6 +12,8 @@ public class M_GoldTips : UnityEngine.MonoBehaviour
 
 	public NotificationCenter Msger;
 
+	private bool handlersAdded;
+
 	public virtual UnityEngine.Vector3 getGuidePos()
 	{
 		UIButton confirmBtn = this.Viewer.ConfirmBtn;
@@ -20,11 +22,16 @@ public class M_GoldTips : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Adds handlers on every call, so calling it twice makes one click post twice.
+	/// Sets the text; the button handlers are added only on the first call.
 	/// </summary>
 	public virtual void SetTips(string tips)
 	{
 		Viewer.Tips.text = tips;
+		if (handlersAdded)
+		{
+			return;
+		}
+		handlersAdded = true;
 		Viewer.ConfirmBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(Viewer.ConfirmBtn, "confirm")));
 		Viewer.CancelBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(Viewer.CancelBtn, "cancel")));
 	}
