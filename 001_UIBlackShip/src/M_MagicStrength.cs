@@ -46,7 +46,11 @@ public class M_MagicStrength : MonoBehaviour
         // zero gives Infinity or NaN.
         Viewer.ExpValue.value = float.Parse(currentExperience) / float.Parse(experience);
         // The label is written from usedPill and then read back, so usedPill keeps its earlier
-        // count across a re-init. Nothing clamps it to the new totalPill.
+        // count across a re-init, clamped to the new totalPill.
+        if (usedPill > totalPill)
+        {
+            usedPill = totalPill;
+        }
         Viewer.UsedPill.text = usedPill.ToString();
         usedPill = int.Parse(Viewer.UsedPill.text);
     }
