@@ -1157,10 +1157,10 @@ public class M_MainSceneTopInfo : UnityEngine.MonoBehaviour
     {
         SceneConfig sceneConfig = ((SceneConfig)SceneConfig.instance());
         UnityEngine.GameObject tempObj = null;
-        // Creates only the icons beyond the current count: with Drug_Length 2 and large 5, icons
-        // 2, 3 and 4 are made and earlier ones are reused. When large is not above Drug_Length
+        // Creates only the icons beyond the current count: with 2 pooled icons and large 5, icons
+        // 2, 3 and 4 are made and earlier ones are reused. When large is not above the pool size
         // nothing is created, so the pool only grows.
-        for (int i = M_MainSceneTopInfo.Drug_Length; i < large; i++)
+        for (int i = this.Drug_Arrlist.length; i < large; i++)
         {
             tempObj = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(sceneConfig.LoadView("V_DrugBuffIcon")));
             tempObj.transform.parent = this.Viewer.DrugInfo;
@@ -1170,8 +1170,7 @@ public class M_MainSceneTopInfo : UnityEngine.MonoBehaviour
             tempObj.name = RuntimeServices.op_Addition("Game_Drug_pc_", i);
             this.Drug_Arrlist.Add(tempObj.transform);
         }
-        // Stores the pool size for the next call, so a later call with the same or a smaller count
-        // builds nothing new.
+        // Stores the pool size for on_HxBuffDrug_show, which walks the whole pool.
         M_MainSceneTopInfo.Drug_Length = this.Drug_Arrlist.length;
     }
     /// <summary>
