@@ -412,7 +412,10 @@ public class M_Maze : MonoBehaviour
 					{
 						this.sendMessage("BuyItemCount",true);
 					}
-					this.showTips(4, (infoData as string) ?? ((string) global::Boo.Lang.Runtime.RuntimeServices.Coerce(infoData, typeof(string))));
+					else 
+					{
+						this.showTips(4, (infoData as string) ?? ((string) global::Boo.Lang.Runtime.RuntimeServices.Coerce(infoData, typeof(string))));
+					}
 				}
 		else if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(value, "BreakMaze")) 
 				{
@@ -986,7 +989,14 @@ public class M_Maze : MonoBehaviour
 			}
 		}
 		//刷新进度条
-		this.refreshProgress(this.roundNum % 5);
+		if (this.isGetReward == 1) 
+		{
+			this.refreshProgress(this.roundNum % 5);
+		}
+		else 
+		{
+			this.refreshProgress2(this.roundNum % 5);
+		}
 		this.sendMessage("PlayEnd", null);
 	}
 	
