@@ -361,15 +361,16 @@ public class M_PeoplePropertyIconContainer : MonoBehaviour
 	
 	/// <summary>
 	/// The code before the first yield runs inside StartCoroutine_Auto itself. So the current doll
-	/// is moved to c_PeopleDollOld before SetInfo replaces c_PeopleDoll with the new model. The old
+	/// is captured in a local before SetInfo replaces c_PeopleDoll with the new model. The old
 	/// doll then plays its out clip for 0.1 s and is destroyed.
 	/// </summary>
 	private  IEnumerator  DestroyPeopleDoll ( int status ){
 		// The slide-out runs only for a drag-triggered change, where roleFirstCreate is true. Any
-		// other status or state destroys both dolls at once.
+		// other status or state destroys the current doll at once; a doll still sliding out is
+		// destroyed by its own coroutine.
 		if (-1 == status && this.c_PeopleDoll != null && this.roleFirstCreate == true) {
-			this.c_PeopleDollOld = this.c_PeopleDoll;
-			M_PeopleDoll m_PeopleDoll = this.c_PeopleDollOld.Modeler;
+			C_PeopleDoll oldDoll = this.c_PeopleDoll;
+			M_PeopleDoll m_PeopleDoll = oldDoll.Modeler;
 			// The out clip mirrors the in clip. A drag toward index 1 (_direct true) slides the
 			// old doll out right and the new one in from the left.
 			if (!this._direct) {
@@ -380,8 +381,7 @@ public class M_PeoplePropertyIconContainer : MonoBehaviour
 			}
 			m_PeopleDoll.Viewer.gameObject.animation.Play("Out");
 			yield return new WaitForSeconds(0.1f);
-			this.c_PeopleDollOld.Destroy();
-			this.c_PeopleDollOld = null;
+			oldDoll.Destroy();
 		}
 		else {
 			if (null != this.c_PeopleDoll) {
