@@ -54,6 +54,8 @@ public class M_Puppet : M_PeopleDoll
         }
         info.Build(msger, parent, (Transform)viewParent);
         this.t2DInfoViewer = this.c_Puppet2DInfo.Modeler.Viewer;
+        this.camera2d = _cam2d;
+        this.camera3d = _cam3d;
         this.Set2DPanelPostion(_cam2d, _cam3d);
         Viewer.VB.AddObserver(this, "on_release");
         this.isInited = true;
@@ -336,11 +338,11 @@ public class M_Puppet : M_PeopleDoll
     }
 
     /// <summary>
-    /// The panel has seven icon slots. More than seven entries would run past Buff and BuffObj.
+    /// The panel has seven icon slots. Entries beyond seven are not shown.
     /// </summary>
     public virtual void SetBuffIcon()
     {
-        int arrLen = this.buffArr.Count;
+        int arrLen = Mathf.Min(this.buffArr.Count, 7);
         bool isHaveXuanyun = false;
         int i = 0;
         for (; i < arrLen; i = i + 1)
