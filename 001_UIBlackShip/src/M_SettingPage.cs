@@ -338,7 +338,7 @@ public class M_SettingPage : MonoBehaviour
 			string sig = md5CS.Md5Sum(ss.ToUpper());
 			
 			//发送
-			string resultStr = WWW.EscapeURL("{\"ServerData\":{\"user_id\":\"" + SHUserInfo.UserId + "\",\"idfa\":\"" + SignInOut_State_Machine.GetIDFA() + "\",\"pf\":\"" + SHUserInfo.NowPlatform + "\",\"mac\":\"" + SignInOut_State_Machine.GetMacAddress() + "\",\"openid\":\"" + SHUserInfo.NowPlatformAccountId + "\",\"areaId\":\"" + SHUserInfo.NowPlatformServerId + "\",\"sig\":\"" + sig + "\",\"sessionid\":\"" + SHUserInfo.sessionid + "\",\"type\":" + (questionType+1) + ",\"content\":\"" + _content + "\"},\"Code\":\"" + "1002_102" + "\"}");
+			string resultStr = WWW.EscapeURL("{\"ServerData\":{\"user_id\":\"" + SHUserInfo.UserId + "\",\"idfa\":\"" + SignInOut_State_Machine.GetIDFA() + "\",\"pf\":\"" + SHUserInfo.NowPlatform + "\",\"mac\":\"" + SignInOut_State_Machine.GetMacAddress() + "\",\"openid\":\"" + SHUserInfo.NowPlatformAccountId + "\",\"areaId\":\"" + SHUserInfo.NowPlatformServerId + "\",\"sig\":\"" + sig + "\",\"sessionid\":\"" + SHUserInfo.sessionid + "\",\"type\":" + (questionType+1) + ",\"content\":\"" + _content.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"},\"Code\":\"" + "1002_102" + "\"}");
 			string set_commit_link = SHUserInfo.MAIN_SERVER_LINK + resultStr;
 			//发送Get
 			WWW www = new WWW(set_commit_link);
