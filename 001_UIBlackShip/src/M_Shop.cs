@@ -183,9 +183,9 @@ public class M_Shop : MonoBehaviour {
         M_ShopItem shopData;
         haxe.lang.DynamicObject data;
         Transform perfab;
-        // Always builds 6 physical rows that are recycled while scrolling. The data must hold at
-        // least 6 entries, because every row reads one.
-        for (int i = 0;i < 6; i++) {
+        // Builds up to 6 physical rows that are recycled while scrolling, one per data entry when
+        // the data holds fewer.
+        for (int i = 0;i < 6 && i < num; i++) {
             data = (haxe.lang.DynamicObject)HxArray.getChildByIndex((Array)_data, i);
             perfab = (Transform)UnityEngine.Object.Instantiate(Viewer.ShopItem);
             perfab.parent = Viewer.ShopContent;
@@ -203,7 +203,7 @@ public class M_Shop : MonoBehaviour {
         }
         Viewer.ShopList.GetComponent<UIScrollView>().ResetPosition();
         Viewer.ShopContent.GetComponent<LoopScrollView>().Init();
-        // The total data count goes to the loop view, which then recycles the 6 rows over it.
+        // The total data count goes to the loop view, which then recycles the built rows over it.
         Viewer.ShopContent.GetComponent<LoopScrollView>().SetListItem(num);
         Viewer.ShopContent.GetComponent<LoopScrollView>().SetDelegate(OnItemChange,null);
     }

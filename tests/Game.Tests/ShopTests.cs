@@ -73,6 +73,18 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void ShopTabWithFewerThanSixGoodsShowsJustThose()
+	{
+		using Play play = InMain();
+		Shop(play);
+		Assert.True(Shows(play, "ShopContent/5/ItemName  label=\"铜钱袋\""));
+		Click(play, "V_Shop(Clone)/Btns1");
+		Assert.True(Shows(play, "ShopContent/1/ItemName  label=\"一品攻击丹\""));
+		Assert.True(play.Shows("ShopContent/0/ItemName  label=\"回春丹\""));
+		Assert.DoesNotContain(play.Screen(), l => l.Contains("ShopContent/") && l.Contains("ItemName  label=\"\""));
+	}
+
+	[Fact]
 	public void ShopBuyWithTooLittleGoldGivesTheNoticeAndOffersRecharge()
 	{
 		using Play play = InMain(p => p.Reply("1_1", Code("1_1", "{\"code\":-3,\"content\":{}}")));
