@@ -219,6 +219,12 @@ public class M_TattooInfo : MonoBehaviour
 			this.SetBtnMenuPos();
 			//只有背包里的纹身有升级按钮
 			bool bl = RuntimeServices.UnboxBoolean(Reflect.field(info, "Arrow"));
+			if (!bl)
+			{
+				Vector3 upgradePos = this.Viewer.UpgradeBtnObj.localPosition;
+				upgradePos.x = 1000;
+				this.Viewer.UpgradeBtnObj.localPosition = upgradePos;
+			}
 			//只有背包里的纹身有激活按钮
 			bool isActive = RuntimeServices.UnboxBoolean(Reflect.field(info, "Active"));
 			// x = 1000 places a button outside the visible area, which hides it without disabling
