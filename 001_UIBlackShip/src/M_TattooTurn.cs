@@ -98,11 +98,11 @@ public class M_TattooTurn : MonoBehaviour
 		//兑换列表的数量
 		int exchangeCount = HxArray.getLength((Array)exchangeData);
 		//第一行排布序号
-		int _x = 0;
+		int _x = System.Math.Min(allExchangeTattoo.Count % 6, 3);
 		//第二行排布序号
-		int _y = 0;
+		int _y = System.Math.Max(allExchangeTattoo.Count % 6 - 3, 0);
 		//行数
-		int index_ = 0;
+		int index_ = allExchangeTattoo.Count / 6;
 		//已经创建的纹身兑换数量
 		int creatTattooCount = allExchangeTattoo.Count;
 		C_TattooTurnItem turnoutController = null;
