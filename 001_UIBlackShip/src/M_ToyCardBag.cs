@@ -105,7 +105,7 @@ public class M_ToyCardBag : MonoBehaviour
 			Reflect.setField(_notification, "EventType", "click");
 			Reflect.setField(_notification, "EventNode", "Toy");
 			Reflect.setField(_notification, "EventFrom", "UIToy");
-			Reflect.setField(_notification, "EventParam", stringBuilder);
+			Reflect.setField(_notification, "EventParam", stringBuilder.ToString());
 			Reflect.setField(_notification, "EventThingsName", "Sell");
 			NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", _notification);
 			// The selection boxes on the items are not hidden here; only the next press of the
