@@ -178,7 +178,7 @@ public class M_ViewPlayerInfo : MonoBehaviour
             if (("EquipIconClick" + i) == _v.name)
             {
                 Reflect.setField(data, "Index", indeies[i]);
-                Reflect.setField(data, "Id", EquipIds[i]);
+                Reflect.setField(data, "Id", EquipIds[indeies[i]]);
                 sendMessage(data, "CheckEquip", "UICheckEquip", "Equip");
                 break;
             }
@@ -316,15 +316,21 @@ public class M_ViewPlayerInfo : MonoBehaviour
         }
         else if ("GangDeleteClick" == _v.name)
         {
-            // The type is recorded even when a dialog is already open and deleteGang does nothing.
-            // A later confirm then performs whichever action was clicked last.
+            // The type is recorded only when no dialog is open, so a later confirm performs the
+            // action the open dialog asked about.
+            if (c_tips == null)
+            {
+                btnClickType = 1;
+            }
             deleteGang();
-            btnClickType = 1;
         }
         else if ("GangTransferClick" == _v.name)
         {
+            if (c_tips == null)
+            {
+                btnClickType = 2;
+            }
             transferGang();
-            btnClickType = 2;
         }
         else if ("HideTips" == _v.name)
         {
@@ -474,8 +480,8 @@ public class M_ViewPlayerInfo : MonoBehaviour
                 object equip = HxArray.getChildByIndex(AsArray(equipList), i);
                 if (Reflect.hasField(equip, "Id"))
                 {
-                    // EquipIds is indexed by the mapped position, but on_equipIconClick reads
-                    // EquipIds[i] with the widget index.
+                    // EquipIds is indexed by the mapped position, and on_equipIconClick reads
+                    // it through the same mapping.
                     EquipIds[indeies[i]] = AsString(Reflect.field(equip, "Id"));
                     Viewer.EquipsGroup[i].EquipIconObj.active = true;
                     Viewer.EquipsGroup[i].EquipIconSprite.spriteName = AsString(Reflect.field(equip, "HeadPoint"));
