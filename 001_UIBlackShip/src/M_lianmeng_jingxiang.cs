@@ -509,8 +509,7 @@ public class M_lianmeng_jingxiang : MonoBehaviour
 				SetPlayerInfo(HxArray.getChildByIndex((Array)HelpList, i),i);
 			}
 		}
-		// Relies on num never exceeding 4; a list longer than four sets num above the slot count,
-		// and a later shorter list would index past the arrays.
+		// num is kept at most 4, the slot count, so this loop stays inside the view arrays.
 		for(int i = length; i < this.num ; i++)
 		{
 			Viewer.PlayerSprite[i].active = false;
@@ -518,7 +517,7 @@ public class M_lianmeng_jingxiang : MonoBehaviour
 			Viewer.player_fighting_Label[i].active = false;
 			Viewer.btn_Refuse[i].active = false;
 		}
-		this.num = length;
+		this.num = System.Math.Min(length, 4);
 	}
 
 	public virtual void InitPlayerOvInfo(object info){
