@@ -39,6 +39,9 @@ public class MainTest : MonoBehaviour {
 
     public void OnClick()
     {
+        if (stateList == null) {
+            this.initStateList();
+        }
         state = stateList[1];
         state.SwitchState(1);
 		
