@@ -202,6 +202,15 @@ public class ServerListInit:MonoBehaviour
 				serverItem.setSelectState(false);
 		}
 		
+		if(ServerInfo == null && arr_len > 0)
+		{
+			ServerInfo = (DynamicObject)HxArray.getChildByIndex((Array)areas, 0);
+			
+			((ServerItem)serverListArr[0]).setSelectState(true);
+			
+			lastSelect = 0;
+		}
+		
 		// Listeners are added on every InitData call. Calling it twice would register every button
 		// handler twice.
 		addEventListener();
