@@ -465,7 +465,7 @@ public class SignInOut_State_Machine : MonoBehaviour
             self_sdk(_COMMON);
             _change_signinout_state(_ChangeState);
         }
-        else if(_PLAT_INDEX == FACKBOOK_INDEX)
+        else if(_PLAT_INDEX == FACKBOOK_INDEX && FACKBOOK_INDEX != IOS_ANDROID_INDEX)
         {
             fackbook_sdk(_COMMON);
             _change_signinout_state(_ChangeState);
@@ -541,7 +541,7 @@ public class SignInOut_State_Machine : MonoBehaviour
     public void sdk_common(int _PLAT_INDEX,string _common)
     {
         if(_PLAT_INDEX == SELF_INDEX){self_sdk(_common);}
-        else if(_PLAT_INDEX == FACKBOOK_INDEX){ fackbook_sdk(_common);}        
+        else if(_PLAT_INDEX == FACKBOOK_INDEX && FACKBOOK_INDEX != IOS_ANDROID_INDEX){ fackbook_sdk(_common);}        
         else if(_PLAT_INDEX == SOHA_INDEX){soha_sdk(_common);}                  
         else if(_PLAT_INDEX == TGAME_INDEX){tgame_sdk(_common);}                 
         else if(_PLAT_INDEX == IOS_ANDROID_INDEX){ios_android_sdk(_common);}
