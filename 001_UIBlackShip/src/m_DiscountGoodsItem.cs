@@ -94,8 +94,11 @@ public class M_DiscountGoodsItem : MonoBehaviour
 		{
 			Viewer.RemainTime.text = "倒计时:" + hour + "时" + minute + "分";
 		}
-		// Decrements after display, so the first tick shows the full value; when it passes zero
-		// the text switches to the open-ended form.
-		leftTime--;
+		// Decrements after display, so the first tick shows the full value; it stops at zero so
+		// an ended countdown stays at zero.
+		if (leftTime > 0)
+		{
+			leftTime--;
+		}
 	}
 }
