@@ -156,8 +156,8 @@ public class M_DiscountStores : MonoBehaviour
 
 	public virtual void SetGoodInfo(object _param)
 	{
-		// Opening an offer resets the quantity label to one, while _num keeps its previous value
-		// until a quantity button is pressed.
+		// Opening an offer resets the quantity and its label to one.
+		_num = 1;
 		Viewer.BuyInfoNum.text = 1 + string.Empty;
 		// Field name is read as "IteamPrice", matching the incoming data key.
 		ItemPrice = Reflect.@field(_param, "IteamPrice") + string.Empty;
