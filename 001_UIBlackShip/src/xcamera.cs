@@ -102,7 +102,8 @@ public class xCamera
                                     }
                                     // This restores the states saved when Fight was last switched
                                     // on. If no fight has happened yet, the list is empty and
-                                    // nothing changes.
+                                    // nothing is restored.
+                                    xCamera.SetCamOnOff(false, xCamera.fight_arr);
                                     xCamera.ReloadLastStatus();
                                 }
                                 else
@@ -218,7 +219,10 @@ public class xCamera
     {
         for (int i = 0; i < this.cam_arr.Count; i++)
         {
-            this.cam_arr[i].active = this.camstatus_arr[i];
+            if (this.cam_arr[i] != null)
+            {
+                this.cam_arr[i].active = this.camstatus_arr[i];
+            }
         }
     }
 
