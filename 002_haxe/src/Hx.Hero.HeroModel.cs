@@ -5,6 +5,10 @@ public class Hx_Hero_HeroModel : haxe.lang.HxObject {
     
     public static bool resetStatus;
     
+    private static int resetVersion;
+    
+    private int seenResetVersion;
+    
     public Array<bool> sumAttArrBool;
     
     public Array<int> sumAttArr;
@@ -217,10 +221,14 @@ public class Hx_Hero_HeroModel : haxe.lang.HxObject {
     /// every cached flag.
     /// </summary>
     public virtual int getSumAttribute(int attType) {
-        // resetStatus is static, but only the instance that sees it first clears its cache. The
-        // flag is turned off here, so other instances keep their cached values.
+        // resetStatus is static. The instance that sees it first turns it into a new reset
+        // version, and every instance clears its cache once when it sees a version it has not seen.
         if (Hx_Hero_HeroModel.resetStatus) {
             Hx_Hero_HeroModel.resetStatus = false;
+            Hx_Hero_HeroModel.resetVersion++;
+        }
+        if (this.seenResetVersion != Hx_Hero_HeroModel.resetVersion) {
+            this.seenResetVersion = Hx_Hero_HeroModel.resetVersion;
             this.sumAttArrBool = new Array<bool>(new bool[]{false, false, false, false, false, false, false, false, false});
         }
         if (((bool) (((bool) (((bool) (!( HxRoleUser.instance().showLevelup ) )) && ((bool) (!( this.PowerChange )) ))) && ((bool) (!( Hx_Hero_HeroManager.instance().IsLegendChanged() )) ))) ) {
