@@ -1046,7 +1046,13 @@ public class HxBagControl : global::haxe.lang.HxObject
 					continue;
 				}
 				
-				global::Hx_Hero_HeroModel hmodel = global::Hx_Hero_HeroManager.@instance().getHeroById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(this.equipListArr[i], "heroId", 138734197, true))).hmodel;
+				global::Hx_Hero_Hero loadHero = global::Hx_Hero_HeroManager.@instance().getHeroById(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(this.equipListArr[i], "heroId", 138734197, true)));
+				if (( loadHero == default(global::Hx_Hero_Hero) ))
+				{
+					continue;
+				}
+				
+				global::Hx_Hero_HeroModel hmodel = loadHero.hmodel;
 				hmodel.updateAllEqu(( (global::Array) (global::haxe.lang.Runtime.getField(this.equipListArr[i], "equList", 649709447, true)) ));
 			}
 			
