@@ -356,7 +356,10 @@ public class HxBuyHero : haxe.lang.HxObject {
 			global::HxMessageManager.Notice(global::HxTEXT.OneString(121), default(global::haxe.lang.Null<int>));
 			global::HxRoleUser.instance().refreshPurse(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
 			global::Hx_Hero_Hero hero = global::Hx_Hero_HeroManager.instance().getHeroByProtoId(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "sampleId", 1287814821, true)));
-			hero.hmodel.isBuy = true;
+			if (hero != null) {
+				hero.hmodel.isBuy = true;
+			}
+			
 			this.getHero();
 		}
 		else {
