@@ -477,9 +477,9 @@ public class HxChat : global::haxe.lang.HxObject {
 			postValue = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::HxChat.PURPLE, global::HxTEXT.OneString(284)), postValue);
 		}
 		 else if (( channel == global::HxChat.CHAT_TYPE_GANG )) {
-			// content is read here without a null check. A gang notice is shown in the main scene
-			// only when its gangId equals the player's own gang id.
-			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(content, "gangId", 1369722766, true), global::HxRoleUser.instance().getgangId())) {
+			// A gang notice with null content is not shown in the main scene. A gang notice is shown
+			// in the main scene only when its gangId equals the player's own gang id.
+			if (( ( content != default(object) ) && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(content, "gangId", 1369722766, true), global::HxRoleUser.instance().getgangId()) )) {
 				postValue = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::HxChat.BLUE, global::HxTEXT.OneString(285)), global::HxChat.WHITE), postValue);
 			}
 			 else {
