@@ -320,8 +320,8 @@ public class HxCheckHero : haxe.lang.HxObject
 		}
 		
 		// Tattoo slots unlocked from star: (star+1)*2, e.g. star 2 gives 6 open slots. With 8
-		// slots, a star of 3 or more makes count reach 8 or more and indexes past the array.
-		int count = (he.star + 1) * 2;
+		// slots, count is capped at the slot count so a high star opens all of them.
+		int count = System.Math.Min((he.star + 1) * 2, ((int) Runtime.getField_f(tatooArr, "length", 520590566, true)));
 		int i1 = 0;
 		while (i1 < count)
 		{
