@@ -425,7 +425,7 @@ public class HxDes : global::haxe.lang.HxObject
 			{
 				// dynargs[2] is cast to an object array; a null there leaves the record without
 				// Wear or UnWear flags.
-				return this.getGoodsSample(dynargs[0], ((global::haxe.lang.Null<int>) (global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1])) ), ((global::Array<object>) (((global::Array) (dynargs[2]) ).cast<object>()) ));
+				return this.getGoodsSample(dynargs[0], ((global::haxe.lang.Null<int>) (global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1])) ), ( ( dynargs[2] == null ) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (dynargs[2]) ).cast<object>()) ) ));
 			}
 			
 			
