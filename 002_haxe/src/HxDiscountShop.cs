@@ -321,13 +321,16 @@ public class HxDiscountShop : haxe.lang.HxObject {
 					this.goodsLength = ((int) (Runtime.getField_f(this.goods, "length", 520590566, true)) );
 					#line 210 "HxDiscountShop.hx"
 					// An empty list hides the menu button and returns at once. No window is
-					// created, the loading indicator that MenuOpen registered is not released, and
+					// created, the loading indicator that MenuOpen registered is released, and
 					// TimeArr keeps its old entries.
 					if (( this.goodsLength == 0 )) {
 						#line 212 "HxDiscountShop.hx"
 						this.DiscountIsOpen = false;
 						#line 213 "HxDiscountShop.hx"
 						HxMainMenu.instance().discountButton(false);
+						if (( this.state == 2 )) {
+							HxLoading.Release(HxLoading.Store, default(haxe.lang.Null<bool>));
+						}
 						#line 215 "HxDiscountShop.hx"
 						return ;
 					}
@@ -502,7 +505,7 @@ public class HxDiscountShop : haxe.lang.HxObject {
 	
 	/// <summary>
 	/// Shows the loading indicator and then requests the list. The indicator is released in
-	/// UICreated, or in DinitDiscountShop when the reply fails.
+	/// UICreated, or in DinitDiscountShop when the reply fails or lists no goods.
 	/// </summary>
 	public virtual void MenuOpen() {
 		unchecked {

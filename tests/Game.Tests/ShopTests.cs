@@ -109,6 +109,16 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void DiscountShopWithNoOffersLeftDropsTheLoadingCover()
+	{
+		using Play play = InMain(Level70);
+		play.Reply("1_3", Code("1_3", "{\"code\":0,\"content\":[]}"));
+		play.Commands.Click(Top + "ZheKouBtn");
+		play.Commands.Wait(3);
+		Assert.Null(play.Line("CommonLoading/normalLoading"));
+	}
+
+	[Fact]
 	public void DiscountShopBelowLevel70IsRefused()
 	{
 		using Play play = InMain();
