@@ -144,7 +144,7 @@ public class HxDojo : global::haxe.lang.HxObject
 		if (global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(this.HelpVO, "list", 1202920542, true), "length", 520590566, true), ((object) (5) )) < 0)
 		{
 			// sieveOut is called to filter the incoming content against the current help list by
-			// playerId. The loop below only uses the count it returns.
+			// playerId. The loop below appends the entries it returns.
 			global::Array sieve = ((global::Array) (global::HxJadeUtils.sieveOut(((global::Array) (global::haxe.lang.Runtime.getField(_v, "content", 427265337, true)) ), ((global::Array) (global::haxe.lang.Runtime.getField(this.HelpVO, "list", 1202920542, true)) ), new global::haxe.lang.Null<int>(0, true), "playerId", "playerId")) );
 			{
 				int _g1 = 0;
@@ -152,10 +152,9 @@ public class HxDojo : global::haxe.lang.HxObject
 				while (_g1 < _g)
 				{
 					int i = ((int) (_g1++) );
-					// Entries are pushed from _v.content by position 0..n-1, not from the sieve
-					// result. Only the count comes from the sieve, so the order of content decides
-					// which entries are added.
-					global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(this.HelpVO, "list", 1202920542, true), "push", 1247875546, new global::Array<object>(new object[]{global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "__get", 1915412854, new global::Array<object>(new object[]{i}))}));
+					// Entries are pushed from the sieve result, so only entries not yet in the
+					// help list are added.
+					global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(this.HelpVO, "list", 1202920542, true), "push", 1247875546, new global::Array<object>(new object[]{sieve[i]}));
 				}
 				
 			}
