@@ -122,7 +122,7 @@ public class HxGangPanel : haxe.lang.HxObject{
 		if (isOk(_v)) {
 			object content = Runtime.getField(_v, "content", 427265337, true);
 			object baseInfo = newRecord();
-			this.NoticeBtnStatus = Runtime.eq(Runtime.getField(baseInfo, "Name", 869834347, true), HxRoleUser.instance().nickName);
+			this.NoticeBtnStatus = Runtime.eq(Runtime.getField(content, "masterName", 270735373, true), HxRoleUser.instance().nickName);
 			// The server sends income bonuses as fractions. They are scaled to whole percent and
 			// truncated, so 0.15 becomes 15 and 0.159 becomes 15.
 			this.m_incomCopper = (int) (Runtime.toDouble(Runtime.getField(Runtime.getField(content, "incomValue", 40053845, true), "COPPER", 2075067161, true)) * 100);
