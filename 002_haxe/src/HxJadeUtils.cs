@@ -142,7 +142,7 @@ public class HxJadeUtils : haxe.lang.HxObject
 			return -1;
 		}
 		
-		for ( ; (i > starIndex); i--)
+		for ( ; (i >= starIndex); i--)
 		{
 			if (string.Equals(global::haxe.lang.StringExt.substr(str, i, new haxe.lang.Null<int>(plen, true)), pattern))
 			{
