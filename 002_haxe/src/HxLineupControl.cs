@@ -618,7 +618,7 @@ public class HxLineupControl : haxe.lang.HxObject
 	
 	/// <summary>
 	/// Places HeroToEquipId at slot EquipPos. The loading indicator is registered here and released
-	/// in DgetLineupData once the server answers.
+	/// in DgetLineupData once the server answers, or here when a sixth hero is refused.
 	/// </summary>
 	public virtual void MasterLineUp(object param, string s)
 	{
@@ -658,6 +658,7 @@ public class HxLineupControl : haxe.lang.HxObject
 					if (( global::haxe.lang.Runtime.compare(((int) (global::haxe.lang.Runtime.getField_f(((global::Array) (this.siteArr) ), "length", 520590566, true)) ), 5) >= 0 ))
 					{
 						global::HxMessageManager.Notice(global::HxTEXT.OneString(((int) (576) )), null);
+						global::HxLoading.Release(global::HxLoading.LineUp, default(global::haxe.lang.Null<bool>));
 						return ;
 					}
 					
@@ -1127,8 +1128,8 @@ public class HxLineupControl : haxe.lang.HxObject
 	
 	
 	/// <summary>
-	/// Handles the lineup reply. On a non-zero code only a notice is shown and nothing else is
-	/// updated. On success siteArr is replaced from the server's siteArray before positions, tattoo
+	/// Handles the lineup reply. On a non-zero code the loading indicator is released and a notice
+	/// shown, and nothing else is updated. On success siteArr is replaced from the server's siteArray before positions, tattoo
 	/// changes and the view are applied.
 	/// </summary>
 	public virtual void DgetLineupData(object msg, global::haxe.lang.Null<bool> __temp_firstInit200)
@@ -1138,6 +1139,7 @@ public class HxLineupControl : haxe.lang.HxObject
 			bool firstInit = ( ! (__temp_firstInit200.hasValue) ) ? ((bool) (false) ) : ((bool) (__temp_firstInit200.value) );
 			if (! (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(msg, "ServerData", 1739910829, true), "code", 1103409453, true), 0.0)) )
 			{
+				global::HxLoading.Release(global::HxLoading.LineUp, default(global::haxe.lang.Null<bool>));
 				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(msg, "ServerData", 1739910829, true), "code", 1103409453, true), - 15.0))
 				{
 					global::HxMessageManager.Notice(global::HxTEXT.OneString(((int) (576) )), null);
