@@ -307,9 +307,9 @@ public class HxLoading : global::haxe.lang.HxObject {
 		unchecked {
 			// Unlike Stop, Hide is sent whether or not State is true.
 			global::HxLoading.instance().FightOut(new global::haxe.lang.Null<int>(4, true));
-			// State is shared with the general overlay. Clearing it here means a following Stop
-			// sends no Hide for that overlay.
-			global::HxLoading.instance().State = false;
+			// State is shared with the general overlay. It stays set while general marks are
+			// open, so a following Stop still sends Hide for that overlay.
+			global::HxLoading.instance().State = global::HxLoading.instance().AskNum > 0;
 		}
 	}
 	
