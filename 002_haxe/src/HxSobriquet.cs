@@ -503,10 +503,9 @@ public class HxSobriquet : HxObject
                 // The row that was just pushed sits at the end of knightInfo, which is also the
                 // matching slot in knightAttrsArr.
                 arrayIndex = (int)Runtime.getField_f(this.knightInfo, "length", 520590566, true) - 1;
-                // The level is read from arr at the row index, not at the config index that was
-                // looked up earlier. The two agree only when arr order matches the order in which
-                // rows are appended.
-                Runtime.setField(this.knightInfo[arrayIndex], "Conditions", 669614744, this.getCondition((Array)Runtime.getField(this.knights[k], "conditions", 825785976, true), (Array)Runtime.getField(this.knightAttrsArr[arrayIndex], "conditions", 825785976, true), (bool)Runtime.getField(this.knights[k], "open", 1236534218, true), Runtime.toInt(Runtime.getField(arr[arrayIndex], "level", 1919096196, true))));
+                // The level is read from knightAttrsArr at the row index, which holds the level
+                // copied from the config entry that was looked up earlier.
+                Runtime.setField(this.knightInfo[arrayIndex], "Conditions", 669614744, this.getCondition((Array)Runtime.getField(this.knights[k], "conditions", 825785976, true), (Array)Runtime.getField(this.knightAttrsArr[arrayIndex], "conditions", 825785976, true), (bool)Runtime.getField(this.knights[k], "open", 1236534218, true), Runtime.toInt(Runtime.getField(this.knightAttrsArr[arrayIndex], "level", 1919096196, true))));
                 this.setKnightsInfo(arrayIndex, this.knights[k]);
             }
             // A second pass by Id covers titles that were loaded earlier. For a title just added,
