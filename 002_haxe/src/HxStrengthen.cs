@@ -591,9 +591,11 @@ public class HxStrengthen : global::haxe.lang.HxObject {
 							this.sendCodeClearTime();
 						}
 						else {
-							// Same scaling as the sample: cooldown seconds divided by 360,
-							// floored, and shown as at least 1. For example, 1000 s shows 2.
-							double coolUnits = ( (int) (global::System.Math.Floor(( this.coolingTime / 360.0 ))) );
+							// Same scaling as the sample: cooldown seconds divided by 6 once force
+							// refining is capped and by 360 before that, floored, and shown as at
+							// least 1. For example, 1000 s shows 2 below the cap.
+							double coolDivisor = ( (this.SelectEquip != default(global::Hx_Equip) && this.SelectEquip.strenthLevel >= this.SelectEquip.maxForceLevel()) ? 6.0 : 360.0 );
+							double coolUnits = ( (int) (global::System.Math.Floor(( this.coolingTime / coolDivisor ))) );
 							string tipText = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("[ffffff]", global::HxTEXT.OneString(146)), "[00ff00]"), global::haxe.lang.Runtime.toString(((object) (( (coolUnits > 1.0) ? (coolUnits) : ((double) (1) ) )) ))), global::HxTEXT.OneString(45));
 							this.DesOut(new global::haxe.lang.Null<int>(1, true), ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3404210, 937565914}), new global::Array<object>(new object[]{tipText, global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))) ));
 						}
