@@ -516,7 +516,6 @@ public class HxSuppress : global::haxe.lang.HxObject
 			this.maxPointProgress = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(content, "maxPoint", 1890387724, true), "progress", 103479213, true));
 		}
 		
-		this.buffDes = global::System.String.Empty;
 		// Both loads are tagged with a Mark that DataReady switches on. The stage load uses area
 		// id, and the point load uses the stage id just read.
 		global::HxDataManager.instance().loadSuppressStageByareaId(((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{858745901}), new Array<object>(new object[]{"stage"}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{((double) (global::HxDataManager.LOAD_SuppressPoint) )})) ) ), this.stageAreaId);
