@@ -244,6 +244,7 @@ public class HxTatooPack : haxe.lang.HxObject {
             }
             else {
                 this.Exception(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)));
+                global::HxLoading.Release(global::HxLoading.TattooPack, default(global::haxe.lang.Null<bool>));
             }
             
         }
