@@ -152,14 +152,14 @@ public class HxTattooGo : global::haxe.lang.HxObject {
 		// HarvesObj is rebuilt on every successful spin. Its "Type" tells the result view which
 		// layout to use: "One", "Two" or "Many".
 		this.HarvesObj = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-		// A single tattoo with nums 1 counts as "One". Only this branch copies openRoulettes,
-		// which the TattooEnd handler later reads back.
+		global::haxe.lang.Runtime.setField(this.HarvesObj, "openRoulettes", 2088846293, global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "openRoulettes", 2088846293, true));
+		// A single tattoo with nums 1 counts as "One". openRoulettes is copied above for every
+		// type, because the TattooEnd handler later reads it back.
 		if (((( ((double) (global::haxe.lang.Runtime.getField_f(arr, "length", 520590566, true)) ) == 1.0 )) && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(arr[0], "nums", 1225695085, true), 1))) {
 			global::haxe.lang.Runtime.setField(this.HarvesObj, "Type", 937565914, "One");
 			object so = global::HxDataManager.instance().getTattooSO(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(arr[0], "name", 1224700491, true)));
 			global::haxe.lang.Runtime.setField(this.HarvesObj, "TattooPoint", 1754961507, global::haxe.lang.Runtime.getField(so, "tattooPoint", 73924227, true));
 			global::haxe.lang.Runtime.setField(this.HarvesObj, "TattooName", 1198371736, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("[", global::HxConstant.getColor(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(so, "quality", 1145832639, true)))), "]"), global::Std.@string(global::haxe.lang.Runtime.getField(so, "name", 1224700491, true))));
-			global::haxe.lang.Runtime.setField(this.HarvesObj, "openRoulettes", 2088846293, global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "openRoulettes", 2088846293, true));
 		}
 		else if (( global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "content", 427265337, true), "resultMap", 1920696767, true), "x2", 26810, true), 1) && (( ((double) (global::haxe.lang.Runtime.getField_f(arr, "length", 520590566, true)) ) == 1.0 )) && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(arr[0], "nums", 1225695085, true), 2) )) {
 			// "Two" requires the resultMap flag x2 to equal 1, exactly one tattoo, and nums equal
