@@ -91,7 +91,7 @@ public class HxWatchHero : HxObject
             {
                 if (Runtime.eq(Runtime.getField(_v, "EventThingsName", ((int) (1171064394) ), true), "Show"))
                 {
-                    this.WatchOut(new Null<int>(1, true), Runtime.getField(_v, "EventParam", ((int) (811699763) ), true));
+                    this.WatchOut(new Null<int>(3, true), Runtime.getField(_v, "EventParam", ((int) (811699763) ), true));
                 }
                 
                 if (Runtime.eq(Runtime.getField(_v, "EventThingsName", ((int) (1171064394) ), true), "Hide"))
