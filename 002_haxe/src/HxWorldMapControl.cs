@@ -158,7 +158,7 @@ public  class HxWorldMapControl : HxObject
 			object route = new global::Array<object>(new object[]{});
 			for (int j = start;j < end;j++)
 			{
-				chapterArr = ((global::Array<object>) (((global::Array) (this.chapterDatas[j]) ).cast<object>()) );
+				chapterArr = ( ( this.chapterDatas[j] == null ) ? null : ((global::Array<object>) (((global::Array) (this.chapterDatas[j]) ).cast<object>()) ) );
 				// A missing chapter entry ends the whole call before initMap, so any routes built
 				// so far are dropped and the markers on screen stay as they were.
 				if (( chapterArr == null ))
