@@ -75,9 +75,9 @@ public class Hx_Hero_Hero : HxObject
 	{
 		unchecked
 		{
-			// power is computed but not passed on; the model always receives an empty Null<int>.
+			// power defaults to 0 when no value is given and is passed on to the model.
 			int power = !(((bool) (__temp_type366.hasValue) )) ? 0 : __temp_type366.value;
-			this.hmodel.SetPowerChange(default(Null<int>));
+			this.hmodel.SetPowerChange(new Null<int>(power, true));
 		}
 	}
 	
