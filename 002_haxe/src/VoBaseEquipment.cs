@@ -281,7 +281,7 @@ public class HxEquipSuitManager : haxe.lang.HxObject
 						// The required amount is field 2 of consumeMaterial split on ":". For
 						// example, "a:b:5" needs at least 5 of the material in the bag. If the bag
 						// holds fewer, this choice is skipped and the loop tries the next one.
-						if (( global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.callField(material, "getAmount", 1364826894, null), global::Std.parseInt(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(choice, "consumeMaterial", 1360768643, true), "split", 24046298, new Array<object>(new object[]{":"})), "__get", 1915412854, new Array<object>(new object[]{2})))).toDynamic()) < 0 ))
+						if (( material == null || global::haxe.lang.Runtime.compare(global::haxe.lang.Runtime.callField(material, "getAmount", 1364826894, null), global::Std.parseInt(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(choice, "consumeMaterial", 1360768643, true), "split", 24046298, new Array<object>(new object[]{":"})), "__get", 1915412854, new Array<object>(new object[]{2})))).toDynamic()) < 0 ))
 						{
 							continue;
 						}
@@ -408,7 +408,7 @@ public class HxEquipSuitManager : haxe.lang.HxObject
 			suitProperties = HxArraySort.sortByKey(suitProperties, "suitPartsNum", new haxe.lang.Null<int  >(1, true), new haxe.lang.Null<int  >(8, true));
 			int ownedCount = ((int) (0) );
 			Array<object> suitItems = ((Array<object>) (((Array) (global::haxe.lang.Runtime.getField(suit, "suitItemS", 728629139, true)) ).cast<object>()) );
-			Array<object> goodPoints = ((Array<object>) (((Array) (global::haxe.lang.Runtime.getField(suit, "suitItemS", 728629139, true)) ).cast<object>()) );
+			Array<object> goodPoints = ((Array<object>) (suitItems) ).copy();
 			object itemSample = new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{}), new Array<double>(new double[]{}));
 			{
 				int equipIndex = 0;
