@@ -217,6 +217,17 @@ public class BagTests
 	}
 
 	[Fact]
+	public void AGemInlayTheServerRefusesLiftsTheLoadingCover()
+	{
+		using var play = InGame(replies: p => p.Reply("44_4", "{\"Code\":\"44_4\",\"ServerData\":{\"code\":-1}}"));
+		GemPanel(play);
+		play.Open(Gems + "BlueCircleClickEvent", L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/GemName  label=\"青玉\"");
+		play.Click(L4 + "V_GemList(Clone)/GemList/GemListItem(Clone)/FillInBtnClickEvent");
+		Assert.True(Notice(play, "该宝石不存在"));
+		Assert.True(play.Until(() => play.Line("CommonLoading/normalLoading") == null));
+	}
+
+	[Fact]
 	public void GemWashRefinesTheInlaidGemButNotWithAnUnheldCharm()
 	{
 		using var play = InGame();

@@ -298,6 +298,7 @@
 		public virtual void D_TakeOffGem(object _v) {
 			HxDes.CloseTips();
 			if ( ! (this.msgRebackCode(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)))) ) {
+				HxLoading.Release(HxLoading.Gem, default(global::haxe.lang.Null<bool>));
 				return;
 			}
 			
@@ -391,10 +392,12 @@
 		public virtual void D_WearGem(object _v) {
 			HxDes.CloseTips();
 			if ( ! (this.msgRebackCode(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)))) ) {
+				HxLoading.Release(HxLoading.Gem, default(global::haxe.lang.Null<bool>));
 				return;
 			}
 			
 			if (global::haxe.lang.Runtime.getField(_v, "content", 427265337, true) == null) {
+				HxLoading.Release(HxLoading.Gem, default(global::haxe.lang.Null<bool>));
 				return;
 			}
 			
@@ -437,6 +440,7 @@
 		
 		public virtual void D_SellGem(object _v) {
 			if ( ! (this.msgRebackCode(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)))) ) {
+				HxLoading.Release(HxLoading.Gem, default(global::haxe.lang.Null<bool>));
 				return;
 			}
 			
