@@ -62,8 +62,9 @@ public class M_TattooItem : MonoBehaviour
 	
 	public virtual void SetInfo(object _param, bool _flag)
 	{
-		// The sell overlay is hidden on every refresh; SetSelectFrame must be called after SetInfo
-		// to show it.
+		// The sell overlay is hidden on every refresh, and saleStatus is cleared with it;
+		// SetSelectFrame must be called after SetInfo to show it.
+		this.saleStatus = false;
 		this.Viewer.TattooSellSectionObj.active = false;
 		if (_flag)
 		{
