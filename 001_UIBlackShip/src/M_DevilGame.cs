@@ -167,10 +167,10 @@ public class M_DevilGame : MonoBehaviour {
 				sendMessage90_1();
 			}
 			else {
-				btnClickType = 2;
-				// If the popup is already open, only btnClickType changes. The next confirmation
-				// then performs the last clicked paid action.
+				// The type is recorded only when the popup opens, so the confirmation performs the
+				// paid action the popup asked about.
 				if(null == c_tips) {
+					btnClickType = 2;
 					c_tips = new C_GoldTips();
 					c_tips.Build(Msger);
 					c_tips.SetTips("[ffffff]花费[ff0000]25钻石[ffffff]直接胜利");
@@ -181,8 +181,8 @@ public class M_DevilGame : MonoBehaviour {
 				sendMessage90_3();
 			}
 			else {
-				btnClickType = 1;
 				if(null == c_tips) {
+					btnClickType = 1;
 					c_tips = new C_GoldTips();
 					c_tips.Build(Msger);
 					c_tips.SetTips("[ffffff]花费[ff0000]100钻石[ffffff]直接开启前5张");					
