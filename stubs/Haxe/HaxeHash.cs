@@ -1,4 +1,4 @@
-// Stands in for the Haxe C# runtime: the storage of Haxe's IntHash<T> that the generated iterator closures (IntHash.cs) read.
+// Stands in for the Haxe C# runtime: the storage of Haxe's IntHash<T> that the generated iterator closures (IntHashIterators.cs) read.
 public class IntHash<T> : haxe.lang.HxObject, global::IntHash
 {
 	// Slot i is in use when bits ((i & 15) << 1) of flags[i >> 4] are both 0.
