@@ -1,13 +1,13 @@
 using haxe.lang;
 
-public class Fun_2f9a9bbb : global::haxe.lang.Function {
+public class HxList_iterator_hasNext : global::haxe.lang.Function {
 	
 	
 	/// <summary>
 	/// The one-slot array h is shared with the matching next function, so advancing there is seen
 	/// here.
 	/// </summary>
-	public Fun_2f9a9bbb(global::Array<object> h) : base(0, 0) {
+	public HxList_iterator_hasNext(global::Array<object> h) : base(0, 0) {
 		this.h = h;
 	}
 	
@@ -23,10 +23,10 @@ public class Fun_2f9a9bbb : global::haxe.lang.Function {
 	}
 	
 }
-public class Fun_fed9d6bd : global::haxe.lang.Function {
+public class HxList_iterator_next : global::haxe.lang.Function {
 	
 	
-	public Fun_fed9d6bd(global::Array<object> h) : base(0, 0) {
+	public HxList_iterator_next(global::Array<object> h) : base(0, 0) {
 		this.h = h;
 	}
 	

@@ -3,9 +3,9 @@
 /// leaving its index in i[0]. i, len and _g1 are one-element arrays so that paired closures share
 /// and move the same position.
 /// </summary>
-public class Fun_ec448ca6<T> : haxe.lang.Function
+public class IntHash_iterator_hasNext<T> : haxe.lang.Function
 {
-	public Fun_ec448ca6(Array<int> i, Array<int> len, Array<object> _g1) : base(0, 0)
+	public IntHash_iterator_hasNext(Array<int> i, Array<int> len, Array<object> _g1) : base(0, 0)
 	{
 		this.i = i;
 		this.len = len;
@@ -39,9 +39,9 @@ public class Fun_ec448ca6<T> : haxe.lang.Function
 	public Array<object> _g1;
 }
 
-public class Fun_1d8815e3<T> : haxe.lang.Function
+public class IntHash_iterator_next<T> : haxe.lang.Function
 {
-	public Fun_1d8815e3(Array<object> _g1, Array<int> i) : base(0, 0)
+	public IntHash_iterator_next(Array<object> _g1, Array<int> i) : base(0, 0)
 	{
 		this._g1 = _g1;
 		this.i = i;
@@ -62,9 +62,9 @@ public class Fun_1d8815e3<T> : haxe.lang.Function
 	public Array<int> i;
 }
 
-public class Fun_e1232d3b<T> : haxe.lang.Function
+public class IntHash_keys_hasNext<T> : haxe.lang.Function
 {
-	public Fun_e1232d3b(Array<object> _g1, Array<int> i, Array<int> len) : base(0, 0)
+	public IntHash_keys_hasNext(Array<object> _g1, Array<int> i, Array<int> len) : base(0, 0)
 	{
 		this._g1 = _g1;
 		this.i = i;
@@ -96,9 +96,9 @@ public class Fun_e1232d3b<T> : haxe.lang.Function
 	public Array<int> len;
 }
 
-public class Fun_41e8f017<T> : haxe.lang.Function
+public class IntHash_keys_next<T> : haxe.lang.Function
 {
-	public Fun_41e8f017(Array<object> _g1, Array<int> i) : base(0, 1)
+	public IntHash_keys_next(Array<object> _g1, Array<int> i) : base(0, 1)
 	{
 		this._g1 = _g1;
 		this.i = i;
