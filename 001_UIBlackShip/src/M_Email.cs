@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityScript.Lang;
-using HaxeObject = haxe.lang.DynamicObject;
+using DynamicObject = haxe.lang.DynamicObject;
 
 [System.Serializable]
 public class M_Email : MonoBehaviour {
@@ -65,7 +65,7 @@ public class M_Email : MonoBehaviour {
 	/// from the mail data's Geste, Gold and Copper fields.
 	/// </summary>
 	public virtual void on_HxPlayer_Info (Notification e) {
-		HaxeObject data = ((HaxeObject)Reflect.field(e.data, "EventParam"));
+		DynamicObject data = ((DynamicObject)Reflect.field(e.data, "EventParam"));
 		this.Viewer.GoldText.text = Reflect.field(data, "Gold").ToString();
 		this.Viewer.CopperText.text = Reflect.field(data, "Money").ToString();
 		this.Viewer.GesteText.text = Reflect.field(data, "Exploit").ToString();
@@ -75,7 +75,7 @@ public class M_Email : MonoBehaviour {
 	/// EventParam.
 	/// </summary>
 	public virtual void on_write_click (MVCPassObject e) {
-		HaxeObject HxEvent = new HaxeObject();
+		DynamicObject HxEvent = new DynamicObject();
 		Reflect.setField(HxEvent, "EventType", "click");
 		Reflect.setField(HxEvent, "EventNode", "Mail");
 		Reflect.setField(HxEvent, "EventFrom", "UIMailWrite");
@@ -86,7 +86,7 @@ public class M_Email : MonoBehaviour {
 		}
 		else if(e.name == "Send")
 		{
-			HaxeObject data1 = new HaxeObject();
+			DynamicObject data1 = new DynamicObject();
 			Reflect.setField(data1, "GetPeople", this.Viewer.Receive.text);
 			Reflect.setField(data1, "Theme", this.Viewer.Title.text);
 			Reflect.setField(data1, "Contain", this.Viewer.Content.text);
@@ -103,7 +103,7 @@ public class M_Email : MonoBehaviour {
 		this.Msger.PostNotification(this, "changeSelectValue", e.name);
 	}
 	public virtual void on_click (MVCPassObject e) {
-		HaxeObject HxEvent = new HaxeObject();
+		DynamicObject HxEvent = new DynamicObject();
 		Reflect.setField(HxEvent, "EventType", "click");
 		Reflect.setField(HxEvent, "EventNode", "Mail");
 		Reflect.setField(HxEvent, "EventFrom", "UIMailAceept");
@@ -112,7 +112,7 @@ public class M_Email : MonoBehaviour {
 		NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", HxEvent);
 	}
 	public virtual void on_close_click (MVCPassObject e) {
-		HaxeObject HxEvent = new HaxeObject();
+		DynamicObject HxEvent = new DynamicObject();
 		Reflect.setField(HxEvent, "EventType", "click");
 		Reflect.setField(HxEvent, "EventNode", "Mail");
 		Reflect.setField(HxEvent, "EventFrom", "UIMailAceept");
@@ -128,7 +128,7 @@ public class M_Email : MonoBehaviour {
 		// logic answers with Init.
 		if(tabInt != this.currentTab)
 		{
-			HaxeObject HxEvent = new HaxeObject();
+			DynamicObject HxEvent = new DynamicObject();
 			Reflect.setField(HxEvent, "EventType", "click");
 			Reflect.setField(HxEvent, "EventNode", "Mail");
 			Reflect.setField(HxEvent, "EventFrom", "UIMailAceept");
@@ -140,9 +140,9 @@ public class M_Email : MonoBehaviour {
 	public virtual void on_HxMailAccept (Notification e) {
 		string name = Reflect.field(e.data, "EventThingsName") as string;
 		if (name == "Init")
-		this.initData(Reflect.field(e.data, "EventParam") as HaxeObject);
+		this.initData(Reflect.field(e.data, "EventParam") as DynamicObject);
 		else if (name == "Select")
-		this.setDownBtns(Reflect.field(e.data, "EventParam") as HaxeObject);
+		this.setDownBtns(Reflect.field(e.data, "EventParam") as DynamicObject);
 		else if (name == "Hide")
 		{
 			NotificationCenter.DefaultCenter().PostNotification(this, "show_hide_maincore", true);
@@ -150,7 +150,7 @@ public class M_Email : MonoBehaviour {
 		}
 		else if (name == "Reset")
 		{
-			HaxeObject hindexobj = Reflect.field(e.data, "EventParam") as HaxeObject;
+			DynamicObject hindexobj = Reflect.field(e.data, "EventParam") as DynamicObject;
 			// Index is used directly as a position in mailList. It must match the list order built
 			// by initMailList, or it indexes the wrong row or throws.
 			int index = Convert.ToInt32(Reflect.field(hindexobj, "Index"));
@@ -162,7 +162,7 @@ public class M_Email : MonoBehaviour {
 	public virtual void on_HxMailGetAccept (Notification e) {
 		string name = Reflect.field(e.data, "EventThingsName") as string;
 		if (name == "Init")
-		this.initDetailMail(Reflect.field(e.data, "EventParam") as HaxeObject);
+		this.initDetailMail(Reflect.field(e.data, "EventParam") as DynamicObject);
 		else if (name == "Hide")
 		{
 			if (null != this.detailEmail)
@@ -186,7 +186,7 @@ public class M_Email : MonoBehaviour {
 		this.Viewer.Receive.text = _receiveName;
 		this.Viewer.WriteEamilObj.SetActive(true);
 	}
-	void  initData (HaxeObject _data) {
+	void  initData (DynamicObject _data) {
 		string type = Reflect.field(_data, "Type") as string;
 		this.Viewer.GesteText.text = Reflect.field(_data, "Geste").ToString();
 		this.Viewer.GoldText.text = Reflect.field(_data, "Gold").ToString();
@@ -199,13 +199,13 @@ public class M_Email : MonoBehaviour {
 		// duplicate rows.
 		this.cleanList();
 		int _len = HxArray.getLength(_list as Array);
-		HaxeObject child = null;
+		DynamicObject child = null;
 		C_EmailItem it = null;
 		M_EmailItem ei = null;
 		Transform tranItem = null;
 		for(int i = 0; i < _len; i++)
 		{
-			child = HxArray.getChildByIndex(_list as Array, i) as HaxeObject;
+			child = HxArray.getChildByIndex(_list as Array, i) as DynamicObject;
 			tranItem = Instantiate(this.Viewer.EmailItem) as Transform;
 			tranItem.parent = this.Viewer.EmailList;
 			// Rows are stacked downward from y = 266 in 110-unit steps: the first row sits at 266,
@@ -234,7 +234,7 @@ public class M_Email : MonoBehaviour {
 		}
 		this.mailList.Clear();
 	}
-	void  initDetailMail (HaxeObject _data) {
+	void  initDetailMail (DynamicObject _data) {
 		// Each Init builds a new detail view. The previous one is destroyed only by a Hide
 		// notification or Destroy, so a second Init before Hide leaves the earlier view alive.
 		this.detailEmail = new C_EmailDetail(); 
@@ -242,7 +242,7 @@ public class M_Email : MonoBehaviour {
 		M_EmailDetail _modeler = this.detailEmail.modeler.GetComponent<M_EmailDetail>();
 		_modeler.Init(_data);
 	}
-	void  setDownBtns (HaxeObject _data) {
+	void  setDownBtns (DynamicObject _data) {
 		// AllState controls only Select All. SelectState controls both Cancel and Delete, so those
 		// two are always enabled together.
 		bool allState = Convert.ToBoolean(Reflect.field(_data, "AllState"));

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityScript.Lang;
-using HaxeObject = haxe.lang.DynamicObject;
+using DynamicObject = haxe.lang.DynamicObject;
 
 [System.Serializable]
 public class M_EmailDetail : MonoBehaviour {
@@ -11,13 +11,13 @@ public class M_EmailDetail : MonoBehaviour {
 	private string mailId;
 	private string sender;
 	private int greenState;
-	private List<HaxeObject> itemParam;
+	private List<DynamicObject> itemParam;
 	public M_EmailDetail () {}
-	public virtual void Init (HaxeObject _data) {
+	public virtual void Init (DynamicObject _data) {
 		this.mailId = Reflect.field(_data, "Id").ToString();
 		this.sender = Reflect.field(_data, "Sender").ToString();
 		this.Viewer.Content.text = Reflect.field(_data, "Des").ToString();
-		HaxeObject Rewards = Reflect.field(_data, "Rewards") as HaxeObject;
+		DynamicObject Rewards = Reflect.field(_data, "Rewards") as DynamicObject;
 		bool Reply = Convert.ToBoolean(Reflect.field(_data, "Reply"));
 		bool Withdraw = Convert.ToBoolean(Reflect.field(_data, "Withdraw"));
 		if(Rewards == null)
@@ -62,7 +62,7 @@ public class M_EmailDetail : MonoBehaviour {
 		                                  );
 	}
 	public virtual void on_click (MVCPassObject e) {
-		HaxeObject HxEvent = new HaxeObject();
+		DynamicObject HxEvent = new DynamicObject();
 		Reflect.setField(HxEvent, "EventType", "click");
 		Reflect.setField(HxEvent, "EventNode", "Mail");
 		Reflect.setField(HxEvent, "EventFrom", "UIMailGet");
@@ -86,8 +86,8 @@ public class M_EmailDetail : MonoBehaviour {
 		}
 		NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", HxEvent);
 	}
-	void  setRewards (HaxeObject _data) {
-		HaxeObject status = Reflect.field(_data, "Status") as HaxeObject;
+	void  setRewards (DynamicObject _data) {
+		DynamicObject status = Reflect.field(_data, "Status") as DynamicObject;
 		this.Viewer.ManualText.text = Reflect.field(status, "Manual").ToString();
 		this.Viewer.EnduranceText.text = Reflect.field(status, "Endurance").ToString();
 		this.Viewer.CopperText.text = Reflect.field(status, "Copper").ToString();
@@ -98,15 +98,15 @@ public class M_EmailDetail : MonoBehaviour {
 	}
 	void  setRewardItems (object _list) {
 		int _len = HxArray.getLength(_list as Array);
-		HaxeObject child = null;
-		HaxeObject item = null;
+		DynamicObject child = null;
+		DynamicObject item = null;
 
 		Transform tranItem = null;
 		V_RewardItem itvie = null;
-		itemParam = new List<HaxeObject>();
+		itemParam = new List<DynamicObject>();
 		for(int i = 0; i < _len; i++)
 		{
-			child = HxArray.getChildByIndex(_list as Array, i) as HaxeObject;
+			child = HxArray.getChildByIndex(_list as Array, i) as DynamicObject;
 			tranItem = Instantiate(this.Viewer.RewardItem) as Transform;
 			tranItem.parent = this.Viewer.RewardList;
 			// Reward icons sit in one row from x = -205 in 102.5-unit steps, all at y = -165: the
@@ -155,7 +155,7 @@ public class M_EmailDetail : MonoBehaviour {
 			}
 			// itemParam is filled in the same order as the icons, and each icon's button carries
 			// its loop index. on_icon_click relies on this to look up its entry.
-			item = new HaxeObject();
+			item = new DynamicObject();
 			Reflect.setField(item, "Type", _type);
 			Reflect.setField(item, "SampleId", Reflect.field(child, "Id"));
 			this.itemParam.Add(item);
@@ -166,7 +166,7 @@ public class M_EmailDetail : MonoBehaviour {
 	}
 	public virtual void on_icon_click (MVCPassObject e) {
 		int index = int.Parse(e.name);
-		HaxeObject HxEvent = new HaxeObject();
+		DynamicObject HxEvent = new DynamicObject();
 		Reflect.setField(HxEvent, "EventType", "click");
 		Reflect.setField(HxEvent, "EventNode", "Mail");
 		Reflect.setField(HxEvent, "EventFrom", "UIMailGet");

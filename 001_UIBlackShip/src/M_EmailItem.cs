@@ -1,6 +1,6 @@
     using System;
 using UnityEngine;
-using HaxeObject = haxe.lang.DynamicObject;
+using DynamicObject = haxe.lang.DynamicObject;
 
 [System.Serializable]
 public class M_EmailItem : MonoBehaviour {
@@ -8,7 +8,7 @@ public class M_EmailItem : MonoBehaviour {
 	public NotificationCenter Msger;
 	private int index;
 	public M_EmailItem () {}
-	public virtual void Init (HaxeObject _data) {
+	public virtual void Init (DynamicObject _data) {
 		// Index is the position the game logic uses for this mail. It is sent back with Look and
 		// Select events, and with Reset it indexes the parent's mailList.
 		this.index = Convert.ToInt32(Reflect.field(_data, "Index"));
@@ -52,7 +52,7 @@ public class M_EmailItem : MonoBehaviour {
 		this.Viewer.EmailState.MakePixelPerfect();
 	}
 	public virtual void on_click (MVCPassObject e) {
-		HaxeObject HxEvent = new HaxeObject();
+		DynamicObject HxEvent = new DynamicObject();
 		Reflect.setField(HxEvent, "EventType", "click");
 		Reflect.setField(HxEvent, "EventNode", "Mail");
 		Reflect.setField(HxEvent, "EventFrom", "UIMailMessage");
@@ -61,11 +61,11 @@ public class M_EmailItem : MonoBehaviour {
 		NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", HxEvent);
 	}
 	public virtual void SelectChange () {
-		HaxeObject hIemSelect = new HaxeObject();
+		DynamicObject hIemSelect = new DynamicObject();
 		Reflect.setField(hIemSelect, "Index", this.index);
 		Reflect.setField(hIemSelect, "Value", this.Viewer.SelectState.value);
 		
-		HaxeObject HxEvent = new HaxeObject();
+		DynamicObject HxEvent = new DynamicObject();
 		Reflect.setField(HxEvent, "EventType", "click");
 		Reflect.setField(HxEvent, "EventNode", "Mail");
 		Reflect.setField(HxEvent, "EventFrom", "UIMailMessage");
