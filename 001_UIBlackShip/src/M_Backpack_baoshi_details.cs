@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
-using haxen = haxe.lang;
-using BooL = Boo.Lang.Runtime;
+using haxe.lang;
+using Boo.Lang.Runtime;
 
 [Serializable]
 public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
@@ -54,7 +54,7 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 		}
 		else if ("XilianBtnClick" == _v.name)
 		{
-			haxen.DynamicObject param = new haxen.DynamicObject();
+			DynamicObject param = new DynamicObject();
 			Reflect.setField((object)param, "GemId", (object)equipId);
 			Reflect.setField((object)param, "IsBag", (object)true);
 			self.sendMessage((object)param, "GemPanel", "UIGemPanel", "Succinct");
@@ -68,7 +68,7 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 			}
 			// Creates the sell dialog only when none is open, so repeated clicks do not stack
 			// dialogs.
-			if ("SoldBtnClick" == _v.name && BooL.RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
+			if ("SoldBtnClick" == _v.name && RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
 			{
 				c_sellGoods = new C_SellBagGoods();
 				c_sellGoods.Build(Msger);
@@ -83,7 +83,7 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 	private void SellBagGoodsCreate(Notification e)
 	{
 		M_Backpack_baoshi_details self = this;
-		if (!BooL.RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
+		if (!RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
 		{
 			self.sendMessage((object)equipIndex, "GemPanel", "UIGemPanel", "Sell");
 		}
@@ -91,7 +91,7 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 
 	private void SellGoodsHideClickEvent(Notification e)
 	{
-		if (!BooL.RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
+		if (!RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
 		{
 			((ControlBase)c_sellGoods).Destroy();
 			c_sellGoods = null;
@@ -103,7 +103,7 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 	/// </summary>
 	private void SellGoodsDestroyEvent(Notification e)
 	{
-		if (!BooL.RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
+		if (!RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
 		{
 			((ControlBase)c_sellGoods).Destroy();
 			c_sellGoods = null;
@@ -126,7 +126,7 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Destroy()
 	{
-		if (!BooL.RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
+		if (!RuntimeServices.EqualityOperator((object)null, (object)c_sellGoods))
 		{
 			((ControlBase)c_sellGoods).Destroy();
 		}
@@ -141,13 +141,13 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 		// values display as text.
 		if (!(id is string))
 		{
-			id = BooL.RuntimeServices.Coerce(id, typeof(string));
+			id = RuntimeServices.Coerce(id, typeof(string));
 		}
 		self.equipId = (string)id;
 		// An index of -1 is stored as well, so a sale never targets a gem shown earlier.
-		int index = BooL.RuntimeServices.UnboxInt32(Reflect.@field(Reflect.@field(_param, "Identity"), "Index"));
+		int index = RuntimeServices.UnboxInt32(Reflect.@field(Reflect.@field(_param, "Identity"), "Index"));
 		equipIndex = index;
-		bool isPerfect = BooL.RuntimeServices.UnboxBoolean(Reflect.@field(_param, "isPerfect"));
+		bool isPerfect = RuntimeServices.UnboxBoolean(Reflect.@field(_param, "isPerfect"));
 		((UnityEngine.Component)Viewer.PerfectGem).active = false;
 		if (isPerfect)
 		{
@@ -157,35 +157,35 @@ public class M_Backpack_baoshi_details : UnityEngine.MonoBehaviour
 		object map = Reflect.@field(tips, "Map");
 		if (!(map is string))
 		{
-			map = BooL.RuntimeServices.Coerce(map, typeof(string));
+			map = RuntimeServices.Coerce(map, typeof(string));
 		}
 		icon.spriteName = (string)map;
 		UILabel valueLabel = Viewer.Value;
 		object value = Reflect.@field(tips, "Value");
 		if (!(value is string))
 		{
-			value = BooL.RuntimeServices.Coerce(value, typeof(string));
+			value = RuntimeServices.Coerce(value, typeof(string));
 		}
 		valueLabel.text = (string)value;
 		UILabel nameLabel = Viewer.Item_name;
 		object itemName = Reflect.@field(tips, "name");
 		if (!(itemName is string))
 		{
-			itemName = BooL.RuntimeServices.Coerce(itemName, typeof(string));
+			itemName = RuntimeServices.Coerce(itemName, typeof(string));
 		}
 		nameLabel.text = (string)itemName;
 		UILabel descLabel = Viewer.Desc;
 		object desc = Reflect.@field(tips, "Desc");
 		if (!(desc is string))
 		{
-			desc = BooL.RuntimeServices.Coerce(desc, typeof(string));
+			desc = RuntimeServices.Coerce(desc, typeof(string));
 		}
 		descLabel.text = (string)desc;
 	}
 
 	private void sendMessage(object _param, string _node, string _from, string _thingsName)
 	{
-		haxen.DynamicObject evt = new haxen.DynamicObject();
+		DynamicObject evt = new DynamicObject();
 		Reflect.setField((object)evt, "EventType", (object)"click");
 		Reflect.setField((object)evt, "EventNode", (object)_node);
 		Reflect.setField((object)evt, "EventFrom", (object)_from);
