@@ -7,7 +7,7 @@ public class C_Artifact : ControlBase {
 	public override void Build(NotificationCenter _perDefinedMsger)
 	{
 		name = "M_Artifact";
-		viewer = BuildView("V_Artifact", 5);
+		viewer = BuildView("V_Artifact", SceneConfig.DEPTH_MENU_LAYER);
 		modeler = BuildModel("M_Artifact");
 		NotificationCenter tSubMsger = BuildMsger(_perDefinedMsger);
 

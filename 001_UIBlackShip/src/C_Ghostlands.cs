@@ -15,7 +15,7 @@ public class C_Ghostlands : ControlBase
 	public override void Build(NotificationCenter _perDefinedMsger)
 	{
 		name = "M_Ghostlands";
-		viewer = BuildView("V_Ghostlands", 5);
+		viewer = BuildView("V_Ghostlands", SceneConfig.DEPTH_MENU_LAYER);
 		modeler = BuildModel("M_Ghostlands");
 		NotificationCenter msger = BuildMsger(_perDefinedMsger);
 
