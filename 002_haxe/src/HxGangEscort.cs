@@ -2,7 +2,7 @@ using System;
 using haxe.lang;
 
 /// <summary>
-/// Gang escort (logic only; the first commit has no view). 60_2 / 60_1 give the escort info,
+/// Gang escort (logic only; there is no view). 60_2 / 60_1 give the escort info,
 /// 60_-1 pushes refreshed info, 60_-2 pushes the end account. An account that arrives during a
 /// fight waits until HxFighter's FightEnd calls CheckEnd (endMark: 1 idle, 3 fighting, 4 waiting).
 /// </summary>

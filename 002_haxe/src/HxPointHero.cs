@@ -2,7 +2,7 @@ using System;
 using haxe.lang;
 
 /// <summary>
-/// Point hero ("callgeneral"; logic only, the first commit has no view). sh_generalsample and
+/// Point hero ("callgeneral"; logic only, there is no view). sh_generalsample and
 /// sh_generalpatternsample are loaded once before the first 91_1; 91_1..91_3 answer the current
 /// state, 91_4 the reward taken.
 /// </summary>

@@ -1,5 +1,5 @@
 -- Config database of the client (rr.db is built from this file). Columns are those the code's SQL
--- and the readers of its rows use; JSON values are kept as TEXT. Rows only where a job needs them.
+-- and the readers of its rows use; JSON values are kept as TEXT. Only the rows that the client reads are kept.
 CREATE TABLE sh_activityconfig (id TEXT, name TEXT, activityPoint TEXT, time TEXT, startTimeString TEXT, endTimeString TEXT, rewardIntro TEXT, tips TEXT);
 INSERT INTO sh_activityconfig VALUES
 ('huodong:1','魂兽BOSS','icon_boss','每天','12-00','12-30','铜钱、声望','击败BOSS获得奖励'),
