@@ -958,7 +958,7 @@ public partial class AnimaitonMain : MonoBehaviour
 				continue;
 			}
 			DynamicObject _p = this.get_people_att_by_name(this.People[_l_AimLocation].name);
-			Animation ani2 = (Animation)((Component)(((Component)this.People[_l_AimLocation]).GetComponent("V_PeopleDoll") as V_PeopleDoll).Model3D).GetComponent(typeof(Animation));
+			Animation ani2 = (Animation)(this.People[_l_AimLocation].GetComponent("V_PeopleDoll") as V_PeopleDoll).Model3D.GetComponent(typeof(Animation));
 			this.StartCoroutine(this.play_aim_animaiton(ani2, _l_AimAnimationName, Convert.ToSingle(Reflect.field(_p, _l_AimAnimationName + "_begin_time")), Convert.ToSingle(Reflect.field(_p, _l_AimAnimationName + "_time")), _l_AimLocation));
 		}
 		yield break;
