@@ -757,11 +757,11 @@ public class HxRoleUser : haxe.lang.HxObject
 	{
 		unchecked 
 		{
-			// A missing argument counts as true. When flushing, or when refresh is currently
+			// A missing argument counts as true. When useCache is true, or when refresh is currently
 			// allowed, a cached value other than -1 is returned without summing; otherwise the
 			// lineup is summed again and cached.
-			bool flush = ( __temp_mark273.hasValue ? ((bool) (__temp_mark273.value) ) : true );
-			if (( flush || global::HxSystemConfigure.instance().GetRefreshAble() ))
+			bool useCache = ( __temp_mark273.hasValue ? ((bool) (__temp_mark273.value) ) : true );
+			if (( useCache || global::HxSystemConfigure.instance().GetRefreshAble() ))
 			{
 				// -1 marks the cache as empty; the constructor starts it there, so the first call
 				// always sums the lineup.
