@@ -36,7 +36,6 @@ public class M_PeoplePropertyIconContainer : MonoBehaviour
 	
 	private C_PeopleDoll c_PeopleDoll;
 	
-	private C_PeopleDoll c_PeopleDollOld;
 	
 	public virtual  void  AddEvent (){
 		this.Msger.AddObserver(this, "PeoplePropertySelectInit");
@@ -387,10 +386,6 @@ public class M_PeoplePropertyIconContainer : MonoBehaviour
 			if (null != this.c_PeopleDoll) {
 				this.c_PeopleDoll.Destroy();
 				this.c_PeopleDoll = null;
-			}
-			if (null != this.c_PeopleDollOld) {
-				this.c_PeopleDollOld.Destroy();
-				this.c_PeopleDollOld = null;
 			}
 		}
 	}
