@@ -49,7 +49,6 @@ public class M_ViewPlayerInfo : MonoBehaviour
 
     private C_PeopleDoll c_PeopleDoll;
 
-    private C_PeopleDoll c_PeopleDollOld;
 
     public virtual void AddEvent()
     {
@@ -641,7 +640,7 @@ public class M_ViewPlayerInfo : MonoBehaviour
         if (RuntimeServices.UnboxBoolean(Reflect.field(_param, "ShowHero")))
         {
             // Started before c_PeopleDoll is reassigned, because the coroutine's first step reads
-            // the current doll and moves it to c_PeopleDollOld.
+            // the current doll and keeps it in a local.
             StartCoroutine_Auto(DestroyPeopleDoll());
             string modeName = AsString(Reflect.field(_param, "ModeName"));
             c_PeopleDoll = new C_PeopleDoll();
@@ -713,9 +712,9 @@ public class M_ViewPlayerInfo : MonoBehaviour
 
     /// <summary>
     /// Coroutine that removes the current doll before a new one is built. After the first build it
-    /// plays an "Out" clip on the old doll and destroys it 0.1 s later. The old doll is held in
-    /// c_PeopleDollOld, so the caller can assign a new c_PeopleDoll in the meantime. On the first
-    /// build it destroys both fields at once.
+    /// plays an "Out" clip on the old doll and destroys it 0.1 s later. The old doll is held in a
+    /// local, so the caller can assign a new c_PeopleDoll in the meantime, and a second change
+    /// within the 0.1 s keeps its own doll. On the first build it destroys the current doll at once.
     /// </summary>
     private IEnumerator DestroyPeopleDoll()
     {
@@ -723,8 +722,8 @@ public class M_ViewPlayerInfo : MonoBehaviour
         // c_PeopleDoll. The yield is what lets the new doll be built while the old one slides out.
         if (c_PeopleDoll != null && !roleFirstCreate)
         {
-            c_PeopleDollOld = c_PeopleDoll;
-            M_PeopleDoll oldDoll = c_PeopleDollOld.Modeler;
+            C_PeopleDoll slidingDoll = c_PeopleDoll;
+            M_PeopleDoll oldDoll = slidingDoll.Modeler;
             oldDoll.Viewer.gameObject.AddComponent("Animation");
             // The out clip is on the opposite side from the in clip chosen in
             // peoplePropertySelectInit. A false _direct pairs OutClipL here with InClipR there, so
@@ -739,8 +738,7 @@ public class M_ViewPlayerInfo : MonoBehaviour
             }
             oldDoll.Viewer.gameObject.animation.Play("Out");
             yield return new WaitForSeconds(0.1f);
-            c_PeopleDollOld.Destroy();
-            c_PeopleDollOld = null;
+            slidingDoll.Destroy();
         }
         else
         {
@@ -748,11 +746,6 @@ public class M_ViewPlayerInfo : MonoBehaviour
             {
                 c_PeopleDoll.Destroy();
                 c_PeopleDoll = null;
-            }
-            if (c_PeopleDollOld != null)
-            {
-                c_PeopleDollOld.Destroy();
-                c_PeopleDollOld = null;
             }
         }
     }
