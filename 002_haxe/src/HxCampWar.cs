@@ -360,7 +360,7 @@ public class HxCampWar : haxe.lang.HxObject
 		// campBattlefield2 gives 1 * 2 + 1 = 3. The index matches the slots that setPlayers fills:
 		// 0 is heroic low, 1 is heroic high, 2 is justice low, 3 is justice high.
 		int index = ((int) ((global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(_v, "camp", 1102715265, true)) - 1.0) * 2.0) ) + ( (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "fieldId", 2083387189, true), "campBattlefield1"))?( 0):( 1) );
-		global::Array<object> heros_arr = (this.playerArr[index] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[index]) ).cast<object>()) );
+		global::Array<object> heros_arr = ((global::Array<object>) (((global::Array) (this.playerArr[index]) )?.cast<object>()) );
 		// The list can be null when the server left that side out of the players payload. In that
 		// case the power has already changed, but no refresh is sent.
 		if (heros_arr == null)
@@ -1033,10 +1033,10 @@ public class HxCampWar : haxe.lang.HxObject
 		temp = global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(content, "players", 169150958 + 4, true), "campBattlefield2", 1804349581 + 4, false);
 		this.playerArr[1] = global::haxe.lang.Runtime.getField(temp, "1", 49, false);
 		this.playerArr[3] = global::haxe.lang.Runtime.getField(temp, "2", 50, false);
-		global::haxe.lang.Runtime.setField(json, "HeroicLowLv", 136279335 + 3, this.PlayerStringHeroic(( (this.playerArr[0] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[0]) ).cast<object>()) ) )));
-		global::haxe.lang.Runtime.setField(json, "HeroicHighLv", 2064897053 + 3, this.PlayerStringHeroic(( (this.playerArr[1] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[1]) ).cast<object>()) ) )));
-		global::haxe.lang.Runtime.setField(json, "JusticeLowLv", 1451926332 + 3, this.PlayerStringJustice(( (this.playerArr[2] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[2]) ).cast<object>()) ) )));
-		global::haxe.lang.Runtime.setField(json, "JusticeHighLv", 1248917608 + 3, this.PlayerStringJustice(( (this.playerArr[3] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[3]) ).cast<object>()) ) )));
+		global::haxe.lang.Runtime.setField(json, "HeroicLowLv", 136279335 + 3, this.PlayerStringHeroic(((global::Array<object>) (((global::Array) (this.playerArr[0]) )?.cast<object>()) )));
+		global::haxe.lang.Runtime.setField(json, "HeroicHighLv", 2064897053 + 3, this.PlayerStringHeroic(((global::Array<object>) (((global::Array) (this.playerArr[1]) )?.cast<object>()) )));
+		global::haxe.lang.Runtime.setField(json, "JusticeLowLv", 1451926332 + 3, this.PlayerStringJustice(((global::Array<object>) (((global::Array) (this.playerArr[2]) )?.cast<object>()) )));
+		global::haxe.lang.Runtime.setField(json, "JusticeHighLv", 1248917608 + 3, this.PlayerStringJustice(((global::Array<object>) (((global::Array) (this.playerArr[3]) )?.cast<object>()) )));
 		return json;
 	}
 	
@@ -1215,25 +1215,25 @@ public class HxCampWar : haxe.lang.HxObject
 					global::haxe.lang.Null<int> param4 = new global::haxe.lang.Null<int>(this.PlayerLowLeft, true);
 					// These list requests use the same payload shape as D_PlayerInOut. The second
 					// value comes from the event's own parameter instead of false.
-					object param5 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringHeroic(( (this.playerArr[0] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[0]) ).cast<object>()) ) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+					object param5 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringHeroic(((global::Array<object>) (((global::Array) (this.playerArr[0]) )?.cast<object>()) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 					this.RefreshOut(param4, param5);
 				}
 				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064390 + 4, true), "HeroicHighLv"))
 				{
 					global::haxe.lang.Null<int> param6 = new global::haxe.lang.Null<int>(this.PlayerHighLeft, true);
-					object param7 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringHeroic(( (this.playerArr[1] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[1]) ).cast<object>()) ) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+					object param7 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringHeroic(((global::Array<object>) (((global::Array) (this.playerArr[1]) )?.cast<object>()) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 					this.RefreshOut(param6, param7);
 				}
 				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064390 + 4, true), "JusticeLowLv"))
 				{
 					global::haxe.lang.Null<int> param8 = new global::haxe.lang.Null<int>(this.PlayerLowRight, true);
-					object param9 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringJustice(( (this.playerArr[2] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[2]) ).cast<object>()) ) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+					object param9 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringJustice(((global::Array<object>) (((global::Array) (this.playerArr[2]) )?.cast<object>()) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 					this.RefreshOut(param8, param9);
 				}
 				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064390 + 4, true), "JusticeHighLv"))
 				{
 					global::haxe.lang.Null<int> param10 = new global::haxe.lang.Null<int>(this.PlayerHighRight, true);
-					object param11 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringJustice(( (this.playerArr[3] == default(object)) ? default(global::Array<object>) : ((global::Array<object>) (((global::Array) (this.playerArr[3]) ).cast<object>()) ) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+					object param11 = new DynamicObject(new global::Array<int>(new int[]{606407430, 1280496893, 1438244081, 1466315218}), new global::Array<object>(new object[]{global::haxe.lang.Runtime.getField(this.data, "JusticePower", 606407430, true), global::haxe.lang.Runtime.getField(_v, "EventParam", 811699760 + 3, true), global::haxe.lang.Runtime.getField(this.data, "HeroicPower", 1438244081, true), this.PlayerStringJustice(((global::Array<object>) (((global::Array) (this.playerArr[3]) )?.cast<object>()) ))}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 					this.RefreshOut(param10, param11);
 				}
 				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064390 + 4, true), "Hide"))
