@@ -414,6 +414,17 @@ public class HxStrengthen : global::haxe.lang.HxObject {
 	
 	
 	/// <summary>
+	/// The cooldown-clear price for Equip: coolingTime is divided by 6 once force refining is maxed
+	/// and by 360 before that (or with no equipment), floored, and never below 1. For example,
+	/// 1000 s gives 166 at the cap and 2 below it. A cooldown of 0 still gives 1.
+	/// </summary>
+	private double getCoolTimeUnits(global::Hx_Equip Equip) {
+		double divisor = ( (Equip != default(global::Hx_Equip) && Equip.strenthLevel >= Equip.maxForceLevel()) ? 6.0 : 360.0 );
+		double _v = ( (int) (System.Math.Floor(( this.coolingTime / divisor ))) );
+		return ( (_v > 1.0) ? (_v) : ((double) (1) ) );
+	}
+	
+	/// <summary>
 	/// Builds the property sheet for one piece of equipment. hero may be null, and then Fight stays
 	/// null.
 	/// </summary>
@@ -453,18 +464,7 @@ public class HxStrengthen : global::haxe.lang.HxObject {
 			value = ( (int) (_v3) );
 		}
 		
-		// coolingTime is divided by 6 once force refining is maxed and by 360 before that, and the
-		// result is never shown below 1. For example, 1000 s shows 166 at the cap and 2 below it.
-		// A cooldown of 0 still shows 1.
-		double COOLTIME = 0.0;
-		if ((Equip.strenthLevel >= Equip.maxForceLevel())) {
-			double _v = ( (int) (System.Math.Floor(( this.coolingTime / 6.0 ))) );
-			COOLTIME = ( (_v > 1.0) ? (_v) : ((double) (1) ) );
-		}
-		else {
-			double _v1 = ( (int) (System.Math.Floor(( this.coolingTime / 360.0 ))) );
-			COOLTIME = ( (_v1 > 1.0) ? (_v1) : ((double) (1) ) );
-		}
+		double COOLTIME = this.getCoolTimeUnits(Equip);
 		
 		// The first int array holds field hashes paired by position with the object array, and the
 		// second int array holds hashes paired with the double array. Adding or reordering a field
@@ -591,12 +591,9 @@ public class HxStrengthen : global::haxe.lang.HxObject {
 							this.sendCodeClearTime();
 						}
 						else {
-							// Same scaling as the sample: cooldown seconds divided by 6 once force
-							// refining is capped and by 360 before that, floored, and shown as at
-							// least 1. For example, 1000 s shows 2 below the cap.
-							double coolDivisor = ( (this.SelectEquip != default(global::Hx_Equip) && this.SelectEquip.strenthLevel >= this.SelectEquip.maxForceLevel()) ? 6.0 : 360.0 );
-							double coolUnits = ( (int) (global::System.Math.Floor(( this.coolingTime / coolDivisor ))) );
-							string tipText = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("[ffffff]", global::HxTEXT.OneString(146)), "[00ff00]"), global::haxe.lang.Runtime.toString(((object) (( (coolUnits > 1.0) ? (coolUnits) : ((double) (1) ) )) ))), global::HxTEXT.OneString(45));
+							// The same price as the sample shows for the selected equipment.
+							double coolUnits = this.getCoolTimeUnits(this.SelectEquip);
+							string tipText = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("[ffffff]", global::HxTEXT.OneString(146)), "[00ff00]"), global::haxe.lang.Runtime.toString(((object) (coolUnits) ))), global::HxTEXT.OneString(45));
 							this.DesOut(new global::haxe.lang.Null<int>(1, true), ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3404210, 937565914}), new global::Array<object>(new object[]{tipText, global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))) ));
 						}
 						
