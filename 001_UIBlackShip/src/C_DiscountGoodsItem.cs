@@ -19,6 +19,7 @@ public class C_DiscountGoodsItem : ControlBase {
 		NotificationCenter msger = BuildMsger( _perDefinedMsger );
 		_model = modeler.GetComponent<M_DiscountGoodsItem>();
 		_model.Viewer = viewer.GetComponent<V_DiscountGoodsItem>();
+		_model.Msger = msger;
 	}
 
 	public virtual void SetInfo ( object _param  ) { 
