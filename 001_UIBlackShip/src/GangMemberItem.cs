@@ -67,9 +67,9 @@ public class GangMemberItem : MonoBehaviour
 		
 		this.isMyself = RuntimeServices.UnboxBoolean(Reflect.field(_param, "Myself"));
 		
-		// The sum of today's and total contribution, e.g. 30 today and 500 in all gives 530. It is
-		// passed on as Devote when the icon is clicked.
-		this.devote = (todayDevote + allDevote);
+		// The total contribution, which already holds today's. It is passed on as Devote when the
+		// icon is clicked.
+		this.devote = allDevote;
 	}
 
 	public virtual void SetPosition (Vector3 _pos)

@@ -168,6 +168,7 @@ public class SocialTests
 	public void GangInfoShowsTheGangItsMembersAndApplicants()
 	{
 		using Play play = InGang();
+		play.Reply("26_12", System.IO.File.ReadAllText(System.IO.Path.Combine(Play.Root, "stubs/Server/replies/26_12.json")).Replace("\"totalContribution\":80,\"todayContribution\":0", "\"totalContribution\":80,\"todayContribution\":5"));
 		play.Commands.Click(Index + "BtnMenuClickEvent0");
 		Assert.True(play.Until(() => play.Shows("V_GangInfo(Clone)/LeaderName  label=\"盟主：勇者\"")));
 		Assert.True(play.Shows("NoticeInfo  label=\"欢迎加入飞鹰帮\""));
@@ -177,6 +178,12 @@ public class SocialTests
 		Assert.True(play.Shows("MemberItem(Clone)#2/LateLogin  label=\"2小时前\""));
 		play.Commands.Click(Info + "TransactionBtnClickEvent");
 		Assert.True(play.Until(() => play.Shows("AskItem(Clone)/HeroName  label=\"王五\"")));
+		// the kick tip names the member's total contribution, which holds today's
+		Ready(play, "MemberItem(Clone)#2/IconClickEvent");
+		play.Commands.Click(play.Line("MemberItem(Clone)#2/IconClickEvent").Split("  ")[0]);
+		Ready(play, "V_ViewPlayerInfo(Clone)/GangDeleteClickEvent");
+		play.Commands.Click(play.Line("V_ViewPlayerInfo(Clone)/GangDeleteClickEvent").Split("  ")[0]);
+		Assert.True(play.Until(() => play.Shows("扣除[00ff00]80[f2f1a7]点贡献值")));
 	}
 
 	[Fact]
