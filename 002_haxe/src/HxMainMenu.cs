@@ -1462,9 +1462,6 @@ public class HxMainMenu : haxe.lang.HxObject
 																																					{
 																																						if (global::haxe.lang.Runtime.eq(__temp_stmt17, "UIMenuNickName"))
 																																						{
-																																							// The flag is forced true before the check, so only
-																																							// the task gate in CheckOpen decides here.
-																																							global::HxMainMenu.knightOpen = true;
 																																							if (global::HxMainMenu.CheckOpen(global::HxMainMenu.TYPE_HUNMING, default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<int>)))
 																																							{
 																																								if (global::HxMainMenu.knightOpen)

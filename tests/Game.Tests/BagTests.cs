@@ -302,6 +302,15 @@ public class BagTests
 	}
 
 	[Fact]
+	public void FruitsStayShutWhenTheServerShutsTheNickname()
+	{
+		using var play = InGame(replies: p => p.Reply("3_1", Play.Shipped("3_1").Replace("\"knight\":true", "\"knight\":false")));
+		play.Click(Top + "SobriquetBtn");
+		Assert.True(Notice(play, "该功能暂未开放"));
+		Assert.Null(play.Line(Fruit + "SelectedFruitName"));
+	}
+
+	[Fact]
 	public void SoulChangeTakesTheShownSoul()
 	{
 		using var play = InGame();
