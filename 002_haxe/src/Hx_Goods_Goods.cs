@@ -237,9 +237,7 @@ public class Hx_Goods_Goods : HxObject
 	{
 		unchecked
 		{
-			// Reads the same goldBuyPrice field as getGoldBuyPrice, so the copper and gold buy
-			// prices are always equal here.
-			return Runtime.toInt(Runtime.getField(this.proto, "goldBuyPrice", 1466256419, true));
+			return Runtime.toInt(Runtime.getField(this.proto, "copperBuyPrice", 1990635932, true));
 		}
 	}
 	
