@@ -684,8 +684,7 @@ public class M_DevilGame : MonoBehaviour {
 		}
 		int currentCopper = self_current.findCurrent((haxe.lang.DynamicObject) currentPurse);
 		// The purse is first sent with this round's coin reward subtracted. Example: copper 1000
-		// with a reward of 200 sends 800 now. This changes the "copper" field of the reply's own
-		// purse object.
+		// with a reward of 200 sends 800 now. The reply's own purse gets its copper back after.
 		int copperNum = (currentCopper - rewardCopper);
 		object temp_purse = Reflect.field(content, ("purse"));
 		Reflect.setField(temp_purse, ("copper"), (copperNum));
@@ -695,6 +694,7 @@ public class M_DevilGame : MonoBehaviour {
 			reducedPurse = RuntimeServices.Coerce(reducedPurse, typeof(haxe.lang.DynamicObject));
 		}
 		self_purse.sendPurse((haxe.lang.DynamicObject) reducedPurse);
+		Reflect.setField(temp_purse, ("copper"), (currentCopper));
 		changeCard(guessIndex, (guessValue-(1)), true);
 		if (isWin) {
 			Transform guessRight = (Transform)UnityEngine.Object.Instantiate(Viewer.guessRightEffect, new Vector3((0),(0),(0)), Quaternion.identity);
