@@ -17,7 +17,7 @@ public static class Scenes
 		Application.LoadLevel(Game_Scence_Info.LoadingScenceNum);
 	}
 
-	/// <summary>What prefabs hold where their code relies on it: array lengths past the placeholder's 6 elements, preset label texts, objects inside others.</summary>
+	/// <summary>What prefabs hold where their code relies on it: array lengths other than the placeholder's 6 elements, preset label texts, objects inside others.</summary>
 	static void Prefabs()
 	{
 		// screen logic (M_*) is added at run time by ControlBase.BuildModel, never part of a prefab
@@ -35,6 +35,8 @@ public static class Scenes
 		foreach (string f in new[] { "ChapterBtnMenu", "HeroGroupMenu", "PerfectGatherObjGroup", "ArrowRightObjGroup", "ArrowDownObjGroup", "ChapterSpriteGroup", "ProgressExpGroup", "ProgressBarGroup", "ProgressObjGroup" }) Host.ArrayLengths["V_GatherHero." + f] = 13;
 		Host.ArrayLengths["V_BattlePrepare.UserLineupObj"] = Host.ArrayLengths["V_BattlePrepare.EnemyLineupObj"] = Host.ArrayLengths["V_Lineup.HeroLineupObj"] = 9;
 		Host.ArrayLengths["V_Puppet2DInfo.BuffObj"] = Host.ArrayLengths["V_Puppet2DInfo.Buff"] = 7;
+		// the special open-server page has four sections, one open at a time (M_OpenActivityDaySpecial.ItemState)
+		foreach (string f in new[] { "ActivityDes", "ContentNode", "ContentObj", "TitleBtn", "UnfinishBar", "TitleName" }) Host.ArrayLengths["V_OpenActivityDaySpecial." + f] = 4;
 	}
 
 	public static void Build(int scene)

@@ -42,6 +42,7 @@ public class M_OpenActivityDaySpecial : UnityEngine.MonoBehaviour {
                 }
                 else{
                     Viewer.ContentObj[i].SetActive(false);
+                    ItemState[i] = false;
                 }
             }
         }

@@ -267,6 +267,12 @@ public class ShopTests
 		Assert.True(Shows(play, "V_OpenActivityDay21(Clone)/TitleName0  label=\"宝石成长\""));
 		Click(play, "V_OpenActivityTabs(Clone)/DayTwoBtn");
 		Assert.True(Shows(play, "V_OpenActivityDayTwo(Clone)/ProgressText  label=\"21/30\""));
+		// the special page: opening section 1 closes section 0, so its title opens it again
+		Click(play, "V_OpenActivityTabs(Clone)/DaySpecialBtn");
+		Click(play, "V_OpenActivityDaySpecial(Clone)/TitleBtn1");
+		Click(play, "V_OpenActivityDaySpecial(Clone)/TitleBtn0");
+		play.Commands.Frame();
+		Assert.NotNull(UnityEngine.GameObject.Find("V_OpenActivityDaySpecial(Clone)/ContentObj0"));
 	}
 
 	[Fact]
