@@ -168,7 +168,7 @@ public class SocialTests
 	public void GangInfoShowsTheGangItsMembersAndApplicants()
 	{
 		using Play play = InGang();
-		play.Reply("26_12", System.IO.File.ReadAllText(System.IO.Path.Combine(Play.Root, "stubs/Server/replies/26_12.json")).Replace("\"totalContribution\":80,\"todayContribution\":0", "\"totalContribution\":80,\"todayContribution\":5"));
+		play.Reply("26_12", Play.Shipped("26_12").Replace("\"totalContribution\":80,\"todayContribution\":0", "\"totalContribution\":80,\"todayContribution\":5"));
 		play.Commands.Click(Index + "BtnMenuClickEvent0");
 		Assert.True(play.Until(() => play.Shows("V_GangInfo(Clone)/LeaderName  label=\"盟主：勇者\"")));
 		Assert.True(play.Shows("NoticeInfo  label=\"欢迎加入飞鹰帮\""));
@@ -179,10 +179,8 @@ public class SocialTests
 		play.Commands.Click(Info + "TransactionBtnClickEvent");
 		Assert.True(play.Until(() => play.Shows("AskItem(Clone)/HeroName  label=\"王五\"")));
 		// the kick tip names the member's total contribution, which holds today's
-		Ready(play, "MemberItem(Clone)#2/IconClickEvent");
-		play.Commands.Click(play.Line("MemberItem(Clone)#2/IconClickEvent").Split("  ")[0]);
-		Ready(play, "V_ViewPlayerInfo(Clone)/GangDeleteClickEvent");
-		play.Commands.Click(play.Line("V_ViewPlayerInfo(Clone)/GangDeleteClickEvent").Split("  ")[0]);
+		play.Click(Info + "MemberInfoScrollView/MemberItem(Clone)#2/IconClickEvent");
+		play.Click("UI Root/MainCore/Layer3#2/V_ViewPlayerInfo(Clone)/GangDeleteClickEvent");
 		Assert.True(play.Until(() => play.Shows("扣除[00ff00]80[f2f1a7]点贡献值")));
 	}
 
@@ -221,7 +219,7 @@ public class SocialTests
 	{
 		using Play play = InMain();
 		play.Reply("26_5", "{\"Code\":\"26_5\",\"ServerData\":{\"code\":0,\"content\":{\"gangId\":\"g9\"}}}");
-		play.Reply("26_1", System.IO.File.ReadAllText(System.IO.Path.Combine(Play.Root, "stubs/Server/replies/26_1.json")).Replace("\"gangLevel\":4", "\"gangLevel\":3"));
+		play.Reply("26_1", Play.Shipped("26_1").Replace("\"gangLevel\":4", "\"gangLevel\":3"));
 		play.Commands.Click(Menu + "GangBtn");
 		Assert.True(play.Until(() => play.Shows("GangName  label=\"【飞鹰帮】Lv.3\"")));
 		play.Commands.Click(Index + "BtnMenuClickEvent3");
