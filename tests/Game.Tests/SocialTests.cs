@@ -171,7 +171,7 @@ public class SocialTests
 		play.Reply("26_12", Play.Shipped("26_12").Replace("\"totalContribution\":80,\"todayContribution\":0", "\"totalContribution\":80,\"todayContribution\":5"));
 		play.Commands.Click(Index + "BtnMenuClickEvent0");
 		Assert.True(play.Until(() => play.Shows("V_GangInfo(Clone)/LeaderName  label=\"盟主：勇者\"")));
-		Assert.True(play.Shows("NoticeInfo  label=\"欢迎加入飞鹰帮\""));
+		Assert.True(play.Until(() => play.Shows("NoticeInfo  label=\"欢迎加入飞鹰帮\"")));
 		Assert.True(play.Until(() => play.Shows("DynamicInfo  label=\"[ffffff]01-21 10:00")));
 		play.Commands.Click(Info + "MemberListBtnClickEvent");
 		Assert.True(play.Until(() => play.Shows("MemberItem(Clone)#2/HeroName  label=\"张三\"")));
